@@ -1,6 +1,3 @@
-using EibaUtility;
-using EiBus;
-using SQLite;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -751,7 +751,7 @@ namespace test_program_for_Falcon
         /// <param name="item"></param>
         /// <param name="value"></param>
         /// <returns></returns>
-        public bool IsItemExist(string item, object[] value)
+        public bool IsItemExist(string item, params object[] value)
         {
             string sql = string.Empty;
             SQLiteParameter[] parameter = null;
@@ -895,7 +895,7 @@ namespace test_program_for_Falcon
         /// <param name="item"></param>
         /// <param name="value"></param>
         /// <returns></returns>
-        public DataTable ExecuteInquire(string item, object[] value)
+        public DataTable ExecuteInquire(string item, params object[] value)
         {
             string sql = string.Empty;
             SQLiteParameter[] parameter = null;
@@ -1248,7 +1248,7 @@ namespace test_program_for_Falcon
         #endregion
 
         #region **** 更新表数据 ****
-        public int ExecuteUpdate(string item, object[] value)
+        public int ExecuteUpdate(string item, params object[] value)
         {
             string sql = string.Empty;
             SQLiteParameter[] parameter = null;

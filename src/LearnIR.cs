@@ -9,9 +9,8 @@ using System.Data.OleDb;
 using System.Timers;
 using System.Threading;
 using System.Data.SQLite;
-using MiteTor.ControlDelegateClass;
+using static MiteTor.ControlDelegateClass;
 using GenericHid;
-using IRCMem;
 using Microsoft.Win32.SafeHandles;  // for SafeFileHandle
 using System.IO;                    // for FileStream
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using System.IO;
 using MiteTor;
-using MiteTor.ControlDelegateClass;
+using static MiteTor.ControlDelegateClass;
 using System.Globalization;
 using System.Threading;
 using System.Diagnostics;
@@ -15,7 +15,6 @@ using System.Resources;
 using EIBA.Interop.Falcon;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
-using IRConfig_Database;
 
 namespace test_program_for_Falcon
 {
@@ -1414,6 +1413,7 @@ namespace test_program_for_Falcon
             }
             RunTime.Stop();
             string Runingtime=RunTime.Elapsed.Days.ToString()+"天"+RunTime.Elapsed.Hours+"小时"+RunTime.Elapsed.Minutes.ToString()+"分"+RunTime.Elapsed.Seconds.ToString()+"秒";
+            if (connectflag) DisconnectBus();
            System.IO.File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + "\\KBusAbnormalDiary.txt", "\r\n软件于：" + DateTime.Now.ToString() + "  关闭" + "**本次共运行："+ Runingtime + "**********************************************************************>>\r\n");
         }
 

@@ -14,6 +14,7 @@ namespace GenericHid
         // constants
         internal const int FILE_SHARE_READ = 0x00000001;
         internal const int FILE_SHARE_WRITE = 0x00000002;
+        internal const int FILE_SHARE_READWRITE = FILE_SHARE_READ | FILE_SHARE_WRITE;
         /// <summary>
         /// Declared uint because 0x80000000 does not fit in an int.
         /// </summary>
