@@ -1,0 +1,72 @@
+using System.Data.SQLite;
+using System.IO;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+using Xunit;
+
+namespace test_program_for_Falcon.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void FirstStartCreatesTheEncryptedSoftwareConfig()
+        {
+            using (App.Start())
+            {
+                Assert.True(File.Exists(App.ConfigFile));
+            }
+            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + App.ConfigFile))
+            {
+                c.Open();
+                Assert.Throws<SQLiteException>(() => new SQLiteCommand("select count(*) from sqlite_master", c).ExecuteScalar());
+            }
+            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + App.ConfigFile + ";password=<config-file-password>"))
+            {
+                c.Open();
+                Assert.Equal(1L, new SQLiteCommand("select count(*) from LastConfigtable", c).ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void ViewMenuAndToolStripOpenThePanes()
+        {
+            using (App app = App.Start())
+            {
+                app.Click("IRConfigFormToolStripMenuItem1");
+                Assert.Equal(DockState.Document, Ui.Run(() => MainWindow._IRConfigFrom.DockState));
+                app.Click("DebugViewtoolStripButton");
+                Assert.Equal(DockState.Document, Ui.Run(() => MainWindow._DebugForm.DockState));
+                Assert.Same(MainWindow._DebugForm, Ui.Run(() => MainWindow.StaticdockPanel.ActiveDocument));
+                app.Click("IRConfigViewtoolStripButton");
+                Assert.Same(MainWindow._IRConfigFrom, Ui.Run(() => MainWindow.StaticdockPanel.ActiveDocument));
+                app.Click("ErrorListtoolStripMenuItem");
+                DockContent errorList = Ui.Field<DockContent>(typeof(MainWindow), "_ErrorListForm");
+                Assert.Equal(DockState.DockBottomAutoHide, Ui.Run(() => errorList.DockState));
+                Assert.Equal("ErrorList", errorList.Text);
+            }
+        }
+
+        [Fact]
+        public void LanguageChosenInTheMenuIsInForceAfterARestart()
+        {
+            using (App app = App.Start())
+            {
+                Ui.Answer(DialogResult.OK);
+                app.Click("EnglishToolStripMenuItem");
+            }
+            using (App app = App.Start(false))
+            {
+                Assert.False(MainWindow.Language_flag);
+                Assert.Equal("File", Ui.Run(() => Ui.Field<ToolStripItem>(app.Window, "FileToolStripMenuItem").Text));
+                Ui.Answer(DialogResult.OK);
+                app.Click("SimplifiedChineseToolStripMenuItem");
+            }
+            using (App app = App.Start(false))
+            {
+                Assert.True(MainWindow.Language_flag);
+                Assert.Equal("文件", Ui.Run(() => Ui.Field<ToolStripItem>(app.Window, "FileToolStripMenuItem").Text));
+            }
+            Ui.AssertNoPendingDialogs();
+        }
+    }
+}
