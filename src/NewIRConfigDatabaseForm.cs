@@ -71,7 +71,7 @@ namespace test_program_for_Falcon
                 {
                     // Without a user password, the file still gets this fixed password, so
                     // creation always receives a non-empty one.
-                    Password = "DEFAULT_FILE_PASSWORD";//默认的文件密码
+                    Password = "<config-file-password>";//默认的文件密码
                     DatabaseCreating_flag = true;
                 }
                 else
