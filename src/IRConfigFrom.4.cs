@@ -719,15 +719,14 @@ namespace test_program_for_Falcon
             // values just change the tab.
             if (channelInt < 4 && channelInt >= 0)
             {
-                // The channel grid is indexed by CurrentChannelInt.
-                count = ChanneldataGridView[CurrentChannelInt].Rows.Count;
+                count = ChanneldataGridView[channelInt].Rows.Count;
                 i = 0;
                 for (; i < count; i++)
                 {
                     // When no row matches, the loop ends without changing the current cell.
-                    if (Convert.ToInt64(ChanneldataGridView[CurrentChannelInt].Rows[i].Cells[0].Value) == id)
+                    if (Convert.ToInt64(ChanneldataGridView[channelInt].Rows[i].Cells[0].Value) == id)
                     {
-                        ChanneldataGridView[CurrentChannelInt].CurrentCell = ChanneldataGridView[CurrentChannelInt].Rows[i].Cells[1];
+                        ChanneldataGridView[channelInt].CurrentCell = ChanneldataGridView[channelInt].Rows[i].Cells[1];
                         break;
                     }
                 }

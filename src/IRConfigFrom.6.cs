@@ -111,20 +111,137 @@ namespace test_program_for_Falcon
         }
 
         #region(设备管理器)
+        /// <summary>
+        /// 选中设备节点时载入该设备；选中通道节点时显示该通道页；选中功能节点时再选中该功能所在的行。
+        /// 设备节点的文本为 "物理地址 设备名"。
+        /// </summary>
         private void DevicetreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            try
+            {
+                TreeNode node = e.Node;
+                TreeNode deviceNode = node;
+                while (deviceNode != null && deviceNode.Level > 1)
+                {
+                    deviceNode = deviceNode.Parent;
+                }
+                IRCCurrentNode = node;
+                foreach (ToolStripMenuItem item in DevicecontextMenuStrip.Items)
+                {
+                    item.Visible = node.Level > 0;
+                }
+                NewDeviceToolStripMenuItem.Visible = node.Level == 0;
+                RefreshDeviceManagerToolStripMenuItem.Visible = true;
+                if (node.Level == 0)
+                {
+                    return;
+                }
+
+                IRCCurrentDeviceNode = deviceNode;
+                int space = deviceNode.Text.IndexOf(' ');
+                CurrentPhyAddress = deviceNode.Text.Substring(0, space);
+                CurrentDeviceName = deviceNode.Text.Substring(space + 1);
+                DevicetextBox.Text = CurrentDeviceName;
+                if (CurrentDeviceName != LastDeviceName)
+                {
+                    RefreshFunctionCommandList(CurrentDeviceName);
+                    RefreshSceneComboBox(CurrentDeviceName);
+                    for (int i = 0; i < 4; i++)
+                    {
+                        RefreshFunctionConfigList(CurrentDeviceName, i);
+                    }
+                    LastDeviceName = CurrentDeviceName;
+                }
+                RefrushPropertyData();
+                PropertyForm.RefrushForm();
+                EnableConfig(true);
+
+                if (node.Level >= 2)
+                {
+                    IRGroupConfigtabcontrol.SelectedIndex = ChannelStrToInt((node.Level == 2 ? node : node.Parent).Text);
+                }
+                IRGroupConfigtabcontrol_SelectedIndexChanged(sender, e);
+                if (node.Level == 3)
+                {
+                    foreach (DataGridViewRow row in ChanneldataGridView[CurrentChannelInt].Rows)
+                    {
+                        if (row.Cells[0].Value != null && row.Cells[0].Value.ToString() == node.Name)
+                        {
+                            ChanneldataGridView[CurrentChannelInt].CurrentCell = row.Cells[1];
+                            break;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                AddToKBusAbnormalDiaryTxt("DevicetreeView_AfterSelect: " + ex.ToString());
+            }
         }
 
+        /// <summary>
+        /// 新建一个红外设备，名字和物理地址都不与已有设备重复，并加上它的四个通道节点。
+        /// </summary>
         private void NewDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            try
+            {
+                IRConfigDataBase database = new IRConfigDataBase("IRConfig");
+                string device, phyAddress;
+                int i = 1;
+                do
+                {
+                    device = MessageString._String(MainWindow.Language_flag, "红外设备", "IR Device") + i++;
+                } while (database.IsItemExist("Device", device));
+                i = 1;
+                do
+                {
+                    phyAddress = "1.1." + i++;
+                } while (database.IsItemExist("Phyaddress", phyAddress));
+
+                database.ExecuteInsert("IRDevicestable", new object[] { device, phyAddress, DateTime.Now, DateTime.Now });
+                long id = database.ExecuteInquireID("Device", new object[] { device });
+                TreeNode deviceNode = IRDeviceManagerNode.Nodes.Add(id.ToString(), phyAddress + " " + device, "IRDevice.png", "IRDeviceSelected.png");
+                for (i = 0; i < 4; i++)
+                {
+                    deviceNode.Nodes.Add(ChannelIntToStr(i), ChannelIntToStr(i), "IRCChannel.png", "IRCChannel.png");
+                }
+                IRDeviceManagerNode.Expand();
+                DevicetreeView.SelectedNode = deviceNode;
+            }
+            catch (Exception ex)
+            {
+                AddToKBusAbnormalDiaryTxt("NewDeviceToolStripMenuItem_Click: " + ex.ToString());
+            }
         }
 
         private void OpenCommandlibraryToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            IRGroupConfigtabcontrol.SelectedIndex = 4;
         }
 
+        /// <summary>
+        /// 删除设备及其组配置和设备命令。
+        /// </summary>
         private void DDeleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            try
+            {
+                if (MessageBoxClass.Show(MainWindow.Language_flag, "确定要删除设备[" + CurrentDeviceName + "]吗？", "Are you sure to delete the device [" + CurrentDeviceName + "]?",
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                {
+                    return;
+                }
+                IRConfigDataBase database = new IRConfigDataBase("IRConfig");
+                database.ExecuteDelete("DeviceFromIRDevicestable", new object[] { CurrentDeviceID });
+                database.ExecuteDelete("DeviceFromGrouptable", new object[] { CurrentDeviceID });
+                database.ExecuteDelete("DeviceFromDeviceCommandtable", new object[] { CurrentDeviceID });
+                RefreshDeviceManager();
+            }
+            catch (Exception ex)
+            {
+                AddToKBusAbnormalDiaryTxt("DDeleteToolStripMenuItem_Click: " + ex.ToString());
+            }
         }
 
         private void PhyAddrDownloadToolStripMenuItem_Click(object sender, EventArgs e)
@@ -141,14 +258,26 @@ namespace test_program_for_Falcon
 
         private void DebugtoolStripMenuItem_Click(object sender, EventArgs e)
         {
+            MainWindow.Debug();
         }
 
         private void DPropertyToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            RefrushPropertyData();
+            PropertyForm.RefrushForm();
+            MainWindow.Property();
         }
 
         private void RefreshDeviceManagerToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            try
+            {
+                RefreshDeviceManager();
+            }
+            catch (Exception ex)
+            {
+                AddToKBusAbnormalDiaryTxt("RefreshDeviceManagerToolStripMenuItem_Click: " + ex.ToString());
+            }
         }
         #endregion
     }

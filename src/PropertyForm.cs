@@ -48,9 +48,9 @@ namespace test_program_for_Falcon
         /// </summary>
         private bool IsPropertyChange = false;
         /// <summary>
-        /// 连接到红外配置数据库的对象
+        /// 连接到红外配置数据库的对象，每次使用时重新构造，使 FullPath 指向红外配置文件
         /// </summary>
-        private IRConfigDataBase _IRConfigDataBase = new IRConfigDataBase("IRConfig");
+        private IRConfigDataBase _IRConfigDataBase { get { return new IRConfigDataBase("IRConfig"); } }
         /// <summary>
         /// 用显示中英文字符
         /// </summary>
@@ -104,6 +104,7 @@ namespace test_program_for_Falcon
         public void Switchlanguages()
         {
             string language = "en-US";
+            public_CH_EN = MainWindow.Language_flag;
             if (MainWindow.Language_flag)
             {
                 language = "zh-CN";
