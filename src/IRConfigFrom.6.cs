@@ -246,14 +246,115 @@ namespace test_program_for_Falcon
 
         private void PhyAddrDownloadToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            MainWindow.DownloadPhyAddress(CurrentDeviceName, CurrentPhyAddress);
         }
 
         private void ApplicationDownloadToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            int[,] data = new int[2000, 15];
+            int length = BuildDownloadData(CurrentDeviceName, data);
+            if (length >= 0)
+            {
+                MainWindow.DownloadApplication(CurrentDeviceName, CurrentPhyAddress, data, length);
+            }
         }
 
         private void AllDownloadToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            int[,] data = new int[2000, 15];
+            int length = BuildDownloadData(CurrentDeviceName, data);
+            if (length >= 0)
+            {
+                MainWindow.DownloadAll(CurrentDeviceName, CurrentPhyAddress, data, length);
+            }
+        }
+
+        /// <summary>
+        /// 生成设备的应用数据，返回行数；数据有误时提示并返回 -1。
+        /// 应用是一串字节，从设备存储地址 0 起连续存放：
+        ///   组表行数（2 字节，高字节在前），然后每个组表行（按 ID 排序）6 字节：
+        ///     channel(0-3)、groupaddress 高字节、groupaddress 低字节、mode(0=1Bit 1=1Byte 2=4Bit)、scene1、scene0
+        ///     （场景为主命令号，"Any Command" 即 -1 存为 255）；
+        ///   命令数（2 字节），然后每个命令（按 maincmd 排序）：
+        ///     maincmd(通道*64+场景)、compresscontrol 的 12 个控制字节、frequency、
+        ///     compressperiod 的字节数和各字节、compressdata 的字节数和各字节。
+        /// 每个值都须在 0-255 之内。这串字节每 12 个一行放入 data（即 MainWindow.ReadyDownBuf 的行）：
+        ///   [0]字节数(1-12) [1]存储地址高字节 [2]存储地址低字节 [3..14]数据字节。
+        /// </summary>
+        private static int BuildDownloadData(string device, int[,] data)
+        {
+            System.Collections.Generic.List<int> bytes = new System.Collections.Generic.List<int>();
+            string where = "DeviceGroup / DeviceSelectCommandT";
+            void Add(params int[] values)
+            {
+                foreach (int value in values)
+                {
+                    if (value < 0 || value > 255)
+                    {
+                        throw new OverflowException(value.ToString());
+                    }
+                    bytes.Add(value);
+                }
+            }
+            int[] Csv(object field)
+            {
+                return Array.ConvertAll(Convert.ToString(field).Split(','), item => int.Parse(item.Trim()));
+            }
+            try
+            {
+                IRConfigDataBase database = new IRConfigDataBase("IRConfig");
+                DataTable groups = database.ExecuteInquire("DeviceGroup", device);
+                DataTable commands = database.ExecuteInquire("DeviceSelectCommandT", device);
+                Add(groups.Rows.Count >> 8, groups.Rows.Count & 0xFF);
+                foreach (DataRow dr in groups.Rows)
+                {
+                    where = "Grouptable ID " + dr["ID"];
+                    int groupAddress = Convert.ToInt32(dr["groupaddress"]);
+                    int scene1 = Convert.ToInt32(dr["scene1"]), scene0 = Convert.ToInt32(dr["scene0"]);
+                    Add(Convert.ToInt32(dr["channel"]), groupAddress >> 8, groupAddress & 0xFF, Convert.ToInt32(dr["mode"]),
+                        scene1 == -1 ? 255 : scene1, scene0 == -1 ? 255 : scene0);
+                }
+                Add(commands.Rows.Count >> 8, commands.Rows.Count & 0xFF);
+                foreach (DataRow dr in commands.Rows)
+                {
+                    where = "DeviceCommandtable ID " + dr["ID"];
+                    int[] control = Csv(dr["compresscontrol"]), period = Csv(dr["compressperiod"]), code = Csv(dr["compressdata"]);
+                    if (control.Length != 12)
+                    {
+                        throw new FormatException("compresscontrol");
+                    }
+                    Add(Convert.ToInt32(dr["maincmd"]));
+                    Add(control);
+                    Add(Convert.ToInt32(dr["frequency"]), period.Length);
+                    Add(period);
+                    Add(code.Length);
+                    Add(code);
+                }
+                where = MessageString._String(MainWindow.Language_flag, "数据多于 ", "more than ") + data.GetLength(0)
+                    + MessageString._String(MainWindow.Language_flag, " 行", " rows");
+                int length = (bytes.Count + 11) / 12;
+                if (length > data.GetLength(0))
+                {
+                    throw new OverflowException(bytes.Count + " bytes");
+                }
+                for (int row = 0; row < length; row++)
+                {
+                    data[row, 0] = Math.Min(12, bytes.Count - row * 12);
+                    data[row, 1] = row * 12 >> 8;
+                    data[row, 2] = row * 12 & 0xFF;
+                    for (int i = 0; i < data[row, 0]; i++)
+                    {
+                        data[row, 3 + i] = bytes[row * 12 + i];
+                    }
+                }
+                return length;
+            }
+            catch (Exception ex)
+            {
+                MessageBoxClass.Show(MainWindow.Language_flag, "设备[" + device + "]的数据有误，不能下载：" + where + " (" + ex.Message + ")",
+                    "The data of device [" + device + "] is invalid and cannot be downloaded: " + where + " (" + ex.Message + ")", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return -1;
+            }
         }
 
         private void DebugtoolStripMenuItem_Click(object sender, EventArgs e)

@@ -6,7 +6,7 @@ namespace test_program_for_Falcon
 {
     public partial class MainWindow
     {
-        private IConnectionCustom _ptrConnection;
+        public static IConnectionCustom _ptrConnection;
 
         /// <summary>
         /// 连接总线：创建连接，挂上总线事件，打开连接。
@@ -31,6 +31,7 @@ namespace test_program_for_Falcon
                 connection.Open();
                 _ptrConnection = connection;
                 _ptrGroupDataTransfer = _ptrGroupData;
+                _ptrMemoryAccess = new MemoryAccessClass { Connection = connection };
                 connectflag = true;
                 ShowConnection(true);
             }
@@ -61,6 +62,7 @@ namespace test_program_for_Falcon
             _ptrConnection.Close();
             _ptrConnection = null;
             _ptrGroupDataTransfer = null;
+            _ptrMemoryAccess = null;
             _ptrGroupData = null;
             connectflag = false;
             ShowConnection(false);

@@ -1,8 +1,10 @@
 // Stand-in for the Falcon interop (EIBA.Interop.Falcon), the KNX bus interface library and its
 // device, which this machine lacks. It is a small in-process KNX line: group writes are carried
-// on the line, the value last written is kept per group address and answers group reads. When the
-// environment variable FALCON_LINE_LOG names a file, each telegram carried is appended to it, one
-// line each. Only the members the program calls are here.
+// on the line, the value last written is kept per group address and answers group reads. The line
+// also holds devices: one waits in programming mode and takes the individual address written to
+// it; every device keeps the memory written to it and answers reads of it. When the environment
+// variable FALCON_LINE_LOG names a file, each telegram carried is appended to it, one line each.
+// Only the members the program calls are here.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,10 +37,80 @@ namespace EIBA.Interop.Falcon
         object ReadSync(string groupAddress, Priority priority, int routingCount);
     }
 
-    public interface IMemoryAccess { }
+    /// <summary>Memory of the device at an individual address (x*4096 + y*256 + z).</summary>
+    public interface IMemoryAccess
+    {
+        void Write(int individualAddress, int memoryAddress, byte[] data);
+        byte[] Read(int individualAddress, int memoryAddress, int count);
+    }
+
     public interface IMemoryAccess2 { }
     public class UserMessageClass { }
-    public class NetworkManagementClass { }
+
+    public class MemoryAccessClass : IMemoryAccess
+    {
+        public IConnectionCustom Connection;
+
+        /// <summary>Throws when the connection is closed or no device has the address.</summary>
+        public void Write(int individualAddress, int memoryAddress, byte[] data)
+        {
+            KnxLine.CheckOpen(Connection);
+            KnxLine.Log(string.Format("MemoryWrite {0} 0x{1:X4} {2}", KnxLine.FormatIndividual(individualAddress), memoryAddress, BitConverter.ToString(data)));
+            lock (KnxLine.sync) Array.Copy(data, 0, KnxLine.Device(individualAddress), memoryAddress, data.Length);
+        }
+
+        public byte[] Read(int individualAddress, int memoryAddress, int count)
+        {
+            KnxLine.CheckOpen(Connection);
+            KnxLine.Log(string.Format("MemoryRead {0} 0x{1:X4} {2}", KnxLine.FormatIndividual(individualAddress), memoryAddress, count));
+            byte[] data = new byte[count];
+            lock (KnxLine.sync) Array.Copy(KnxLine.Device(individualAddress), memoryAddress, data, 0, count);
+            KnxLine.Log(string.Format("MemoryResponse {0} 0x{1:X4} {2}", KnxLine.FormatIndividual(individualAddress), memoryAddress, BitConverter.ToString(data)));
+            return data;
+        }
+    }
+
+    /// <summary>Individual address of the device in programming mode.</summary>
+    public class NetworkManagementClass
+    {
+        public IConnectionCustom Connection;
+
+        /// <summary>The device in programming mode takes the address; it stays in programming mode.</summary>
+        public void IndividualAddressWrite(int individualAddress)
+        {
+            KnxLine.CheckOpen(Connection);
+            KnxLine.Log("IndividualAddressWrite " + KnxLine.FormatIndividual(individualAddress));
+            lock (KnxLine.sync)
+            {
+                byte[] memory = KnxLine.Device(KnxLine.programming);
+                KnxLine.devices.Remove(KnxLine.programming);
+                KnxLine.devices[individualAddress] = memory;
+                KnxLine.programming = individualAddress;
+            }
+        }
+
+        /// <summary>The address the device in programming mode answers with.</summary>
+        public int IndividualAddressRead()
+        {
+            KnxLine.CheckOpen(Connection);
+            KnxLine.Log("IndividualAddressRead");
+            int address = KnxLine.programming;
+            KnxLine.Log("IndividualAddressResponse " + KnxLine.FormatIndividual(address));
+            return address;
+        }
+
+        /// <summary>Restarts the device; a restarted device leaves programming mode and the next new device waits in it.</summary>
+        public void Restart(int individualAddress)
+        {
+            KnxLine.CheckOpen(Connection);
+            KnxLine.Log("Restart " + KnxLine.FormatIndividual(individualAddress));
+            lock (KnxLine.sync)
+            {
+                KnxLine.Device(individualAddress);
+                if (individualAddress == KnxLine.programming) KnxLine.NewDevice();
+            }
+        }
+    }
     public class ConfirmedGroupDataClass { }
 
     public class ClassCreatorClass
@@ -112,9 +184,36 @@ namespace EIBA.Interop.Falcon
     /// <summary>The in-process line shared by every client of this process.</summary>
     static class KnxLine
     {
-        static readonly object sync = new object();
+        internal static readonly object sync = new object();
         static readonly Dictionary<int, byte[]> values = new Dictionary<int, byte[]>();
         static readonly List<WeakReference> clients = new List<WeakReference>();
+        /// <summary>The 64 KB memory of each device by individual address, and the device in programming mode.</summary>
+        internal static readonly Dictionary<int, byte[]> devices = new Dictionary<int, byte[]>();
+        internal static int programming;
+
+        static KnxLine() { NewDevice(); }
+
+        /// <summary>A new device with the default address 15.15.255 waits in programming mode.</summary>
+        internal static void NewDevice()
+        {
+            programming = 0xFFFF;
+            devices[programming] = new byte[0x10000];
+        }
+
+        internal static byte[] Device(int address)
+        {
+            byte[] memory;
+            if (!devices.TryGetValue(address, out memory)) throw new TimeoutException("No device answers at " + FormatIndividual(address));
+            return memory;
+        }
+
+        internal static void CheckOpen(IConnectionCustom connection)
+        {
+            ConnectionObject c = connection as ConnectionObject;
+            if (c == null || !c.IsOpen) throw new InvalidOperationException("The connection is not open");
+        }
+
+        internal static string FormatIndividual(int address) { return (address >> 12) + "." + ((address >> 8) & 15) + "." + (address & 0xFF); }
 
         internal static void Attach(GroupDataClass client) { lock (sync) clients.Add(new WeakReference(client)); }
 
@@ -134,10 +233,15 @@ namespace EIBA.Interop.Falcon
 
         internal static void Log(string service, int address, Priority priority, int routingCount, byte[] data)
         {
+            string hex = data == null ? "-" : BitConverter.ToString(data);
+            Log(string.Format("{0} {1} {2} {3} {4}", service, Format(address), priority, routingCount, hex));
+        }
+
+        internal static void Log(string telegram)
+        {
             string file = Environment.GetEnvironmentVariable("FALCON_LINE_LOG");
             if (string.IsNullOrEmpty(file)) return;
-            string hex = data == null ? "-" : BitConverter.ToString(data);
-            lock (sync) File.AppendAllText(file, string.Format("{0:HH:mm:ss.fff} {1} {2} {3} {4} {5}\n", DateTime.Now, service, Format(address), priority, routingCount, hex));
+            lock (sync) File.AppendAllText(file, string.Format("{0:HH:mm:ss.fff} {1}\n", DateTime.Now, telegram));
         }
 
         static List<GroupDataClass> Others(GroupDataClass sender)
