@@ -328,7 +328,7 @@ namespace test_program_for_Falcon
         {
             string sendValue = GroudValueBYTEStextBox.Text, errorStr = String.Empty;
             string pattern = @"^[0-9]*$";
-            if (sendValue == String.Empty && StringManipulationClass.IsContain(sendValue, pattern))//验证发送值
+            if (sendValue == String.Empty || !StringManipulationClass.IsContain(sendValue, pattern))//验证发送值
             {
                 MessageBoxClass.Show(MainWindow.Language_flag,
                     "值不能包含非数字字符!",
@@ -780,7 +780,7 @@ namespace test_program_for_Falcon
                 isLoopOperating = false;
                 EnableCycleInfo(!isLoopOperating);
                 string s3 = MessageString._String(MainWindow.Language_flag, "结束", "End");
-                Eyesee_dataGridView_Show("-", "-", Number++, "-", "-", "-", s3, false);
+                Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", s3, false);
             }
         }
         /// <summary>
@@ -957,7 +957,7 @@ namespace test_program_for_Falcon
                 }
             } while (SetCycleValue(Cycle_numericUpDown.Value - 1) > 0);//执行循环次数
             string s1 = MessageString._String(MainWindow.Language_flag, "结束", "End");
-            Eyesee_dataGridView_Show("-", "-", Number++, "-", "-", "-", s1, false);
+            Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", s1, false);
             isLoopOperating = false;
             EnableCycleInfo(!isLoopOperating);//改变开始停止按钮可用性
         }
