@@ -111,6 +111,7 @@ namespace test_program_for_Falcon
             #endregion
 
             InitializeComponent();
+            dockPanel1.Theme = new DockTheme();
             
             StaticdockPanel = dockPanel1;
             OprationStatusStatic = this.OprationStatus;
