@@ -1,34 +1,68 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace test_program_for_Falcon
 {
     /// <summary>
-    /// 数据库测试窗口：当前表格与参照表
+    /// 数据库测试窗口：选择文件和表格后在当前表格中显示；选中一行时把它的列和值交给更新配置窗口（UpdateForm），
+    /// 由它查询、更新或删除，参照表显示操作前的数据。
     /// </summary>
     public class DataBaseTestForm : DockContent
     {
         private static DataGridView PublicdataGridView = null, ContrastdataGridView = null;
+        private ComboBox File_comboBox, Table_comboBox;
         private DataGridView Publicgrid, Contrastgrid;
+        private UpdateForm _UpdateForm;
 
         public DataBaseTestForm()
         {
-            SplitContainer split = new SplitContainer();
-            split.Dock = DockStyle.Fill;
-            Publicgrid = new DataGridView();
-            Publicgrid.Dock = DockStyle.Fill;
-            Contrastgrid = new DataGridView();
-            Contrastgrid.Dock = DockStyle.Fill;
-            split.Panel1.Controls.Add(Publicgrid);
-            split.Panel2.Controls.Add(Contrastgrid);
-            Controls.Add(split);
+            bool ch = MainWindow.Language_flag;
             Text = "DataBase";
-            TabText = MessageString._String(MainWindow.Language_flag, "数据库", "Database");
+            TabText = MessageString._String(ch, "数据库", "Database");
             HideOnClose = true;
+
+            FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+            bar.Controls.Add(new Label { Text = MessageString._String(ch, "文件", "File"), AutoSize = true, Margin = new Padding(3, 7, 0, 0) });
+            File_comboBox = new ComboBox { Name = "File_comboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 120 };
+            File_comboBox.Items.AddRange(new object[] { "IRConfig", "IRCode", "SoftwareConfig", "DebugConfig" });
+            File_comboBox.SelectedIndex = 0;
+            bar.Controls.Add(File_comboBox);
+            bar.Controls.Add(new Label { Text = MessageString._String(ch, "表格", "Table"), AutoSize = true, Margin = new Padding(3, 7, 0, 0) });
+            Table_comboBox = new ComboBox { Name = "Table_comboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 180 };
+            Table_comboBox.Items.AddRange(new object[] { "IRDevicestable", "Grouptable", "DeviceCommandtable", "Commandtable", "ElectronicEquipmenttable",
+                "RecentFilestable", "LastConfigtable", "GroupTelegramTable" });
+            Table_comboBox.SelectedIndex = 0;
+            bar.Controls.Add(Table_comboBox);
+            Button show = new Button { Name = "Showbutton", Text = MessageString._String(ch, "显示", "Show") };
+            show.Click += Showbutton_Click;
+            bar.Controls.Add(show);
+
+            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
+            Publicgrid = NewGrid("Publicgrid", MessageString._String(ch, "当前表格", "Current table"));
+            Contrastgrid = NewGrid("Contrastgrid", MessageString._String(ch, "参照表", "Reference table"));
+            Publicgrid.CellDoubleClick += Publicgrid_CellDoubleClick;
+            split.Panel1.Controls.Add(Captioned(Publicgrid));
+            split.Panel2.Controls.Add(Captioned(Contrastgrid));
+            Controls.Add(split);
+            Controls.Add(bar);
             PublicdataGridView = Publicgrid;
             ContrastdataGridView = Contrastgrid;
+        }
+
+        private static DataGridView NewGrid(string name, string caption)
+        {
+            return new DataGridView { Name = name, Tag = caption, Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
+        }
+
+        private static GroupBox Captioned(DataGridView grid)
+        {
+            GroupBox box = new GroupBox { Text = (string)grid.Tag, Dock = DockStyle.Fill };
+            box.Controls.Add(grid);
+            return box;
         }
 
         public static void SetPublicdataGridViewDataSource(DataTable table)
@@ -39,6 +73,32 @@ namespace test_program_for_Falcon
         public static void SetContrastdataGridViewDataSource(DataTable table)
         {
             ContrastdataGridView.DataSource = table;
+        }
+
+        private void Showbutton_Click(object sender, EventArgs e)
+        {
+            SetPublicdataGridViewDataSource(new IRConfigDataBase(File_comboBox.Text).ExecuteInquire(Table_comboBox.Text));
+            SetContrastdataGridViewDataSource(null);
+        }
+
+        /// <summary>
+        /// 把选中行的列名和值交给更新配置窗口。
+        /// </summary>
+        private void Publicgrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            DataRowView row = e.RowIndex < 0 ? null : Publicgrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
+            if (row == null)
+            {
+                return;
+            }
+            if (_UpdateForm == null || _UpdateForm.IsDisposed)
+            {
+                _UpdateForm = new UpdateForm();
+            }
+            string[] columns = row.Row.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
+            _UpdateForm.RefreshInf(File_comboBox.Text, Table_comboBox.Text, columns, row.Row.ItemArray);
+            _UpdateForm.Show(this);
+            _UpdateForm.Activate();
         }
     }
 }
