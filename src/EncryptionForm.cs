@@ -69,19 +69,8 @@ namespace test_program_for_Falcon
                 MessageBoxClass.Show(ch, "旧密码错误，请重新输入！", "The old password is wrong,please enter it again!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (password.Length < 6 || password.Length > 20)
+            if (!PasswordValid(ch, password, NewPasswordAgain_textBox.Text))
             {
-                MessageBoxClass.Show(ch, "密码长度为6到20个字符，请重新输入密码！", "Password length is 6 to 20 characters,Please reset your password!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            if (!StringManipulationClass.DatabaseName_StringTest(password, @"[ ]"))
-            {
-                MessageBoxClass.Show(ch, "文件密码不能包含空格键，请重新设置！", "File password cannot contain the blank space key,Please reset!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            if (NewPasswordAgain_textBox.Text != password)
-            {
-                MessageBoxClass.Show(ch, "你输入的确认密码不争取，请重新设置！", "The password and confirm password is not the same,Please reset!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // The IRConfig alias points FullPath at the open configuration file just before the change.
@@ -91,6 +80,29 @@ namespace test_program_for_Falcon
                 DialogResult = DialogResult.OK;
                 Close();
             }
+        }
+
+        /// <summary>
+        /// 新建配置文件的密码规则：6到20个字符，不含空格，确认密码相同。不符合时显示原因。
+        /// </summary>
+        internal static bool PasswordValid(bool ch, string password, string again)
+        {
+            if (password.Length < 6 || password.Length > 20)
+            {
+                MessageBoxClass.Show(ch, "密码长度为6到20个字符，请重新输入密码！", "Password length is 6 to 20 characters,Please reset your password!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            if (!StringManipulationClass.DatabaseName_StringTest(password, @"[ ]"))
+            {
+                MessageBoxClass.Show(ch, "文件密码不能包含空格键，请重新设置！", "File password cannot contain the blank space key,Please reset!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            if (again != password)
+            {
+                MessageBoxClass.Show(ch, "你输入的确认密码不争取，请重新设置！", "The password and confirm password is not the same,Please reset!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            return true;
         }
     }
 }

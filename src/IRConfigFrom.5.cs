@@ -599,11 +599,11 @@ namespace test_program_for_Falcon
                         NewIRCodeDatabaseForm _NewIRCodeDatabaseForm = new NewIRCodeDatabaseForm(MainWindow.Language_flag);
                         _NewIRCodeDatabaseForm.ShowDialog();
 
-                        MainWindow.SetOprationStatusText(MessageString._String(MainWindow.Language_flag, "导出红外学习码...","Emport IR code..."));
                         // Export goes ahead only if the database dialog reported that a new
                         // library is being created. EECurrentNode decides what is exported.
                         if (_NewIRCodeDatabaseForm.DatabaseCreating == true)
                         {
+                            MainWindow.SetOprationStatusText(MessageString._String(MainWindow.Language_flag, "导出红外学习码...","Emport IR code..."));
                             _ImportExportForm = new ImportExportForm(EECurrentNode);
                             _ImportExportForm.ShowDialog();
                             MainWindow.SetOprationStatusText(MessageString._String(MainWindow.Language_flag, "就绪", "Ready"));
