@@ -13,7 +13,7 @@ namespace test_program_for_Falcon.Tests
     /// Downloads over the stand-in line. The line lives as long as the test process, so every test
     /// programs addresses of its own.
     /// </summary>
-    public class DownloadTests
+    public class DownloadTests : IDisposable
     {
         static readonly string LineLog = Path.Combine(Path.GetTempPath(), "download-tests-line.log");
         static int nextAddress = 1;
@@ -28,13 +28,16 @@ namespace test_program_for_Falcon.Tests
 
         static string T(string zh, string en) { return MessageString._String(MainWindow.Language_flag, zh, en); }
 
+        StatusStrip strip;
+        DownloadForm form;
+
         /// <summary>The Download pane with the status strip it reports to, as the main window sets them up.</summary>
-        static DownloadForm Pane()
+        public DownloadTests()
         {
             Environment.SetEnvironmentVariable("FALCON_LINE_LOG", LineLog);
-            return Ui.Run(() =>
+            Ui.Run(() =>
             {
-                StatusStrip strip = new StatusStrip();
+                strip = new StatusStrip();
                 ToolStripStatusLabel label = new ToolStripStatusLabel { Name = "OprationStatus" };
                 ToolStripProgressBar bar1 = new ToolStripProgressBar { Name = "OprationProgressBar1" };
                 ToolStripProgressBar bar2 = new ToolStripProgressBar { Name = "OprationProgressBar2" };
@@ -44,9 +47,17 @@ namespace test_program_for_Falcon.Tests
                 MainWindow.OprationStatusStatic = label;
                 MainWindow.OPToolStripProgressBar1Static = bar1;
                 MainWindow.OPToolStripProgressBar2Static = bar2;
-                DownloadForm form = new DownloadForm();
+                form = new DownloadForm();
                 handle = form.Handle;
-                return form;
+            });
+        }
+
+        public void Dispose()
+        {
+            Ui.Run(() =>
+            {
+                form.Dispose();
+                strip.Dispose();
             });
         }
 
@@ -81,7 +92,6 @@ namespace test_program_for_Falcon.Tests
         [Fact]
         public void PhysicalAddressDownloadProgramsTheDeviceInProgrammingMode()
         {
-            DownloadForm form = Pane();
             IConnectionCustom connection = Connect();
             string address = NewAddress();
             MemoryAccessClass memory = new MemoryAccessClass { Connection = connection };
@@ -102,7 +112,6 @@ namespace test_program_for_Falcon.Tests
         [Fact]
         public void ApplicationDownloadWritesTheRowsAndTheReadBackVerifies()
         {
-            DownloadForm form = Pane();
             IConnectionCustom connection = Connect();
             string address = NewAddress();
             Ui.Run(() => form.DownloadPhyAddress("Dev", address));
@@ -125,7 +134,6 @@ namespace test_program_for_Falcon.Tests
         [Fact]
         public void ApplicationDownloadToAnAddressNoDeviceHasFails()
         {
-            DownloadForm form = Pane();
             Connect();
             string address = NewAddress();
             Ui.Run(() => form.DownloadApplication("Dev", address, Rows(new[] { 1, 0, 0, 7 }), 1));
@@ -135,7 +143,6 @@ namespace test_program_for_Falcon.Tests
         [Fact]
         public void DownloadAllProgramsTheAddressThenTheApplication()
         {
-            DownloadForm form = Pane();
             IConnectionCustom connection = Connect();
             string address = NewAddress();
             bool busy = Ui.Run(() =>
@@ -154,7 +161,6 @@ namespace test_program_for_Falcon.Tests
         [Fact]
         public void DownloadWithoutABusConnectionIsRefused()
         {
-            DownloadForm form = Pane();
             MainWindow.connectflag = false;
             Ui.Answer(DialogResult.OK);
             Ui.Run(() => form.DownloadPhyAddress("Dev", NewAddress()));
