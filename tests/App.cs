@@ -41,6 +41,7 @@ namespace test_program_for_Falcon.Tests
         {
             Ui.Run(() => Window.Close());
             Ui.Run(() => Window.Dispose());
+            Ui.DisposeDialogs();
         }
     }
 }

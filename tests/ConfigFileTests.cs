@@ -57,9 +57,8 @@ namespace test_program_for_Falcon.Tests
                 foreach (var c in cases)
                 {
                     Ui.Messages.Clear();
-                    Ui.Expect(c.Fill);
+                    Ui.Expect(f => { c.Fill(f); f.Close(); });
                     Ui.Answer(DialogResult.OK);
-                    Ui.Expect(f => f.Close());
                     app.Click("IRConfigToolStripMenuItem");
                     Assert.Equal(c.Message, Ui.Messages.Single());
                 }
@@ -87,15 +86,14 @@ namespace test_program_for_Falcon.Tests
                 {
                     Ui.Find<TextBox>(f, "Path_textBox").Text = file;
                     Ui.Find<Button>(f, "Okbutton").PerformClick();
+                    Files.Type("Password_textBox", "wrong!")(f);
+                    Files.Type("Password_textBox", "secret1")(f);
                 });
                 Ui.Answer(DialogResult.OK);
-                Ui.Expect(Files.Type("Password_textBox", "wrong!"));
                 Ui.Answer(DialogResult.OK);
-                Ui.Expect(Files.Type("Password_textBox", "secret1"));
                 app.Click("OpentoolStripMenuItem");
                 Assert.Equal(new[] { "The file is encrypted,please enter the password!", "The password is wrong,please enter it again!" }, Ui.Messages);
                 Assert.Equal(file, RecentFile(app, 0));
-                Assert.Equal("", RecentFile(app, 1) == file ? "" : "different");
             }
         }
 

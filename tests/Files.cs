@@ -41,7 +41,8 @@ namespace test_program_for_Falcon.Tests
             Ui.Expect(FillNewConfig(folder, "Room", password));
             app.Click("IRConfigToolStripMenuItem");
             Ui.AssertNoPendingDialogs();
-            return Path.Combine(folder, "Room.IRConfig");
+            // The program joins folder and name with a backslash.
+            return folder + "\\Room.IRConfig";
         }
 
         /// <summary>Types into a dialog's text box and presses its button.</summary>

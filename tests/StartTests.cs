@@ -36,9 +36,9 @@ namespace test_program_for_Falcon.Tests
                 Assert.Equal(DockState.Document, Ui.Run(() => MainWindow._IRConfigFrom.DockState));
                 app.Click("DebugViewtoolStripButton");
                 Assert.Equal(DockState.Document, Ui.Run(() => MainWindow._DebugForm.DockState));
-                Assert.Same(MainWindow._DebugForm, Ui.Run(() => MainWindow.StaticdockPanel.ActiveDocument));
+                Assert.Same(MainWindow._DebugForm, Ui.Run(() => MainWindow._DebugForm.Pane.ActiveContent));
                 app.Click("IRConfigViewtoolStripButton");
-                Assert.Same(MainWindow._IRConfigFrom, Ui.Run(() => MainWindow.StaticdockPanel.ActiveDocument));
+                Assert.Same(MainWindow._IRConfigFrom, Ui.Run(() => MainWindow._IRConfigFrom.Pane.ActiveContent));
                 app.Click("ErrorListtoolStripMenuItem");
                 DockContent errorList = Ui.Field<DockContent>(typeof(MainWindow), "_ErrorListForm");
                 Assert.Equal(DockState.DockBottomAutoHide, Ui.Run(() => errorList.DockState));

@@ -27,10 +27,12 @@ namespace test_program_for_Falcon.Tests
         static Ui()
         {
             ManualResetEvent ready = new ManualResetEvent(false);
+            Control control = null;
+            // The UI thread touches no static field of this class until the constructor is done.
             Thread thread = new Thread(() =>
             {
-                marshal = new Control();
-                marshal.CreateControl();
+                control = new Control();
+                control.CreateControl();
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => DriveDialogs();
                 timer.Start();
@@ -41,19 +43,39 @@ namespace test_program_for_Falcon.Tests
             thread.IsBackground = true;
             thread.Start();
             ready.WaitOne();
+            marshal = control;
         }
 
         public static string Dir { get { return AppDomain.CurrentDomain.BaseDirectory; } }
 
-        public static T Run<T>(Func<T> f) { return (T)marshal.Invoke(f); }
+        /// <summary>Runs the code on the UI thread; fails when it does not end within a minute.</summary>
+        public static T Run<T>(Func<T> f)
+        {
+            IAsyncResult result = marshal.BeginInvoke(f);
+            if (!result.AsyncWaitHandle.WaitOne(60000)) throw new TimeoutException("The UI thread did not answer within a minute");
+            return (T)marshal.EndInvoke(result);
+        }
 
-        public static void Run(Action a) { marshal.Invoke(a); }
+        public static void Run(Action a) { Run(() => { a(); return true; }); }
 
         /// <summary>Queues a handler for the next modal dialog or message box.</summary>
         public static void Expect(Action<Form> handler) { lock (handlers) handlers.Enqueue(handler); }
 
         /// <summary>Answers the next message box with the given result.</summary>
         public static void Answer(DialogResult result) { Expect(f => f.DialogResult = result); }
+
+        /// <summary>
+        /// Disposes the dialogs the program left undisposed, on the UI thread: under Mono a form
+        /// finalized on the finalizer thread throws.
+        /// </summary>
+        public static void DisposeDialogs()
+        {
+            Run(() =>
+            {
+                foreach (Form form in seen) form.Dispose();
+                seen.Clear();
+            });
+        }
 
         public static void AssertNoPendingDialogs()
         {
