@@ -25,17 +25,29 @@ namespace test_program_for_Falcon
             DownloadlistView.View = View.Details;
             DownloadlistView.FullRowSelect = true;
             DownloadlistView.GridLines = true;
-            DownloadlistView.Columns.Add(MessageString._String(MainWindow.Language_flag, "设备", "Device"), 100);
-            DownloadlistView.Columns.Add(MessageString._String(MainWindow.Language_flag, "物理地址", "Address"), 70);
-            DownloadlistView.Columns.Add(MessageString._String(MainWindow.Language_flag, "类型", "Kind"), 90);
-            DownloadlistView.Columns.Add(MessageString._String(MainWindow.Language_flag, "时间", "Time"), 130);
-            DownloadlistView.Columns.Add(MessageString._String(MainWindow.Language_flag, "结果", "Result"), 200);
+            foreach (int width in new int[] { 80, 55, 90, 125, 140 })
+            {
+                DownloadlistView.Columns.Add("", width);
+            }
             Controls.Add(DownloadlistView);
 
             Text = "Download";
-            TabText = MessageString._String(MainWindow.Language_flag, "下载", "Download");
             HideOnClose = true;
             DockAreas = DockAreas.Float | DockAreas.DockRight | DockAreas.DockLeft | DockAreas.Document;
+            DockStateChanged += new EventHandler(DownloadForm_DockStateChanged);
+        }
+
+        /// <summary>
+        /// 窗口在语言读出之前创建，所以在显示时才设置文字。
+        /// </summary>
+        private void DownloadForm_DockStateChanged(object sender, EventArgs e)
+        {
+            TabText = MessageString._String(MainWindow.Language_flag, "下载", "Download");
+            DownloadlistView.Columns[0].Text = MessageString._String(MainWindow.Language_flag, "设备", "Device");
+            DownloadlistView.Columns[1].Text = MessageString._String(MainWindow.Language_flag, "物理地址", "Address");
+            DownloadlistView.Columns[2].Text = MessageString._String(MainWindow.Language_flag, "类型", "Kind");
+            DownloadlistView.Columns[3].Text = MessageString._String(MainWindow.Language_flag, "时间", "Time");
+            DownloadlistView.Columns[4].Text = MessageString._String(MainWindow.Language_flag, "结果", "Result");
         }
 
         public bool IsDownloadBusy()

@@ -107,6 +107,8 @@ namespace test_program_for_Falcon.Tests
                 Assert.Contains("IndividualAddressWrite " + address, File.ReadAllText(LineLog));
                 Assert.Equal(T("物理地址", "Physical address") + " " + address + ": " + T("成功", "Succeeded"), Ui.Run(() => MainWindow.OprationStatusStatic.Text));
                 Assert.False(Ui.Run(() => MainWindow.OPToolStripProgressBar1Static.Visible));
+                Assert.Equal(T("下载", "Download"), Ui.Run(() => MainWindow._DownloadForm.TabText));
+                Assert.Equal(T("结果", "Result"), Ui.Run(() => History.Columns[4].Text));
             }
         }
 
