@@ -54,7 +54,7 @@ namespace test_program_for_Falcon
         /// <summary>
         /// 用显示中英文字符
         /// </summary>
-        private bool public_CH_EN = true;
+        private bool public_CH_EN { get { return MainWindow.Language_flag; } }
 
         /// <summary>
         /// 物理地址出错名字
@@ -104,7 +104,6 @@ namespace test_program_for_Falcon
         public void Switchlanguages()
         {
             string language = "en-US";
-            public_CH_EN = MainWindow.Language_flag;
             if (MainWindow.Language_flag)
             {
                 language = "zh-CN";
