@@ -57,23 +57,15 @@ namespace test_program_for_Falcon.Tests
             Environment.SetEnvironmentVariable("FALCON_LINE_LOG", LineLog);
             App app = App.Start();
             Ui.Run(() => app.Window.LoadDataBase(file));
-            TreeView tree = Ui.Field<TreeView>(MainWindow._IRConfigFrom, "DevicetreeView");
-            Ui.Run(() => tree.SelectedNode = tree.Nodes[0].Nodes[0]);
+            Pane.Select(Pane.Device(0));
             if (connect) app.Click("ConnectKBusToolStripMenuItem");
             return app;
         }
 
         /// <summary>An item of the device menu's Download submenu.</summary>
-        static ToolStripMenuItem Menu(string item)
-        {
-            return Ui.Field<ToolStripMenuItem>(MainWindow._IRConfigFrom, item + "DownloadToolStripMenuItem");
-        }
+        static ToolStripMenuItem Menu(string item) { return Pane.Get<ToolStripMenuItem>(item + "DownloadToolStripMenuItem"); }
 
-        static void Download(string item)
-        {
-            ToolStripMenuItem menu = Menu(item);
-            Ui.Run(() => menu.PerformClick());
-        }
+        static void Download(string item) { Pane.Click(item + "DownloadToolStripMenuItem"); }
 
         static ListView History { get { return Ui.Field<ListView>(MainWindow._DownloadForm, "DownloadlistView"); } }
 
