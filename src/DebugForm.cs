@@ -640,7 +640,7 @@ namespace test_program_for_Falcon
                     GroupListViewR.Items.Add(item);
                     RIndex++;
                 }
-                GroupListR = new ListView.ListViewItemCollection(GroupListViewR);
+                GroupListR = GroupListViewR.Items; // Mono gives an empty collection for new ListViewItemCollection(owner)
             }
             else if (SendMode_comboBox.SelectedIndex == 2)//循环写
             {
@@ -683,7 +683,7 @@ namespace test_program_for_Falcon
                     GroupListViewW.Items.Add(item);
                     WIndex++;
                 }
-                    GroupListW = new ListView.ListViewItemCollection(GroupListViewW);
+                    GroupListW = GroupListViewW.Items; // Mono gives an empty collection for new ListViewItemCollection(owner)
                 }
         }
 
@@ -1012,7 +1012,7 @@ namespace test_program_for_Falcon
                         Index++;
                     }
 
-                    ListViewItemsDataW[i] = new System.Windows.Forms.ListView.ListViewItemCollection(GroupListViewW);
+                    ListViewItemsDataW[i] = GroupListViewW.Items; // Mono gives an empty collection for new ListViewItemCollection(owner)
                 }
             }
             for (int i = 0; i < 10; i++)
@@ -1034,7 +1034,7 @@ namespace test_program_for_Falcon
                         GroupListViewR.Items.Add(item);
                         Index++;
                     }
-                    ListViewItemsDataR[i] = new System.Windows.Forms.ListView.ListViewItemCollection(GroupListViewR);
+                    ListViewItemsDataR[i] = GroupListViewR.Items; // Mono gives an empty collection for new ListViewItemCollection(owner)
                 }
             }
 

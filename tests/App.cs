@@ -24,9 +24,12 @@ namespace test_program_for_Falcon.Tests
             foreach (FieldInfo f in typeof(MainWindow).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
                 if (f.FieldType == typeof(bool) && f.Name.StartsWith("Is")) f.SetValue(null, false);
             MainWindow.connectflag = false;
+            MainWindow._DebugForm = null;
+            MainWindow._IRConfigFrom = null;
             App app = new App();
             app.Window = Ui.Run(() => { MainWindow w = new MainWindow(); w.Show(); return w; });
-            Ui.WaitFor(() => MainWindow._DebugForm != null && MainWindow._DebugForm.Visible);
+            // The Debug pane is shown last by MainWindow_Load; its own Load sets its tab text.
+            Ui.WaitFor(() => MainWindow._DebugForm != null && MainWindow._DebugForm.Visible && MainWindow._DebugForm.TabText != MainWindow._DebugForm.Text);
             return app;
         }
 
