@@ -41,8 +41,9 @@ namespace test_program_for_Falcon
             bar.Controls.Add(show);
 
             SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
-            Publicgrid = NewGrid("Publicgrid", MessageString._String(ch, "当前表格", "Current table"));
-            Contrastgrid = NewGrid("Contrastgrid", MessageString._String(ch, "参照表", "Reference table"));
+            // Values edited in the current table are what a chosen row hands to UpdateForm.
+            Publicgrid = NewGrid("Publicgrid", MessageString._String(ch, "当前表格", "Current table"), false);
+            Contrastgrid = NewGrid("Contrastgrid", MessageString._String(ch, "参照表", "Reference table"), true);
             Publicgrid.CellDoubleClick += Publicgrid_CellDoubleClick;
             split.Panel1.Controls.Add(Captioned(Publicgrid));
             split.Panel2.Controls.Add(Captioned(Contrastgrid));
@@ -52,9 +53,9 @@ namespace test_program_for_Falcon
             ContrastdataGridView = Contrastgrid;
         }
 
-        private static DataGridView NewGrid(string name, string caption)
+        private static DataGridView NewGrid(string name, string caption, bool readOnly)
         {
-            return new DataGridView { Name = name, Tag = caption, Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false,
+            return new DataGridView { Name = name, Tag = caption, Dock = DockStyle.Fill, ReadOnly = readOnly, AllowUserToAddRows = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
         }
 
