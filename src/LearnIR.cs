@@ -55,7 +55,7 @@ namespace test_program_for_Falcon
         #region "Variable declarations"
 
         private IntPtr deviceNotificationHandle;
-        private FileStream fileStreamDeviceData;
+        private Stream fileStreamDeviceData;
         private SafeFileHandle hidHandle;
         private string hidUsage;
 
@@ -239,9 +239,9 @@ namespace test_program_for_Falcon
                             QueryTime.Enabled = false;
                             UsbState = USB_IDLE;
                             if (MainWindow.Language_flag)
-                                ModifyString("学习中");
+                                ModifyString("学习");
                             else
-                                ModifyString("Learning");
+                                ModifyString("Learn");
                             myDeviceDetected = false;
                         }
                     }
@@ -291,7 +291,7 @@ namespace test_program_for_Falcon
                     do
                     {
                         // Get a handle to the device.
-                        hidHandle = FileIO.CreateFile(devicePathName[memberIndex], 0, FileIO.FILE_SHARE_READWRITE,
+                        hidHandle = Hid.CreateFile(devicePathName[memberIndex], 0, FileIO.FILE_SHARE_READWRITE,
                                                         IntPtr.Zero, FileIO.OPEN_EXISTING, 0, 0);
 
                         // Test whether the current device has the desired vendor ID and product ID.
@@ -367,7 +367,7 @@ namespace test_program_for_Falcon
 
                         // Get handles to use in requesting Input and Output reports.
 
-                        hidHandle = FileIO.CreateFile(myDevicePathName,					// USB device path name
+                        hidHandle = Hid.CreateFile(myDevicePathName,					// USB device path name
                                         GenericHid.Win32.Defines.GENERIC_READ | GenericHid.Win32.Defines.GENERIC_WRITE,     // Options
                                         FileIO.FILE_SHARE_READWRITE,    // Share mode
                                         IntPtr.Zero,				// Security attributes
@@ -388,7 +388,7 @@ namespace test_program_for_Falcon
 
                                 // The buffer size is the input report length, so each read on this
                                 // stream covers one report.
-                                fileStreamDeviceData = new FileStream(hidHandle, FileAccess.ReadWrite, InputReportBuffer.Length, false);
+                                fileStreamDeviceData = new HidReportStream(hidHandle);
 
 
                             }

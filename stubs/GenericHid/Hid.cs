@@ -1,5 +1,8 @@
-// Stand-in for the GenericHid layer over Windows' HID stack (hid.dll, setupapi), which this
-// machine lacks. Only the members LearnIR calls are here.
+// Stand-in for the GenericHid layer over Windows' HID stack (hid.dll, setupapi, kernel32 CreateFile,
+// device notifications), which this machine lacks. Only the members LearnIR calls are here. The one
+// HID device it "finds" is the emulated IR learner (IrLearner.cs): FindDeviceFromGuid lists its
+// path, CreateFile opens it (replacing FileIO.CreateFile), and its attributes and report lengths are
+// those of the learner. There are no device notifications and no control transfers.
 using System;
 using System.Windows.Forms;
 using Microsoft.Win32.SafeHandles;
@@ -15,7 +18,13 @@ namespace GenericHid
         internal const int WM_DEVICECHANGE = 0x0219;
 
         internal bool DeviceNameMatch(Message m, string devicePathName) { return false; }
-        internal bool FindDeviceFromGuid(Guid myGuid, ref string[] devicePathName) { return false; }
+
+        internal bool FindDeviceFromGuid(Guid myGuid, ref string[] devicePathName)
+        {
+            devicePathName[0] = IrLearner.Path;
+            return true;
+        }
+
         internal bool RegisterForDeviceNotifications(string devicePathName, IntPtr formHandle, Guid classGuid, ref IntPtr deviceNotificationHandle) { return true; }
         internal void StopReceivingDeviceNotifications(IntPtr deviceNotificationHandle) { }
     }
@@ -40,9 +49,31 @@ namespace GenericHid
         internal HIDD_ATTRIBUTES DeviceAttributes;
         internal HIDP_CAPS Capabilities;
 
+        /// <summary>
+        /// Opens a device path as FileIO.CreateFile would: the learner's path gives its handle (not
+        /// owned, so closing it releases nothing), any other path an invalid handle.
+        /// </summary>
+        internal static SafeFileHandle CreateFile(string fileName, uint desiredAccess, int shareMode, IntPtr securityAttributes, int creationDisposition, int flagsAndAttributes, int templateFile)
+        {
+            return fileName == IrLearner.Path ? new SafeFileHandle(IrLearner.Handle, false) : new SafeFileHandle((IntPtr)(-1), true);
+        }
+
         internal static void HidD_GetHidGuid(ref Guid hidGuid) { }
-        internal static bool HidD_GetAttributes(SafeFileHandle handle, ref HIDD_ATTRIBUTES attributes) { return false; }
-        internal HIDP_CAPS GetDeviceCapabilities(SafeFileHandle handle) { return Capabilities; }
+
+        internal static bool HidD_GetAttributes(SafeFileHandle handle, ref HIDD_ATTRIBUTES attributes)
+        {
+            if (handle.DangerousGetHandle() != IrLearner.Handle) return false;
+            attributes.VendorID = 0x16C0;
+            attributes.ProductID = 0x05DC;
+            return true;
+        }
+
+        // Report ID byte + 64-byte payload each way; no feature reports.
+        internal HIDP_CAPS GetDeviceCapabilities(SafeFileHandle handle)
+        {
+            return new HIDP_CAPS { InputReportByteLength = 65, OutputReportByteLength = 65 };
+        }
+
         internal string GetHidUsage(HIDP_CAPS capabilities) { return ""; }
         internal bool FlushQueue(SafeFileHandle handle) { return true; }
         internal bool GetNumberOfInputBuffers(SafeFileHandle handle, ref int numberOfInputBuffers) { return true; }
@@ -51,7 +82,8 @@ namespace GenericHid
         internal bool GetFeatureReport(SafeFileHandle handle, ref byte[] report) { return false; }
         internal bool SendOutputReportViaControlTransfer(SafeFileHandle handle, byte[] report) { return false; }
         internal bool GetInputReportViaControlTransfer(SafeFileHandle handle, ref byte[] report) { return false; }
-        internal bool IsWindowsXpOrLater() { return true; }
+        // False: reports go through the interrupt stream (HidReportStream), never by control transfer.
+        internal bool IsWindowsXpOrLater() { return false; }
     }
 }
 
