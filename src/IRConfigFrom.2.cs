@@ -169,17 +169,18 @@ namespace test_program_for_Falcon {
 		private void IRFunctiondataGridView_CellClick(object sender, DataGridViewCellEventArgs e) {			
 			try {
 				//<@001>Start
-				if(IRCommandLibrarydataGridView.SelectedRows.Count < 1) {
+				// Mono raises CellClick before the clicked row is selected, so the row is taken from e.
+				if(e.RowIndex < 0) {
 					return;
 				}
 				//<@001>End
-				if(IRCommandLibrarydataGridView.SelectedRows[0].Cells[0].Value != null) {
+				if(IRCommandLibrarydataGridView.Rows[e.RowIndex].Cells[0].Value != null) {
 					isNew = true;
 					CancelModifybutton.Visible = false;
 					AddCommandbutton.Enabled = false;
 					AddCommandbutton.Text = MessageString._String(MainWindow.Language_flag, "修改命令", "Modify CMD");
 					CurrentEEFID = -1;
-					CurrentDevCommadID = Convert.ToInt32(IRCommandLibrarydataGridView.SelectedRows[0].Cells[0].Value);
+					CurrentDevCommadID = Convert.ToInt32(IRCommandLibrarydataGridView.Rows[e.RowIndex].Cells[0].Value);
 						RefreshApplianceslist(CurrentDevCommadID);
 				}
 			}

@@ -103,6 +103,7 @@ namespace test_program_for_Falcon
             // The grid must have at least one row here or the indexer throws.
             if (isNew == false)
             {
+                if (focusindex > -1)
                 IRCommandLibrarydataGridView.CurrentCell = IRCommandLibrarydataGridView.Rows[focus].Cells[1];
                 CurrentDevCommadID = -1;
             }
@@ -546,7 +547,6 @@ namespace test_program_for_Falcon
                 }
                 CurrentEEtextBox.Text = eename;
                 CurrentEEFtextBox.Text = functionname;
-                DeviceFunctiontextBox.Text = devicefunctionname;
                 LastMainCmd = command;
                 // Splits the packed main command back into the channel and scene indexes. Channel
                 // index 0..3 needs a command below 256.
@@ -565,6 +565,8 @@ namespace test_program_for_Falcon
                 controlarray = eecontrol.Split(',');
                 // Reverses the encoding detect * 16, so a stored 32 selects combo index 2.
                 DetectcomboBox.SelectedIndex = byte.Parse(controlarray[9]) / 0x10;
+                // The name comes after channel, scene and detect, whose changes auto-name it.
+                DeviceFunctiontextBox.Text = devicefunctionname;
                 SendTimenumericUpDown.Value = sendtime;
                 DelayTimenumericUpDown.Value = senddelaytime;
             }

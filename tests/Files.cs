@@ -75,10 +75,20 @@ namespace test_program_for_Falcon.Tests
 
         public static long Count(string file, string password, string sql)
         {
+            return (long)Scalar(file, password, sql);
+        }
+
+        public static string Text(string file, string password, string sql)
+        {
+            return Convert.ToString(Scalar(file, password, sql));
+        }
+
+        static object Scalar(string file, string password, string sql)
+        {
             using (SQLiteConnection c = new SQLiteConnection("Data Source=" + file + ";password=" + password))
             {
                 c.Open();
-                return (long)new SQLiteCommand(sql, c).ExecuteScalar();
+                return new SQLiteCommand(sql, c).ExecuteScalar();
             }
         }
     }

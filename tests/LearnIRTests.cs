@@ -13,7 +13,7 @@ namespace test_program_for_Falcon.Tests
     public class LearnIRTests
     {
         /// <summary>A NEC code, address 0x00 command 0x45, as the learner's input file.</summary>
-        static string NecFile()
+        internal static string NecFile()
         {
             string bits = string.Concat(new[] { 0x00, 0xFF, 0xA2, 0x5D }.Select(b => string.Concat(Enumerable.Range(0, 8).Select(i => (b >> i & 1) == 1 ? " 560 1690" : " 560 560"))));
             string file = Path.Combine(Path.GetTempPath(), "nec-" + Guid.NewGuid() + ".txt");

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -72,5 +73,113 @@ namespace test_program_for_Falcon.Tests
         }
 
         public static string[] Children(TreeNode node) { return Ui.Run(() => node.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()); }
+        public static TreeView CodeTree { get { return Get<TreeView>("ElectricaltreeView"); } }
+
+        /// <summary>Clicks a node of the learned-code manager.</summary>
+        public static void ClickCode(TreeNode node)
+        {
+            Raise(CodeTree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+        }
+
+        /// <summary>
+        /// Adds an appliance in the learned-code manager and learns each function with the learner
+        /// stand-in, which "receives" the code in the file.
+        /// </summary>
+        public static void LearnFunctions(string appliance, string code, params string[] functions)
+        {
+            Environment.SetEnvironmentVariable("IR_LEARNER_CODE", code);
+            ClickCode(Ui.Run(() => CodeTree.Nodes[0]));
+            Ui.Expect(f =>
+            {
+                f.Controls.OfType<TextBox>().First().Text = appliance;
+                ((Button)f.AcceptButton).PerformClick();
+            });
+            Click("EEtoolStripMenuItem");
+            ClickCode(Ui.Run(() => CodeTree.SelectedNode));
+            // Learn, wait for the code, name it and save; then the next one; then close.
+            Ui.Expect(f =>
+            {
+                LearnIR learn = (LearnIR)f;
+                Button learnButton = Ui.Find<Button>(f, "Learnbutton");
+                RichTextBox shown = Ui.Find<RichTextBox>(f, "RecBuf");
+                int next = 0, done = 0;
+                bool learning = false;
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    if (!learning)
+                    {
+                        learning = true;
+                        done = 0;
+                        Ui.Call(learnButton, "OnClick", EventArgs.Empty);
+                    }
+                    // The learner's thread shows the encoding last; one more tick lets it end.
+                    else if (learn.AllModifyflag && shown.Text.Contains("Type count is") && ++done > 1)
+                    {
+                        Ui.Find<TextBox>(f, "Fname").Text = functions[next++];
+                        Ui.Call(Ui.Find<Button>(f, "Okbutton"), "OnClick", EventArgs.Empty);
+                        learning = false;
+                        if (next == functions.Length)
+                        {
+                            timer.Dispose();
+                            learn.Close();
+                        }
+                    }
+                };
+                timer.Start();
+            });
+            Click("NewEEFunctiontoolStripMenuItem");
+        }
+
+        public static ListView Functions { get { return Get<ListView>("EEFunctionlistView"); } }
+
+        /// <summary>Clicks a function in the learned-code list, which takes it into the command editor.</summary>
+        public static void PickFunction(string function)
+        {
+            Ui.Run(() => Functions.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == function).Selected = true);
+            Raise(Functions, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        /// <summary>Picks a combo item with the mouse: MouseDown first, as the editor keeps the last index then.</summary>
+        public static void Choose(string combo, int index)
+        {
+            ComboBox box = Get<ComboBox>(combo);
+            Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            // Under Mono the MouseDown drops the list down; the pick closes it.
+            Ui.Run(() => { box.SelectedIndex = index; box.DroppedDown = false; });
+        }
+
+        public static void Press(string button) { Raise(Get<Button>(button), "OnClick", EventArgs.Empty); }
+
+        /// <summary>Sets the main command C channel / S scene (1-based) and adds the attached ones.</summary>
+        public static void SetCommand(int channel, int scene, params int[] attached)
+        {
+            Choose("LMChannel", channel - 1);
+            Choose("LMScene", scene - 1);
+            for (int i = 0; i + 1 < attached.Length; i += 2)
+            {
+                Choose("LSChannel", attached[i] - 1);
+                Choose("LSScene", attached[i + 1] - 1);
+                Press("AddSlavebutton");
+            }
+        }
+
+        public static DataGridView Commands { get { return Get<DataGridView>("IRCommandLibrarydataGridView"); } }
+
+        /// <summary>Clicks (or double-clicks) a row of the command library with the mouse.</summary>
+        public static void ClickCommand(int row, bool twice = false)
+        {
+            ShowChannel(4);
+            System.Drawing.Rectangle cell = Ui.Run(() => { Commands.Refresh(); return Commands.GetCellDisplayRectangle(2, row, false); });
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            Raise(Commands, "OnMouseDown", e);
+            Raise(Commands, "OnMouseUp", e);
+            if (twice) Raise(Commands, "OnCellDoubleClick", new DataGridViewCellEventArgs(2, row));
+        }
+
+        public static string[] CommandRow(int row)
+        {
+            return Ui.Run(() => Commands.Rows[row].Cells.Cast<DataGridViewCell>().Select(c => (c.Value ?? "").ToString()).ToArray());
+        }
     }
 }
