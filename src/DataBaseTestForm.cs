@@ -17,51 +17,72 @@ namespace test_program_for_Falcon
         private DataGridView Publicgrid, Contrastgrid;
         private UpdateForm _UpdateForm;
 
+        private Label File_label, Table_label;
+        private Button Showbutton;
+        private GroupBox Public_groupBox, Contrast_groupBox;
+
         public DataBaseTestForm()
         {
-            bool ch = MainWindow.Language_flag;
             Text = "DataBase";
-            TabText = MessageString._String(ch, "数据库", "Database");
             HideOnClose = true;
+            DockStateChanged += new EventHandler(DataBaseTestForm_DockStateChanged);
 
             FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
-            bar.Controls.Add(new Label { Text = MessageString._String(ch, "文件", "File"), AutoSize = true, Margin = new Padding(3, 7, 0, 0) });
+            File_label = new Label { AutoSize = true, Margin = new Padding(3, 7, 0, 0) };
+            bar.Controls.Add(File_label);
             File_comboBox = new ComboBox { Name = "File_comboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 120 };
             File_comboBox.Items.AddRange(new object[] { "IRConfig", "IRCode", "SoftwareConfig", "DebugConfig" });
             File_comboBox.SelectedIndex = 0;
             bar.Controls.Add(File_comboBox);
-            bar.Controls.Add(new Label { Text = MessageString._String(ch, "表格", "Table"), AutoSize = true, Margin = new Padding(3, 7, 0, 0) });
+            Table_label = new Label { AutoSize = true, Margin = new Padding(3, 7, 0, 0) };
+            bar.Controls.Add(Table_label);
             Table_comboBox = new ComboBox { Name = "Table_comboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 180 };
             Table_comboBox.Items.AddRange(new object[] { "IRDevicestable", "Grouptable", "DeviceCommandtable", "Commandtable", "ElectronicEquipmenttable",
                 "RecentFilestable", "LastConfigtable", "GroupTelegramTable" });
             Table_comboBox.SelectedIndex = 0;
             bar.Controls.Add(Table_comboBox);
-            Button show = new Button { Name = "Showbutton", Text = MessageString._String(ch, "显示", "Show") };
-            show.Click += Showbutton_Click;
-            bar.Controls.Add(show);
+            Showbutton = new Button { Name = "Showbutton" };
+            Showbutton.Click += Showbutton_Click;
+            bar.Controls.Add(Showbutton);
 
             SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
             // Values edited in the current table are what a chosen row hands to UpdateForm.
-            Publicgrid = NewGrid("Publicgrid", MessageString._String(ch, "当前表格", "Current table"), false);
-            Contrastgrid = NewGrid("Contrastgrid", MessageString._String(ch, "参照表", "Reference table"), true);
+            Publicgrid = NewGrid("Publicgrid", false);
+            Contrastgrid = NewGrid("Contrastgrid", true);
             Publicgrid.CellDoubleClick += Publicgrid_CellDoubleClick;
-            split.Panel1.Controls.Add(Captioned(Publicgrid));
-            split.Panel2.Controls.Add(Captioned(Contrastgrid));
+            Public_groupBox = Captioned(Publicgrid);
+            Contrast_groupBox = Captioned(Contrastgrid);
+            split.Panel1.Controls.Add(Public_groupBox);
+            split.Panel2.Controls.Add(Contrast_groupBox);
             Controls.Add(split);
             Controls.Add(bar);
             PublicdataGridView = Publicgrid;
             ContrastdataGridView = Contrastgrid;
         }
 
-        private static DataGridView NewGrid(string name, string caption, bool readOnly)
+        /// <summary>
+        /// 窗口在语言读出之前创建，所以在显示时才设置文字。
+        /// </summary>
+        private void DataBaseTestForm_DockStateChanged(object sender, EventArgs e)
         {
-            return new DataGridView { Name = name, Tag = caption, Dock = DockStyle.Fill, ReadOnly = readOnly, AllowUserToAddRows = false,
+            bool ch = MainWindow.Language_flag;
+            TabText = MessageString._String(ch, "数据库", "Database");
+            File_label.Text = MessageString._String(ch, "文件", "File");
+            Table_label.Text = MessageString._String(ch, "表格", "Table");
+            Showbutton.Text = MessageString._String(ch, "显示", "Show");
+            Public_groupBox.Text = MessageString._String(ch, "当前表格", "Current table");
+            Contrast_groupBox.Text = MessageString._String(ch, "参照表", "Reference table");
+        }
+
+        private static DataGridView NewGrid(string name, bool readOnly)
+        {
+            return new DataGridView { Name = name, Dock = DockStyle.Fill, ReadOnly = readOnly, AllowUserToAddRows = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
         }
 
         private static GroupBox Captioned(DataGridView grid)
         {
-            GroupBox box = new GroupBox { Text = (string)grid.Tag, Dock = DockStyle.Fill };
+            GroupBox box = new GroupBox { Dock = DockStyle.Fill };
             box.Controls.Add(grid);
             return box;
         }

@@ -25,20 +25,29 @@ namespace test_program_for_Falcon
             ErrorlistView.FullRowSelect = true;
             ErrorlistView.GridLines = true;
             ErrorlistView.MultiSelect = false;
-            ErrorlistView.Columns.Add("ID", 0);
-            ErrorlistView.Columns.Add("Cmd", 0);
-            ErrorlistView.Columns.Add("Channel", 0);
-            ErrorlistView.Columns.Add(MessageString._String(MainWindow.Language_flag, "序号", "No."), 50);
-            ErrorlistView.Columns.Add(MessageString._String(MainWindow.Language_flag, "设备", "Device"), 150);
-            ErrorlistView.Columns.Add(MessageString._String(MainWindow.Language_flag, "说明", "Description"), 600);
+            foreach (int width in new int[] { 0, 0, 0, 50, 150, 600 })
+            {
+                ErrorlistView.Columns.Add("", width);
+            }
             ErrorlistView.MouseDoubleClick += new MouseEventHandler(ErrorlistView_MouseDoubleClick);
             Controls.Add(ErrorlistView);
 
             Text = "ErrorList";
-            TabText = MessageString._String(MainWindow.Language_flag, "错误列表", "Error List");
             HideOnClose = true;
             DockAreas = DockAreas.Float | DockAreas.DockBottom | DockAreas.DockTop | DockAreas.Document;
+            DockStateChanged += new EventHandler(ErrorListForm_DockStateChanged);
             ErrorStaticlistView = ErrorlistView;
+        }
+
+        /// <summary>
+        /// 窗口在语言读出之前创建，所以在显示时才设置文字。
+        /// </summary>
+        private void ErrorListForm_DockStateChanged(object sender, EventArgs e)
+        {
+            TabText = MessageString._String(MainWindow.Language_flag, "错误列表", "Error List");
+            ErrorlistView.Columns[3].Text = MessageString._String(MainWindow.Language_flag, "序号", "No.");
+            ErrorlistView.Columns[4].Text = MessageString._String(MainWindow.Language_flag, "设备", "Device");
+            ErrorlistView.Columns[5].Text = MessageString._String(MainWindow.Language_flag, "说明", "Description");
         }
 
         public static void ErrorListClear()

@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -90,8 +92,29 @@ namespace test_program_for_Falcon
             catch { }
         }
 
+        /// <summary>
+        /// 窗口在语言读出之前创建，所以显示时按当前语言重新设置文字（资源名与字段名相同）。
+        /// </summary>
         private void IRConfigFrom_Load(object sender, EventArgs e)
         {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(IRConfigFrom));
+            foreach (FieldInfo field in typeof(IRConfigFrom).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+            {
+                // Controls keep their layout and take only their text; menu items and columns take all.
+                Control control = field.GetValue(this) as Control;
+                if (control != null && resources.GetString(field.Name + ".Text") != null)
+                {
+                    control.Text = resources.GetString(field.Name + ".Text");
+                }
+                else if (control == null && field.GetValue(this) is IComponent)
+                {
+                    resources.ApplyResources(field.GetValue(this), field.Name);
+                }
+            }
+            for (int i = 0; i < DetectcomboBox.Items.Count; i++)
+            {
+                DetectcomboBox.Items[i] = resources.GetString("DetectcomboBox.Items" + (i == 0 ? "" : i.ToString()));
+            }
             IRsplitContainer1.Enabled = IsOpenIRConfigSuccess;
             CancelModifybutton.Visible = false;
             AddCommandbutton.Enabled = false;

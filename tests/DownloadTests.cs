@@ -17,7 +17,7 @@ namespace test_program_for_Falcon.Tests
         static readonly string LineLog = Path.Combine(Path.GetTempPath(), "download-tests-line.log");
         static int nextAddress = 1;
 
-        static DownloadTests() { File.Delete(LineLog); }
+        static DownloadTests() { File.WriteAllText(LineLog, ""); }
 
         const string Control = "3,1,0,0,0,0,0,0,5,16,0,0";
 

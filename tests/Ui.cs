@@ -19,6 +19,7 @@ namespace test_program_for_Falcon.Tests
     public static class Ui
     {
         static Control marshal;
+        static System.Globalization.CultureInfo uiCulture;
         static readonly Queue<Action<Form>> handlers = new Queue<Action<Form>>();
         static readonly HashSet<Form> seen = new HashSet<Form>();
         /// <summary>Texts of the message boxes shown, and captions of unexpected dialogs.</summary>
@@ -51,7 +52,14 @@ namespace test_program_for_Falcon.Tests
         /// <summary>Runs the code on the UI thread; fails when it does not end within a minute.</summary>
         public static T Run<T>(Func<T> f)
         {
-            IAsyncResult result = marshal.BeginInvoke(f);
+            // Mono runs each call in the caller's culture; the UI thread keeps the one the program set.
+            Func<T> call = () =>
+            {
+                if (uiCulture != null) Thread.CurrentThread.CurrentUICulture = uiCulture;
+                try { return f(); }
+                finally { uiCulture = Thread.CurrentThread.CurrentUICulture; }
+            };
+            IAsyncResult result = marshal.BeginInvoke(call);
             if (!result.AsyncWaitHandle.WaitOne(60000)) throw new TimeoutException("The UI thread did not answer within a minute");
             return (T)marshal.EndInvoke(result);
         }
