@@ -98,6 +98,26 @@ namespace test_program_for_Falcon.Tests
         }
 
         [Fact]
+        public void TheDeviceMenuOpensTheLibraryAndTheDebugPaneAndRefreshes()
+        {
+            using (App app = App.Start())
+            {
+                Files.NewConfig(app);
+                TreeNode device = Pane.NewDevice();
+                Pane.Select(Ui.Run(() => device.Nodes[2]));
+                Assert.Equal(2, Ui.Run(() => Pane.Get<TabControl>("IRGroupConfigtabcontrol").SelectedIndex));
+                Assert.False(Ui.Run(() => Pane.Get<ToolStripItem>("NewDeviceToolStripMenuItem").Available));
+                Pane.Click("OpenCommandlibraryToolStripMenuItem");
+                Assert.Equal(4, Ui.Run(() => Pane.Get<TabControl>("IRGroupConfigtabcontrol").SelectedIndex));
+                Pane.Click("DebugtoolStripMenuItem");
+                Assert.Same(MainWindow._DebugForm, Ui.Run(() => MainWindow._DebugForm.Pane.ActiveContent));
+                Pane.Click("RefreshDeviceManagerToolStripMenuItem");
+                Assert.Equal("", IRConfigFrom.CurrentDeviceName);
+                Assert.Equal(new[] { "1.1.1 IR Device1" }, Pane.Children(Pane.Root));
+            }
+        }
+
+        [Fact]
         public void GroupRowChecksRefuseWithTheirMessages()
         {
             using (App app = App.Start())
