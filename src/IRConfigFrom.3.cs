@@ -99,8 +99,8 @@ namespace test_program_for_Falcon
                 if (Convert.ToInt64(dr["ID"]) == CurrentDevCommadID)
                     focus = focusindex;
             }
-            // When editing, focus returns to the remembered row, or to row 0 if it was not found.
-            // The grid must have at least one row here or the indexer throws.
+            // When editing, focus returns to the remembered row, or to row 0 if it was not found;
+            // an empty grid has no row to focus.
             if (isNew == false)
             {
                 if (focusindex > -1)
