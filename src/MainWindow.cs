@@ -1375,11 +1375,11 @@ namespace test_program_for_Falcon
             {
                 if (Language_flag == false)
                 {
-                    System.Diagnostics.Process.Start(AppDomain.CurrentDomain.BaseDirectory+ "\\User manual\\K-Bus Tool Document-EN.pdf");
+                    OpenDocument(AppDomain.CurrentDomain.BaseDirectory+ "\\User manual\\K-Bus Tool Document-EN.pdf");
                 }
                 else
                 {
-                    System.Diagnostics.Process.Start(AppDomain.CurrentDomain.BaseDirectory + "\\User manual\\K-Bus Tool Document-CH.pdf");
+                    OpenDocument(AppDomain.CurrentDomain.BaseDirectory + "\\User manual\\K-Bus Tool Document-CH.pdf");
                 }
             }
             catch

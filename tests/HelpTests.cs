@@ -29,6 +29,33 @@ namespace test_program_for_Falcon.Tests
         }
 
         [Fact]
+        public void TheUserManualOfTheLanguageOpensInTheViewer()
+        {
+            // xdg-open hands the file to $BROWSER where no desktop viewer is set up.
+            string viewer = Path.Combine(Files.NewFolder(), "viewer"), opened = viewer + ".log";
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" >> '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x '" + viewer + "'").WaitForExit();
+            System.Environment.SetEnvironmentVariable("BROWSER", viewer);
+            using (App app = App.Start())
+            {
+                Ui.Messages.Clear();
+                MainWindow.Language_flag = false;
+                app.Click("UserManualToolStripMenuItem");
+                Assert.True(SpinWait(() => File.Exists(opened) && File.ReadAllText(opened).Contains("User manual/K-Bus Tool Document-EN.pdf")));
+                MainWindow.Language_flag = true;
+                app.Click("UserManualToolStripMenuItem");
+                Assert.True(SpinWait(() => File.ReadAllText(opened).Contains("User manual/K-Bus Tool Document-CH.pdf")));
+                Assert.Empty(Ui.Messages);
+            }
+        }
+
+        static bool SpinWait(System.Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++) System.Threading.Thread.Sleep(100);
+            return condition();
+        }
+
+        [Fact]
         public void AMissingUserManualSaysItCannotBeFound()
         {
             string manual = Path.Combine(Ui.Dir, "User manual", "K-Bus Tool Document-EN.pdf");
