@@ -242,9 +242,9 @@ namespace test_program_for_Falcon
             {
                 try
                 {
-                    // Uses the static appliance and function names that NodeMouseClick sets. If
-                    // that handler has not run yet, they still hold earlier values.
-                    RefreshApplianceslist(CurrentEEName, CurrentEEFunction);
+                    // The appliance and function names come from the selected node itself.
+                    TreeNode node = e.Node;
+                    RefreshApplianceslist(node.Level == 0 ? string.Empty : node.Level == 1 ? node.Text : node.Parent.Text, node.Level == 2 ? node.Text : string.Empty);
                 }
                 catch (Exception ein)
                 { AddToKBusAbnormalDiaryTxt("ElectricaltreeView_AfterSelect:" + ein.ToString()); }
@@ -325,6 +325,7 @@ namespace test_program_for_Falcon
                             this.ImportIRCodetoolStripMenuItem.Visible = true;
                             this.EmportIRcodetoolStripMenuItem.Visible = false;
                         }
+                        this.DisplayAlltoolStripMenuItem.Visible = true;
                         // Right-click does not select a node by itself. Selecting it here keeps
                         // the highlight in step with EECurrentNode.
                         ElectricaltreeView.SelectedNode = EECurrentNode;
@@ -521,6 +522,7 @@ namespace test_program_for_Falcon
                                     EECurrentNode.Text = _LearnIR.FunctionName;
 
                                     CNDB.ExecuteUpdate("IDupdateCommandtable", ValuesArr);
+                                    RefreshApplianceslist(CurrentEEName, _LearnIR.FunctionName);
                                 }
 
                             }
@@ -573,6 +575,7 @@ namespace test_program_for_Falcon
                         // sharing both names goes with it.
                         CNDB.ExecuteDelete("EEFFromCommandtable", new Object[] { CurrentEEName, CurrentEEFunction });
                         EECurrentNode.Remove();
+                        RefreshApplianceslist(CurrentEEName, string.Empty);
 
                     }
                     // After a delete nothing is selected, so every context item is hidden until

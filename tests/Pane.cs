@@ -72,5 +72,74 @@ namespace test_program_for_Falcon.Tests
         }
 
         public static string[] Children(TreeNode node) { return Ui.Run(() => node.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()); }
+
+        public static TreeView CodeTree { get { return Get<TreeView>("ElectricaltreeView"); } }
+
+        /// <summary>A node of the learning-code manager by its path of texts; no path gives the root.</summary>
+        public static TreeNode CodeNode(params string[] path)
+        {
+            return Ui.Run(() => path.Aggregate(CodeTree.Nodes[0], (n, text) => n.Nodes.Cast<TreeNode>().Single(c => c.Text == text)));
+        }
+
+        /// <summary>Right-clicks a node of the learning-code manager; returns an item of the menu it shows.</summary>
+        public static ToolStripItem RightClick(TreeNode node, string item)
+        {
+            Raise(CodeTree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, 0, 0));
+            ToolStripItem menu = Get<ToolStripItem>(item);
+            Xunit.Assert.True(Ui.Run(() => menu.Available), item + " is not in the menu");
+            return menu;
+        }
+
+        /// <summary>Right-clicks a node and clicks the menu item; dialogs go to the handlers queued with Ui.Expect.</summary>
+        public static void Menu(TreeNode node, string item)
+        {
+            ToolStripItem menu = RightClick(node, item);
+            Ui.Run(() => menu.PerformClick());
+        }
+
+        /// <summary>Right-clicks a node and clicks the menu item that opens a modal dialog; returns the open dialog.</summary>
+        public static T MenuOpening<T>(TreeNode node, string item) where T : Form
+        {
+            ToolStripItem menu = RightClick(node, item);
+            return Opening<T>(() => menu.PerformClick());
+        }
+
+        /// <summary>Left-clicks a node: as on Windows, the tree selects it before it reports the click.</summary>
+        public static void LeftClick(TreeNode node)
+        {
+            Ui.Run(() => CodeTree.SelectedNode = node);
+            Raise(CodeTree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+        }
+
+        /// <summary>The function list: "function appliance frequency pulses" per row.</summary>
+        public static string[] Functions()
+        {
+            ListView list = Get<ListView>("EEFunctionlistView");
+            return Ui.Run(() => list.Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text))).ToArray());
+        }
+
+        /// <summary>Does what opens a modal dialog without waiting for it to close, and returns the dialog.</summary>
+        public static T Opening<T>(System.Action open) where T : Form
+        {
+            T dialog = null;
+            Ui.Expect(f => dialog = (T)f);
+            Ui.Run(() => Irc.BeginInvoke(open));
+            Xunit.Assert.True(Ui.WaitFor(() => dialog != null), "no dialog opened");
+            return dialog;
+        }
+
+        /// <summary>Clicks a button of a dialog.</summary>
+        public static void Press(Form dialog, string button)
+        {
+            Button b = Ui.Find<Button>(dialog, button);
+            Ui.Run(() => Ui.Call(b, "OnClick", System.EventArgs.Empty));
+        }
+
+        /// <summary>Waits until a dialog opened with Opening has closed and what opened it has ended.</summary>
+        public static void Closed(Form dialog)
+        {
+            Xunit.Assert.True(Ui.WaitFor(() => !dialog.Visible), dialog.Text + " is still open");
+            Ui.Run(() => { });
+        }
     }
 }
