@@ -129,6 +129,8 @@ namespace test_program_for_Falcon.Tests
                 timer.Start();
             });
             Click("NewEEFunctiontoolStripMenuItem");
+            // The list shows the functions of the selected node: the appliance lists them all.
+            LeftClick(CodeNode(appliance));
         }
 
         public static ListView Functions { get { return Get<ListView>("EEFunctionlistView"); } }
