@@ -64,6 +64,8 @@ namespace test_program_for_Falcon.Tests
         public static void Capture(LearnIR learn, string code)
         {
             Environment.SetEnvironmentVariable("IR_LEARNER_CODE", code);
+            // A re-learn opens showing the stored code; the new one is awaited in an emptied box.
+            Ui.Run(() => Ui.Find<RichTextBox>(learn, "RecBuf").Text = "");
             Pane.Press(learn, "Learnbutton");
             int pulses = Numbers(File.ReadAllText(code)).Length - 1;
             Assert.True(Ui.WaitFor(() => Ui.Find<RichTextBox>(learn, "RecBuf").Text.Contains("Encode Type") && learn.TestPulseCount == pulses));

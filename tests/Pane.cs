@@ -228,11 +228,14 @@ namespace test_program_for_Falcon.Tests
         }
 
         /// <summary>Does what opens a modal dialog without waiting for it to close, and returns the dialog.</summary>
+        static volatile bool opened;
+
         public static T Opening<T>(System.Action open) where T : Form
         {
             T dialog = null;
             Ui.Expect(f => dialog = (T)f);
-            Ui.Run(() => Irc.BeginInvoke(open));
+            opened = false;
+            Ui.Run(() => Irc.BeginInvoke((System.Action)(() => { try { open(); } finally { opened = true; } })));
             Xunit.Assert.True(Ui.WaitFor(() => dialog != null), "no dialog opened");
             return dialog;
         }
@@ -247,8 +250,7 @@ namespace test_program_for_Falcon.Tests
         /// <summary>Waits until a dialog opened with Opening has closed and what opened it has ended.</summary>
         public static void Closed(Form dialog)
         {
-            Xunit.Assert.True(Ui.WaitFor(() => !dialog.Visible), dialog.Text + " is still open");
-            Ui.Run(() => { });
+            Xunit.Assert.True(Ui.WaitFor(() => !dialog.Visible && opened), dialog.Text + " is still open");
         }
     }
 }
