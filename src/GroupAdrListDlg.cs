@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace test_program_for_Falcon
@@ -44,7 +45,8 @@ namespace test_program_for_Falcon
                 {
                     foreach (ListViewItem item in lists[i])
                     {
-                        list.Items.Add((ListViewItem)item.Clone());
+                        // A fresh item: under Mono a clone of an item built in a list never shown draws its sub-items out of place.
+                        list.Items.Add(new ListViewItem(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()));
                     }
                 }
                 Lists[i] = list;

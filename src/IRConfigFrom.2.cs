@@ -545,7 +545,6 @@ namespace test_program_for_Falcon {
 			nodes = channelNode.Nodes.Find(groupID.ToString(), true);
 			if(nodes.Length == 1) {
 				functionNode = nodes[0];
-				functionNode.Name = functionName;
 				functionNode.Text = functionName + " " + groupAddress;
 			}
 		}

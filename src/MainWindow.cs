@@ -174,6 +174,9 @@ namespace test_program_for_Falcon
                     default: Language_flag = false; break;
                 }
                 Switchlanguages();
+                // The new file holds "CH"; the language just picked is stored as the Language menu does.
+                LastConfigImformation[1] = MessageString._String(Language_flag, "CH", "EN");
+                new IRConfigDataBase("SoftwareConfig").ExecuteUpdate("UpdateLanguageCongig", LastConfigImformation[1], 1);
                 return;
             }
 

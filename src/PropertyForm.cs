@@ -77,6 +77,9 @@ namespace test_program_for_Falcon
             InitializeComponent();
 
             this.Leave += new EventHandler(this.PropertyForm_Leave);
+            // Mono raises no Leave for a docked pane, so a box that loses the focus commits the edits too.
+            DevicetextBox.LostFocus += new EventHandler(this.PropertyForm_Leave);
+            PhyAddresstextBox.LostFocus += new EventHandler(this.PropertyForm_Leave);
             tableLayoutPanel1.MouseLeave += new EventHandler(tableLayoutPanel1_MouseLeave);
 
             //对静态句柄赋值，这个赋值必须在InitializeComponent之后，否则无效。

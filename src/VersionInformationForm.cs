@@ -17,7 +17,7 @@ namespace test_program_for_Falcon
             StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = MinimizeBox = false;
             ClientSize = new Size(300, 110);
-            Controls.Add(new Label { Name = "Name_label", Text = "K-BUS Tool", AutoSize = true, Location = new Point(20, 15), Font = new Font(Font, FontStyle.Bold) });
+            Controls.Add(new Label { Name = "Name_label", Text = assembly.Name, AutoSize = true, Location = new Point(20, 15), Font = new Font(Font, FontStyle.Bold) });
             Controls.Add(new Label { Name = "Version_label", Text = MessageString._String(chinese, "版本：", "Version: ") + assembly.Version, AutoSize = true, Location = new Point(20, 42) });
             Button ok = new Button { Name = "Okbutton", Text = MessageString._String(chinese, "确定", "OK"), DialogResult = DialogResult.OK, Location = new Point(205, 75) };
             Controls.Add(ok);

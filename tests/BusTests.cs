@@ -122,13 +122,18 @@ namespace test_program_for_Falcon.Tests
                 app.Click("ConnectKBusToolStripMenuItem");
                 Ui.Run(() => Control<ComboBox>("SendMode_comboBox").SelectedIndex = 2);
                 string[] shown = null;
+                bool inRow = false;
                 Ui.Expect(f =>
                 {
-                    shown = Ui.Field<ListView[]>(f, "Lists")[0].Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + " " + i.SubItems[4].Text + " " + i.SubItems[5].Text + " " + i.SubItems[6].Text).ToArray();
+                    ListViewItem[] items = Ui.Field<ListView[]>(f, "Lists")[0].Items.Cast<ListViewItem>().ToArray();
+                    shown = items.Select(i => i.SubItems[2].Text + " " + i.SubItems[4].Text + " " + i.SubItems[5].Text + " " + i.SubItems[6].Text).ToArray();
+                    // Each value is drawn in its own row.
+                    inRow = items.All(i => i.SubItems[2].Bounds.Y == i.Bounds.Y);
                     Ui.Find<Button>(f, "Okbutton").PerformClick();
                 });
                 Click("AddGroupList_button");
                 Assert.Equal(new[] { "2/0/1 On/Off 1 0", "2/0/2 Byte 120 2", "2/0/3 4Bit 7 0" }, shown);
+                Assert.True(inRow);
 
                 Ui.Run(() => Control<NumericUpDown>("Cycle_numericUpDown").Value = 2);
                 Click("Status_button");

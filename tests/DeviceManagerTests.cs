@@ -22,25 +22,28 @@ namespace test_program_for_Falcon.Tests
                 Assert.Equal(4, Pane.Children(first).Length);
                 Assert.Equal(2L, Files.Count(file, Default, "select count(distinct Phyaddress) from IRDevicestable"));
 
-                // Properties: the Property pane shows the device; leaving it stores the edits.
+                // Properties: the Property pane shows the device; moving the focus away from a box stores the edits.
                 Pane.Select(first);
                 Pane.Click("DPropertyToolStripMenuItem");
                 DockContent property = Ui.Field<DockContent>(typeof(MainWindow), "_PropertyForm");
                 Assert.False(Ui.Run(() => property.IsHidden));
+                // The pane slides out from its tab, as the mouse over the tab does.
+                Ui.Run(() => property.DockPanel.ActiveAutoHideContent = property);
+                Assert.True(Ui.WaitFor(() => property.Visible));
                 TextBox name = Ui.Find<TextBox>(property, "DevicetextBox"), address = Ui.Find<TextBox>(property, "PhyAddresstextBox");
                 Assert.Equal("IR Device1", Ui.Run(() => name.Text));
 
                 Ui.Messages.Clear();
                 Ui.Answer(DialogResult.OK);
                 Ui.Answer(DialogResult.OK);
-                Ui.Run(() => { name.Text = "IR Device2"; address.Text = "16.1.1"; });
-                Pane.Raise(property, "OnLeave", System.EventArgs.Empty);
+                Ui.Run(() => { name.Focus(); name.Text = "IR Device2"; address.Text = "16.1.1"; });
+                Ui.Run(() => Pane.DeviceTree.Focus());
                 Assert.Equal(2, Ui.Messages.Count);
                 Assert.Equal("The device name already exists，Please re-enter a valid device name! ", Ui.Messages[0]);
                 Assert.Equal("IR Device1", Ui.Run(() => name.Text));
 
-                Ui.Run(() => { name.Text = "Kitchen"; address.Text = "1.2.3"; });
-                Pane.Raise(property, "OnLeave", System.EventArgs.Empty);
+                Ui.Run(() => { address.Focus(); name.Text = "Kitchen"; address.Text = "1.2.3"; });
+                Ui.Run(() => Pane.DeviceTree.Focus());
                 Assert.Equal("1.2.3 Kitchen", Ui.Run(() => first.Text));
                 Assert.Equal(1L, Files.Count(file, Default, "select count(*) from IRDevicestable where Device='Kitchen' and Phyaddress='1.2.3'"));
 
@@ -82,18 +85,20 @@ namespace test_program_for_Falcon.Tests
                 Ui.Run(() => { Pane.Grid(0).EndEdit(); Pane.Grid(0).Rows[0].Cells[2].Value = "Lamp"; });
                 Pane.SaveRow(0, 0);
                 Assert.Equal(1L, Files.Count(file, Default, "select count(*) from Grouptable where channel=0 and function='Lamp'"));
+                Assert.Equal(new[] { "Lamp 1/0/1" }, Pane.Children(Ui.Run(() => device.Nodes[0])));
 
-                Pane.ShowChannel(1);
-                Ui.Run(() => Pane.Grid(1).Rows[0].Selected = true);
+                // The edited row's node goes with the row.
+                Ui.Run(() => Pane.Grid(0).Rows[0].Selected = true);
                 Ui.Answer(DialogResult.Yes);
                 Pane.Click("DeleteToolStripMenuItem");
-                Assert.Equal(0L, Files.Count(file, Default, "select count(*) from Grouptable where channel=1"));
+                Assert.Equal(0L, Files.Count(file, Default, "select count(*) from Grouptable where channel=0"));
+                Assert.Empty(Pane.Children(Ui.Run(() => device.Nodes[0])));
             }
             using (App.Start(false))
             {
                 Pane.Select(Pane.Device(0));
-                Assert.Equal("Lamp", Pane.Cell(0, 0, 2));
-                Assert.Equal("1/0/1", Pane.Cell(0, 0, 3));
+                Assert.Equal("Fan", Pane.Cell(1, 0, 2));
+                Assert.Equal("1/0/2", Pane.Cell(1, 0, 3));
             }
         }
 

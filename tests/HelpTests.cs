@@ -14,15 +14,17 @@ namespace test_program_for_Falcon.Tests
                 foreach (bool chinese in new[] { false, true })
                 {
                     MainWindow.Language_flag = chinese;
-                    string title = null, version = null;
+                    string title = null, name = null, version = null;
                     Ui.Expect(f =>
                     {
                         title = f.Text;
+                        name = Ui.Find<Label>(f, "Name_label").Text;
                         version = Ui.Find<Label>(f, "Version_label").Text;
                         Ui.Find<Button>(f, "Okbutton").PerformClick();
                     });
                     app.Click("AboutToolStripMenuItem");
                     Assert.Equal(chinese ? "关于" : "About", title);
+                    Assert.Equal("test_program_for_Falcon", name);
                     Assert.Equal((chinese ? "版本：" : "Version: ") + typeof(MainWindow).Assembly.GetName().Version, version);
                 }
             }

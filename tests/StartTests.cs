@@ -24,6 +24,8 @@ namespace test_program_for_Falcon.Tests
             {
                 c.Open();
                 Assert.Equal(1L, new SQLiteCommand("select count(*) from LastConfigtable", c).ExecuteScalar());
+                // The language picked from the system is the one stored.
+                Assert.Equal(MainWindow.Language_flag ? "CH" : "EN", new SQLiteCommand("select Language from LastConfigtable", c).ExecuteScalar());
             }
         }
 
