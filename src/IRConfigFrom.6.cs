@@ -269,7 +269,7 @@ namespace test_program_for_Falcon
 
         private void PhyAddrDownloadToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MainWindow.DownloadPhyAddress(CurrentDeviceName, CurrentPhyAddress);
+            MainWindow.DownloadPhyAddress(CurrentDeviceName, PropertyForm.PhyAddress);
         }
 
         private void ApplicationDownloadToolStripMenuItem_Click(object sender, EventArgs e)
@@ -278,7 +278,7 @@ namespace test_program_for_Falcon
             int length = BuildDownloadData(CurrentDeviceName, data);
             if (length >= 0)
             {
-                MainWindow.DownloadApplication(CurrentDeviceName, CurrentPhyAddress, data, length);
+                MainWindow.DownloadApplication(CurrentDeviceName, PropertyForm.PhyAddress, data, length);
             }
         }
 
@@ -288,7 +288,7 @@ namespace test_program_for_Falcon
             int length = BuildDownloadData(CurrentDeviceName, data);
             if (length >= 0)
             {
-                MainWindow.DownloadAll(CurrentDeviceName, CurrentPhyAddress, data, length);
+                MainWindow.DownloadAll(CurrentDeviceName, PropertyForm.PhyAddress, data, length);
             }
         }
 
