@@ -24,12 +24,7 @@ namespace test_program_for_Falcon.Tests
 
                 // Properties: the Property pane shows the device; moving the focus away from a box stores the edits.
                 Pane.Select(first);
-                Pane.Click("DPropertyToolStripMenuItem");
-                DockContent property = Ui.Field<DockContent>(typeof(MainWindow), "_PropertyForm");
-                Assert.False(Ui.Run(() => property.IsHidden));
-                // The pane slides out from its tab, as the mouse over the tab does.
-                Ui.Run(() => property.DockPanel.ActiveAutoHideContent = property);
-                Assert.True(Ui.WaitFor(() => property.Visible));
+                DockContent property = Pane.Property();
                 TextBox name = Ui.Find<TextBox>(property, "DevicetextBox"), address = Ui.Find<TextBox>(property, "PhyAddresstextBox");
                 Assert.Equal("IR Device1", Ui.Run(() => name.Text));
 

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using EIBA.Interop.Falcon;
-using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
 namespace test_program_for_Falcon.Tests
@@ -89,11 +88,7 @@ namespace test_program_for_Falcon.Tests
             using (App app = Open(Config(NewAddress(), new object[0][], new object[0][])))
             {
                 // The address is changed in the Property pane and the focus leaves it; the device stays selected.
-                Pane.Click("DPropertyToolStripMenuItem");
-                DockContent property = Ui.Field<DockContent>(typeof(MainWindow), "_PropertyForm");
-                Ui.Run(() => property.DockPanel.ActiveAutoHideContent = property);
-                Assert.True(Ui.WaitFor(() => property.Visible));
-                TextBox box = Ui.Find<TextBox>(property, "PhyAddresstextBox");
+                TextBox box = Ui.Find<TextBox>(Pane.Property(), "PhyAddresstextBox");
                 Ui.Run(() => { box.Focus(); box.Text = address; });
                 Ui.Run(() => Pane.DeviceTree.Focus());
                 Assert.Equal(new[] { address + " Dev" }, Pane.Children(Pane.Root));

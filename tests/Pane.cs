@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
 
 namespace test_program_for_Falcon.Tests
 {
@@ -18,6 +19,17 @@ namespace test_program_for_Falcon.Tests
         {
             ToolStripItem menu = Get<ToolStripItem>(item);
             Ui.Run(() => menu.PerformClick());
+        }
+
+        /// <summary>Device ▸ Property; the pane then slides out from its tab, as the mouse over the tab does.</summary>
+        public static DockContent Property()
+        {
+            Click("DPropertyToolStripMenuItem");
+            DockContent property = Ui.Field<DockContent>(typeof(MainWindow), "_PropertyForm");
+            Xunit.Assert.False(Ui.Run(() => property.IsHidden));
+            Ui.Run(() => property.DockPanel.ActiveAutoHideContent = property);
+            Xunit.Assert.True(Ui.WaitFor(() => property.Visible));
+            return property;
         }
 
         public static TreeView DeviceTree { get { return Get<TreeView>("DevicetreeView"); } }
