@@ -149,7 +149,7 @@ namespace test_program_for_Falcon
             else if (DataType_comboBox.SelectedIndex == 1)//数值1字节
             {
                 IsLessthan7bits = false;
-                GroupDataValue = Convert.ToInt32(GroudValueBYTEStextBox.Text);
+                GroupDataValue = IsNumeric(GroudValueBYTEStextBox.Text);//超出int范围时为-1
                 if (GroupDataValue > 255 || GroupDataValue < 0)
                 {
                     MessageBoxClass.Show(MainWindow.Language_flag, "值的范围为0到255!",
@@ -162,7 +162,7 @@ namespace test_program_for_Falcon
             {
                 // 4-bit values 0–15 are sent with the small-value flag set, the same as booleans.
                 IsLessthan7bits = true;
-                GroupDataValue = Convert.ToInt32(GroudValueBYTEStextBox.Text);
+                GroupDataValue = IsNumeric(GroudValueBYTEStextBox.Text);//超出int范围时为-1
                 if (GroupDataValue > 15 || GroupDataValue < 0)
                 {
                     MessageBoxClass.Show(MainWindow.Language_flag, "值的范围为0到15!",
@@ -457,7 +457,11 @@ namespace test_program_for_Falcon
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                ++Number;
+                Eyesee_dataGridView_Show(groupAddress, "-", Number, "-", "-", "-", str0, false);
+            }
         }
         /// <summary>
         /// 向总线发送读组数据
@@ -825,13 +829,14 @@ namespace test_program_for_Falcon
                     }
                     if (isLoopOperating)
                     {
+                        // The Start row is written before the thread starts, so its number comes first.
+                        string s0 = MessageString._String(MainWindow.Language_flag, "开始", "Start");
+                        Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", s0, false);
                         //读组数据
                         ReadGroupListThread = new Thread(ReadGroupDataList);
                         ReadGroupListThread.Start();
                         // Priority is set after Start, so the thread begins at normal priority.
                         ReadGroupListThread.Priority = System.Threading.ThreadPriority.Lowest;
-                        string s0 = MessageString._String(MainWindow.Language_flag, "开始", "Start");
-                        Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", s0, false);
                     }
                     else//停止发送按钮
                         if (ReadGroupListThread != null && ReadGroupListThread.IsAlive)

@@ -182,7 +182,7 @@ namespace test_program_for_Falcon
         private int SendCount = 0;
         private int SendPos = 0;
 
-        public int[] PriodWidth = new int[200];
+        public int[] PriodWidth = new int[250];
 
         public byte[] ControlByte = new byte[12];
         public byte[] PeriodByte = new byte[66];
@@ -349,6 +349,7 @@ namespace test_program_for_Falcon
                     // The device was detected.
                     // Register to receive notifications if the device is removed or attached.
 
+                    MyDeviceManagement.StopReceivingDeviceNotifications(deviceNotificationHandle);
                     success = MyDeviceManagement.RegisterForDeviceNotifications(myDevicePathName, this.Handle, hidGuid, ref deviceNotificationHandle);
 
                     // Learn the capabilities of the device.
@@ -609,7 +610,7 @@ namespace test_program_for_Falcon
                         }
                         else
                         {
-                            // transferInProgress stays true until GetInputReportData finishes,
+                            // transferInProgress stays true until GetInputReportData takes the reply,
                             // which stops OnDataCollect from starting another exchange. If no
                             // report arrives, the 5-second timer closes the device.
                             transferInProgress = true;
@@ -696,6 +697,9 @@ namespace test_program_for_Falcon
                 inputReportBuffer = (byte[])ar.AsyncState;
                 fileStreamDeviceData.EndRead(ar);
                 UsbState = USB_IDLE;
+                // Cleared before any follow-up exchange below, which starts its own timer.
+                tmrReadTimeout.Stop();
+                transferInProgress = false;
                 if (InLearn == true)
                 {
                     // While learning, a reply with 0xfe,0xfe or 0xcc switches the command to
@@ -791,12 +795,10 @@ namespace test_program_for_Falcon
                         TestDownLoad = 0;
                     }
                 }
-
-                tmrReadTimeout.Stop();
-                transferInProgress = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DisplayException(this.Name, ex);
             }
         }
 
@@ -1034,6 +1036,7 @@ namespace test_program_for_Falcon
         {
             string message = null;
             string caption = null;
+            message = moduleName + ": " + e.Message;
             caption = "Unexpected Exception";
             MessageBox.Show(message, caption, MessageBoxButtons.OK);
         }
@@ -1774,7 +1777,7 @@ namespace test_program_for_Falcon
             {
                 VaildByte[i] = 0;
             }
-            int[] IsHighVaild = new int[200];
+            int[] IsHighVaild = new int[250];
 
             int TotalCount = 0;
             int PluseCount = 0;
@@ -1813,7 +1816,7 @@ namespace test_program_for_Falcon
 
             int[] PeriodTemp1 = new int[200];
 
-            int[] PeriodOffsetWord = new int[200];
+            int[] PeriodOffsetWord = new int[250];
             int PeriodCount = 0;
 
             int MatchFlag = 0;
@@ -1998,7 +2001,7 @@ namespace test_program_for_Falcon
             int PluseCount = 0;
             int[] HighVaildTemp = new int[16];
             int[] PeriodTemp = new int[16];
-            int[] PeriodUnpack = new int[200];
+            int[] PeriodUnpack = new int[250];
 
             // TestData is rebuilt from the compressed tables, so test-sending and saving both use
             // the decoded values rather than the raw capture.
@@ -2168,9 +2171,9 @@ namespace test_program_for_Falcon
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                DisplayException(this.Name, ex);
             }
         }
 
@@ -2239,9 +2242,9 @@ namespace test_program_for_Falcon
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                DisplayException(this.Name, ex);
             }
         }
         #endregion

@@ -78,7 +78,7 @@ namespace test_program_for_Falcon.Tests
         }
 
         [Fact]
-        public void ANonNumericValueIsRefusedWithItsMessage()
+        public void ANonNumericOrOversizedValueIsRefusedWithItsMessage()
         {
             using (App app = App.Start())
             {
@@ -91,6 +91,15 @@ namespace test_program_for_Falcon.Tests
                     Ui.Answer(DialogResult.OK);
                     Click("SendGrouddata_button");
                     Assert.Equal(new[] { "Values\u200Bcan not contain non-numeric characters!" }, Ui.Messages);
+                }
+                // Digits past the int range are refused with the range of the data type.
+                foreach (int dataType in new[] { 1, 2 })
+                {
+                    Ui.Messages.Clear();
+                    Set(dataType, "1/1/2", "99999999999");
+                    Ui.Answer(DialogResult.OK);
+                    Click("SendGrouddata_button");
+                    Assert.Equal(new[] { dataType == 1 ? "The range of values\u200Bfrom 0 to 255!" : "The range of values\u200Bfrom 0 to 15!" }, Ui.Messages);
                 }
                 Assert.Empty(Rows());
             }
