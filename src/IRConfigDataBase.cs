@@ -425,7 +425,8 @@ namespace test_program_for_Falcon
                     "GroupAddress varchar(50)," +
                     "Priority varchar(50)," +
                     "DataFormat varchar(50)," +
-                    "Value integer)";
+                    "Value integer," +
+                    "Delay integer)";
                 dbh.ExecuteNonQuery(sql_createTable, null);
             }
             catch (Exception)
@@ -1127,7 +1128,7 @@ namespace test_program_for_Falcon
                 // item picks a case of the keyed ExecuteInquire, so value must hold the parameters
                 // that case expects.
                 dt = ExecuteInquire(item, value);
-                if (dt != null)
+                if (dt != null && dt.Rows.Count > 0)
                     queryID = Convert.ToInt32(dt.Rows[0]["ID"]);
 
                 return queryID;
@@ -1496,8 +1497,8 @@ namespace test_program_for_Falcon
 
         #region **** 增加表数据 ****
         /// <summary>
-        /// Every failure, including a short value array or a missing table, is swallowed without a
-        /// message. The caller gets no sign that the insert failed.
+        /// Every failure, including a short value array or a missing table, is shown in a message,
+        /// as a failed update or delete is.
         /// </summary>
         public void ExecuteInsert(string tableName, object[] value)
         {
@@ -1610,8 +1611,7 @@ namespace test_program_for_Falcon
                     #endregion
                     #region 添加Telegram格式
                     case "GroupTelegramTable":
-                        // Seven values including Delay. The debug file's table has no Delay
-                        // column.
+                        // Seven values including Delay.
                         sql = "INSERT INTO GroupTelegramTable(OPCmd,ListIndex,GroupAddress,Priority,DataFormat,Value,Delay)values(@OPCmd,@ListIndex,@GroupAddress,@Priority,@DataFormat,@Value,@Delay)";
                         parameter = new SQLiteParameter[] 
                     {
@@ -1635,6 +1635,7 @@ namespace test_program_for_Falcon
             }
             catch
             {
+                MessageBoxClass.Show(MainWindow.Language_flag, "在添加数据时出现错误，请检查文件路径是否被更改！", "An error occurred while adding the data,Please check the file path whether is being changed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion

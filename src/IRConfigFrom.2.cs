@@ -582,8 +582,8 @@ namespace test_program_for_Falcon {
 		
 		/// <summary>
 		/// Validates an edited function against the stored values, skipping checks for unchanged
-		/// fields. The values are compared with object !=, which is reference equality on boxed
-		/// values. groupID is passed to the checks so the record being edited does not conflict
+		/// fields. The values are compared with Equals, so an equal value typed again counts as
+		/// unchanged. groupID is passed to the checks so the record being edited does not conflict
 		/// with itself.
 		/// </summary>
 		private bool ConfigValueValiding(object[] lastValue, object[] currentValue, long groupID, ref bool changeFlag) {
@@ -594,7 +594,7 @@ namespace test_program_for_Falcon {
 			//第一步验证是否与以前的值相等
 			int k=0;
 			for(k=0; k<6; k++) {
-				if(lastValue[k] != currentValue[k] || currentValue[k]==null) {
+				if(!Equals(lastValue[k], currentValue[k]) || currentValue[k]==null) {
 					break;
 				}
 			}
@@ -605,7 +605,7 @@ namespace test_program_for_Falcon {
 				return false;
 			}
 			changeFlag=true;
-			if(lastValue[0] != currentValue[0] || currentValue[0]==null) {
+			if(!Equals(lastValue[0], currentValue[0]) || currentValue[0]==null) {
 				validateFlag[0]=ConfigFunctionNameValiding(currentValue[0], groupID, ref errorString);
 				if(validateFlag[0]==false) {
 					returnErrString=returnErrString + "\r\n" + (++num).ToString() + " . " + errorString + ";\r\n";
@@ -613,13 +613,13 @@ namespace test_program_for_Falcon {
 			}
 			// A change of data type also rechecks the group address, because that check rejects an
 			// address already used by another data type.
-			if(lastValue[1] != currentValue[1] || lastValue[2] != currentValue[2]||currentValue[1]==null) {
+			if(!Equals(lastValue[1], currentValue[1]) || !Equals(lastValue[2], currentValue[2])||currentValue[1]==null) {
 				validateFlag[1]=GroupAddressValiding(currentValue[1], currentValue[2], groupID, ref errorString);
 				if(validateFlag[1]==false) {
 					returnErrString=returnErrString + "\r\n" + (++num).ToString() + " . " + errorString + ";\r\n";
 				}
 			}
-			if(lastValue[2] != currentValue[2] || lastValue[3] != currentValue[3] || lastValue[4] != currentValue[4]||currentValue[2]==null||currentValue[3]==null||currentValue[4]==null) {
+			if(!Equals(lastValue[2], currentValue[2]) || !Equals(lastValue[3], currentValue[3]) || !Equals(lastValue[4], currentValue[4])||currentValue[2]==null||currentValue[3]==null||currentValue[4]==null) {
 				// Whether the group address passed is forwarded to this check, so the DPT check
 				// can take the address result into account.
 				validateFlag[2]=DptAndSceneValiding(currentValue[2], currentValue[3], currentValue[4], currentValue[1], validateFlag[1], groupID, ref errorString);
@@ -773,9 +773,9 @@ namespace test_program_for_Falcon {
 					return false;
 				}
 			}
-			else if(DPTInt == 1) {
-				// 1-byte mode checks for repeats by group address instead of by scene pair. It
-				// uses the silent parser, so a bad address is looked up as -1.
+			else if(DPTInt == 1 && isGroupAddressOk) {
+				// 1-byte mode checks for repeats by group address instead of by scene pair, once
+				// the address has passed its own check.
 				if(dataBase.IsItemExist("DevChannel1BytRepeat", new object[]{ CurrentDeviceName, DPTInt, CurrentChannelInt, GroupAddressStrToInt(groupAddress.ToString()), groupID })) {
 					if(MainWindow.Language_flag == true) {
 						errorString = "功能配置重复";

@@ -70,8 +70,8 @@ namespace test_program_for_Falcon
                         {
                             return;
                         }
-                        // If the query returns a table with no rows, dr[0] throws, and the empty
-                        // catch below ends the handler without a message.
+                        // If the query returns a table with no rows, dr[0] throws, and the catch
+                        // below logs it.
                         dr = dt.Select();
                         _LearnIR.EEName = dr[0]["ElectronicEquipment"].ToString();
                         _LearnIR.FunctionName = dr[0]["function"].ToString();
@@ -86,7 +86,8 @@ namespace test_program_for_Falcon
                         _LearnIR.AvailableDatastr[3] = dr[0]["compressdata"].ToString();
                         _LearnIR.ShowDialog();
                     }
-                    catch { }
+                    catch (Exception ein)
+                    { AddToKBusAbnormalDiaryTxt("toolStripMenuItem2_Click:" + ein.ToString()); }
                 }
 
                 private void AddCommandbutton_Click(object sender, EventArgs e)

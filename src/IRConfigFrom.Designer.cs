@@ -174,7 +174,7 @@ namespace test_program_for_Falcon
             this.State_A_Column = new System.Windows.Forms.DataGridViewButtonColumn();
             this.SaveState_A_Column = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.IsEdittingA = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -2191,7 +2191,7 @@ namespace test_program_for_Falcon
         private System.Windows.Forms.DataGridViewButtonColumn State_A_Column;
         private System.Windows.Forms.DataGridViewCheckBoxColumn SaveState_A_Column;
         private System.Windows.Forms.DataGridViewCheckBoxColumn IsEdittingA;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewTextBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;

@@ -41,9 +41,8 @@ namespace test_program_for_Falcon
         };
         if (flag2)
         {
-          // Convert.ToInt16 throws for an id above 32767. The exception goes to the catch, so the
-          // save is abandoned and only logged. The cell-click path reads the same id with ToInt64.
-          num2 = (long) Convert.ToInt16(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[0].Value);
+          // The id is read as the cell-click path reads it, with ToInt64.
+          num2 = Convert.ToInt64(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[0].Value);
           // ConfigValueValiding reports two things: its return value, and through flag3 whether
           // the values differ from LastConfigValue. A false return with flag3 set means the
           // changed values were rejected, so the row stays in edit mode. A false return with flag3
@@ -537,9 +536,8 @@ namespace test_program_for_Falcon
           int index2;
           for (index2 = 0; index2 < 6; ++index2)
           {
-            // This compares object references, not values, so a cell whose value was replaced by
-            // an equal but separate object counts as changed and leads to the save prompt.
-            if (this.LastConfigValue[index2] != objArray[index2])
+            // Values are compared with Equals, so an equal value typed again counts as unchanged.
+            if (!Equals(this.LastConfigValue[index2], objArray[index2]))
               break;
           }
           // No value changed, so the row leaves edit mode without asking. Only a row already in
@@ -582,9 +580,7 @@ namespace test_program_for_Falcon
             }
             else if (flag2)
             {
-              // Convert.ToInt16 throws for an id above 32767. The catch then logs it and leaves
-              // e.Cancel unchanged.
-              num1 = (long) Convert.ToInt16(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value);
+              num1 = Convert.ToInt64(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value);
               // A false return with flag3 set means the changed values were rejected; cancelling
               // keeps the focus on this row. A false return with flag3 clear means nothing
               // changed, so the row is only marked saved.

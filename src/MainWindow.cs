@@ -262,25 +262,30 @@ namespace test_program_for_Falcon
         }
       
         /// <summary>
-        /// Puts a path at the top of the recent list, persists it along with the current language,
-        /// and refreshes the menu. Slot 9 is dropped on every call. Example: with A in slot 0 and B
-        /// in slot 1, opening C gives C, A, B.
+        /// Puts a path at the top of the recent list, persists it along with the stored language,
+        /// and refreshes the menu. A path already in the list moves up from its slot; otherwise
+        /// slot 9 is dropped. Example: with A in slot 0 and B in slot 1, opening C gives C, A, B,
+        /// and opening B then gives B, C, A.
         /// </summary>
         public static void UpdateRecentFiles(string files,DateTime loadDateTime)
         {
             int i= 0;
             IRConfigDataBase IRConfig = new IRConfigDataBase("SoftwareConfig");
             
-            LastConfigImformation[1] = MessageString._String(Language_flag, "CH", "EN");
+            // The language the menu stored last is kept; the running one only fills an empty value.
+            if (string.IsNullOrEmpty(LastConfigImformation[1]))
+                LastConfigImformation[1] = MessageString._String(Language_flag, "CH", "EN");
             LastConfigImformation[0] = files;
 
             // The last-config row is updated with key 1, alongside the path and the language code
             // that LoadLastFile reads back.
             IRConfig.ExecuteUpdate("UpdateCongig", LastConfigImformation[0], LastConfigImformation[1],1);
 
-            // Walks from 9 down to 0 so each slot copies its predecessor before that predecessor
-            // is overwritten. Walking upward would copy the same entry into every slot.
-            for (i = 9; i > -1; i--)
+            // Walks from the path's own slot (9 when it is not listed) down to 0 so each slot copies
+            // its predecessor before that predecessor is overwritten. Walking upward would copy the
+            // same entry into every slot.
+            int from = Array.IndexOf(RecentFils, files);
+            for (i = from < 0 ? 9 : from; i > -1; i--)
             {
                 if (i != 0)
                 {
@@ -1041,15 +1046,18 @@ namespace test_program_for_Falcon
 
         /// <summary>
         /// Writes a startup line to the log next to the executable, then creates every pane before
-        /// LoadLastFile. LoadLastFile may open a file and show _IRConfigFrom. Any exception is
-        /// swallowed, so a failure here leaves panes uncreated.
+        /// LoadLastFile. LoadLastFile may open a file and show _IRConfigFrom. A log that can't be
+        /// written is passed over; any other exception is swallowed, so a failure here leaves panes
+        /// uncreated.
         /// </summary>
         private void MainWindow_Load(object sender, EventArgs e)
         {
             try
             {
                 RunTime.Start();
-                System.IO.File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + "\\KBusAbnormalDiary.txt", "\r\n\r\n软件于：" + DateTime.Now.ToString() + "  启动" + "---------------------------------------------------------------------------------------------------->>\r\n");
+                // A log that can't be written does not keep the panes from being made.
+                try { System.IO.File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + "\\KBusAbnormalDiary.txt", "\r\n\r\n软件于：" + DateTime.Now.ToString() + "  启动" + "---------------------------------------------------------------------------------------------------->>\r\n"); }
+                catch { }
                 _IRConfigFrom = new IRConfigFrom();
                 _DataBaseTestForm = new DataBaseTestForm();
                 _DownloadForm = new DownloadForm();
@@ -1418,7 +1426,8 @@ namespace test_program_for_Falcon
             RunTime.Stop();
             string Runingtime=RunTime.Elapsed.Days.ToString()+"天"+RunTime.Elapsed.Hours+"小时"+RunTime.Elapsed.Minutes.ToString()+"分"+RunTime.Elapsed.Seconds.ToString()+"秒";
             if (connectflag) DisconnectBus();
-           System.IO.File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + "\\KBusAbnormalDiary.txt", "\r\n软件于：" + DateTime.Now.ToString() + "  关闭" + "**本次共运行："+ Runingtime + "**********************************************************************>>\r\n");
+           try { System.IO.File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + "\\KBusAbnormalDiary.txt", "\r\n软件于：" + DateTime.Now.ToString() + "  关闭" + "**本次共运行："+ Runingtime + "**********************************************************************>>\r\n"); }
+           catch { }
         }
 
         /// <summary>

@@ -162,7 +162,7 @@ namespace test_program_for_Falcon
             {
                 resources.ApplyResources(c, c.Name);
             }
-            resources.ApplyResources(this, this.Name);
+            resources.ApplyResources(this, "$this");
 
             resources.ApplyResources(this.DatabaseName_label, this.DatabaseName_label.Name);
             resources.ApplyResources(this.DatabaseName_textBox, this.DatabaseName_textBox.Name);
@@ -201,7 +201,8 @@ namespace test_program_for_Falcon
             FolderBrowserDialog.Description = MessageString._String(MainWindow.Language_flag,
                                                    "创建红外配置文件", "New IR Config File");
             FolderBrowserDialog.ShowNewFolderButton = true;
-            FolderBrowserDialog.ShowDialog();
+            if (FolderBrowserDialog.ShowDialog() != DialogResult.OK)
+                return;
 
             Path = FolderBrowserDialog.SelectedPath.Trim();
             Path_textBox.Text = Path;

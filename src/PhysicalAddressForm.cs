@@ -232,10 +232,12 @@ namespace test_program_for_Falcon
             // Group_columnHeader
             // 
             resources.ApplyResources(this.Group_columnHeader, "Group_columnHeader");
+            this.Group_columnHeader.Name = "Group_columnHeader";
             // 
             // Number_columnHeader
             // 
             resources.ApplyResources(this.Number_columnHeader, "Number_columnHeader");
+            this.Number_columnHeader.Name = "Number_columnHeader";
             // 
             // contextMenuStrip1
             // 
@@ -487,7 +489,7 @@ namespace test_program_for_Falcon
 			{
 				ComponentResourceManager resource = new ComponentResourceManager(typeof(PhysicalAddressForm));
 				// This loop reaches only the top-level controls. Controls inside tableLayoutPanel1
-				// are applied by name below.
+				// and the context menu's item are applied by name below.
 				foreach( Control control in this.Controls)
 				{
 					resource.ApplyResources(control,control.Name);
@@ -503,6 +505,7 @@ namespace test_program_for_Falcon
 				resource.ApplyResources(Add_button, "Add_button");
 				resource.ApplyResources(listView, "listView");
 				resource.ApplyResources(Okbutton, "OK_button");
+				resource.ApplyResources(Delete_ToolStripMenuItem, "Delete_ToolStripMenuItem");
 				//遍列Listview表头
 				foreach(ColumnHeader head in listView.Columns)
 				{

@@ -380,9 +380,9 @@ namespace test_program_for_Falcon
                 {
                     if (phyAddress[0] < 16 && phyAddress[1] < 16 && phyAddress[2] < 256)
                     {
-                        // Packs x.y.z as x*2048 + y*256 + z; for example 1.2.3 gives 2048 + 512 +
-                        // 3 = 2563, and 15.15.255 gives 30720 + 3840 + 255 = 34815.
-                        phyAddress_Int = (phyAddress[0] * 8 * 256) + phyAddress[1] * 256 + phyAddress[2];
+                        // Packs x.y.z as x*4096 + y*256 + z; for example 1.2.3 gives 4096 + 512 +
+                        // 3 = 4611, and 15.15.255 gives 61440 + 3840 + 255 = 65535.
+                        phyAddress_Int = (phyAddress[0] * 16 * 256) + phyAddress[1] * 256 + phyAddress[2];
                     }
                     else
                     {

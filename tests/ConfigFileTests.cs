@@ -28,10 +28,13 @@ namespace test_program_for_Falcon.Tests
                 Assert.True(Ui.Run(() => MainWindow._IRConfigFrom.Visible));
             }
             int before = Ui.Messages.Count;
-            using (App.Start(false))
+            using (App app = App.Start(false))
             {
                 Assert.Equal(file, IRConfigDataBase.IRConfigPath);
                 Assert.True(Ui.Run(() => MainWindow._IRConfigFrom.IsOpenIRConfigSuccess));
+                // Reopened, the file stays once in the recent list.
+                Assert.Equal(file, RecentFile(app, 0));
+                Assert.NotEqual(file, RecentFile(app, 1));
             }
             Assert.Equal(before, Ui.Messages.Count);
         }

@@ -60,6 +60,8 @@ namespace test_program_for_Falcon.Tests
             using (App app = App.Start())
             {
                 file = Files.NewConfig(app);
+                // The file has been used long: new group rows get IDs above 32767.
+                Files.Count(file, Default, "insert into sqlite_sequence values('Grouptable', 40000); select 0");
                 TreeNode device = Pane.NewDevice();
 
                 Pane.EditRow(0, 0, "Light", "1/0/1", "1Byte", "Any Command", "Any Command");
@@ -81,6 +83,12 @@ namespace test_program_for_Falcon.Tests
                 Pane.SaveRow(0, 0);
                 Assert.Equal(1L, Files.Count(file, Default, "select count(*) from Grouptable where channel=0 and function='Lamp'"));
                 Assert.Equal(new[] { "Lamp 1/0/1" }, Pane.Children(Ui.Run(() => device.Nodes[0])));
+                // A stored row edited again is saved from the menu.
+                Pane.EditRow(0, 0, "Lamp 2");
+                Ui.Run(() => Pane.Grid(0).Rows[0].Selected = true);
+                Pane.Click("SavetoolStripMenuItem");
+                Assert.Equal(1L, Files.Count(file, Default, "select count(*) from Grouptable where channel=0 and function='Lamp 2' and ID>32767"));
+                Assert.Equal(new[] { "Lamp 2 1/0/1" }, Pane.Children(Ui.Run(() => device.Nodes[0])));
 
                 // The edited row's node goes with the row.
                 Ui.Run(() => Pane.Grid(0).Rows[0].Selected = true);
@@ -122,13 +130,14 @@ namespace test_program_for_Falcon.Tests
         {
             using (App app = App.Start())
             {
-                Files.NewConfig(app);
+                string file = Files.NewConfig(app);
                 Pane.NewDevice();
                 Pane.EditRow(0, 0, "Light", "1/0/1", "1Byte", "Any Command", "Any Command");
                 Pane.SaveRow(0, 0);
                 Pane.Click("NewtoolStripMenuItem");
                 var cases = new[]
                 {
+                    new object[] { "Dim", null, "1Byte" },
                     new object[] { "Light", "1/0/3", "1Byte" },
                     new object[] { "Other", "1/0/1", "4Bit" },
                     new object[] { "Blink", "1/0/4", "1Bit" },
@@ -142,6 +151,12 @@ namespace test_program_for_Falcon.Tests
                     Assert.Single(Ui.Messages);
                     Assert.Equal("Save", Pane.Cell(0, 1, 8));
                 }
+                // A row that can't be written, here because the file has gone, says so.
+                System.IO.File.Delete(file);
+                Ui.Messages.Clear();
+                Pane.EditRow(0, 1, "Blink", "1/0/4", "1Byte", "Any Command", "Any Command");
+                Pane.SaveRow(0, 1);
+                Assert.Contains("An error occurred while adding the data,Please check the file path whether is being changed!", Ui.Messages);
             }
         }
     }

@@ -30,6 +30,25 @@ namespace test_program_for_Falcon.Tests
         }
 
         [Fact]
+        public void TheProgramStartsAndClosesWhenItsLogCannotBeWritten()
+        {
+            string log = Path.Combine(Ui.Dir, "KBusAbnormalDiary.txt");
+            if (File.Exists(log)) File.Delete(log);
+            Directory.CreateDirectory(log);
+            try
+            {
+                using (App.Start())
+                {
+                    Assert.True(Ui.Run(() => MainWindow._IRConfigFrom != null && MainWindow._DebugForm.Visible));
+                }
+            }
+            finally
+            {
+                Directory.Delete(log);
+            }
+        }
+
+        [Fact]
         public void ViewMenuAndToolStripOpenThePanes()
         {
             using (App app = App.Start())
