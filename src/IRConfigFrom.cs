@@ -1,709 +1,408 @@
 using System;
 using System.ComponentModel;
+using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using test_program_for_Falcon;
 
 namespace test_program_for_Falcon
 {
-  public partial class IRConfigFrom : DockContent
-  {
-    private void SavetoolStripMenuItem_Click(object sender, EventArgs e)
+    public partial class IRConfigFrom : DockContent
     {
-      try
-      {
-        object[] objArray = null;
-        int DgvCurrentCellRowIndex;
-        // Saving works on exactly one selected row; a multi-selection or no selection does
-        // nothing.
-        if (IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows.Count != 1)
-          return;
-        DgvCurrentCellRowIndex = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedCells[0].RowIndex;
-        bool flag1 = false;
-        bool flag2 = false;
-        long num2 = 0;
-        bool flag3 = false;
-        IRConfigDataBase irConfigDataBaseDataBase = new IRConfigDataBase("IRConfig");
-        string str = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value.ToString();
-        flag2 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[9].Value);
-        flag1 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value);
-        // Only a row in edit mode is saved; otherwise the menu item does nothing.
-        if (!flag1)
-          return;
-        objArray = new object[6]
+        #region(状态)
+        /// <summary>
+        /// 配置文件是否已打开
+        /// </summary>
+        public bool IsOpenIRConfigSuccess = false;
+
+        private int CurrentChannelInt = 0;
+        private string CurrentChannelStr = string.Empty;
+        private object[] LastConfigValue = new object[6];
+        private long CurrentDeviceID = -1;
+        private string CurrentPhyAddress = string.Empty;
+        private string LastDeviceName = string.Empty;
+        private TreeNode IRDeviceManagerNode = null;
+
+        private bool isNew = true;
+        private long CurrentEEFID = -1;
+        private int CurrentDevCommadID = -1;
+        private int Maincmd, LastMainCmd;
+        private int SendTime, SendDelayTime;
+        private string AttachCmd = string.Empty;
+        private int AttachCmdCount;
+        private string CompressControlByte = string.Empty;
+        private string LastDeviceCommandName = string.Empty;
+        private DataTable DeviceCmdTable = null;
+        private int LastChannelIndex, LastSceneIndex;
+
+        private static string CurrentEEFunction = string.Empty;
+        private string EEOrEEFLastText = string.Empty;
+        private static LearnIR _NewLearnIR = null;
+        private static TreeView ElectricaltreeViewStatic = null;
+        private ImportExportForm _ImportExportForm = null;
+
+        /// <summary>
+        /// 四个通道表格的值=0 与值=1 场景列
+        /// </summary>
+        private DataGridViewComboBoxColumn[] Value0Column, Value1Column;
+        #endregion
+
+        public IRConfigFrom()
         {
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[2].Value,
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[3].Value,
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[4].Value,
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[5].Value,
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[6].Value,
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[7].Value
-        };
-        if (flag2)
-        {
-          // The id is read as the cell-click path reads it, with ToInt64.
-          num2 = Convert.ToInt64(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[0].Value);
-          // ConfigValueValiding reports two things: its return value, and through flag3 whether
-          // the values differ from LastConfigValue. A false return with flag3 set means the
-          // changed values were rejected, so the row stays in edit mode. A false return with flag3
-          // clear means nothing changed, and the row is just marked saved without a database
-          // write.
-          if (!this.ConfigValueValiding(this.LastConfigValue, objArray, num2, ref flag3) && flag3)
-            return;
-          if (!flag3)
-          {
-            if (MainWindow.Language_flag)
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) "已保存";
-            else
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) "Saved";
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = (object) false;
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].ReadOnly = true;
-          }
-          else
-          {
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = (object) false;
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].ReadOnly = true;
-            // The row id goes last, after the six grid values, which follow grid order with the
-            // address, data type and scenes converted.
-            irConfigDataBaseDataBase.ExecuteUpdate("GroupConfig", new object[7]
+            InitializeComponent();
+
+            ChanneldataGridView[0] = Channel_A_dataGridView;
+            ChanneldataGridView[1] = Channel_B_dataGridView;
+            ChanneldataGridView[2] = Channel_C_dataGridView;
+            ChanneldataGridView[3] = Channel_D_dataGridView;
+            Value1Column = new DataGridViewComboBoxColumn[] { value1_A_Column, value1_B_Column, value1_C_Column, value1_D_Column };
+            Value0Column = new DataGridViewComboBoxColumn[] { value0_A_Column, value0_B_Column, value0_C_Column, value0_D_Column };
+            ElectricaltreeViewStatic = ElectricaltreeView;
+            InitializeScenseConfigBox();
+
+            foreach (DataGridView dgv in ChanneldataGridView)
             {
-              objArray[0],
-              (object) this.GroupAddressStrToInt(objArray[1].ToString()),
-              (object) this.DptStringToInt(objArray[2].ToString()),
-              (object) this.GetScene(objArray[3].ToString()),
-              (object) this.GetScene(objArray[4].ToString()),
-              objArray[5],
-              (object) num2
-            });
-            // The device modification date is updated after every successful write to the device's
-            // rows.
-            irConfigDataBaseDataBase.ExecuteUpdate("DevModificationDate", new object[2]
-            {
-              (object) DateTime.Now,
-              (object) this.CurrentDeviceID
-            });
-            // The device manager view gets the name and group address so that its node matches the
-            // stored row.
-            this.UpdateDeviceManager(this.CurrentChannelStr, num2.ToString(), objArray[0].ToString(), objArray[1].ToString());
-            if (MainWindow.Language_flag)
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) "已保存";
-            else
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) "Saved";
-          }
-        }
-        else
-        {
-          if (!this.ConfigValueValiding(objArray))
-            return;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = (object) false;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].ReadOnly = true;
-          // Insert parameters come in table order, not grid order: channel, group address, data
-          // type, two scenes, then name (column 2), device name, column 7 and device id.
-          irConfigDataBaseDataBase.ExecuteInsert("Grouptable", new object[9]
-          {
-            (object) this.CurrentChannelInt,
-            (object) this.GroupAddressStrToInt(objArray[1].ToString()),
-            (object) this.DptStringToInt(objArray[2].ToString()),
-            (object) this.GetScene(objArray[3].ToString()),
-            (object) this.GetScene(objArray[4].ToString()),
-            objArray[0],
-            (object) IRConfigFrom.CurrentDeviceName,
-            objArray[5],
-            (object) this.CurrentDeviceID
-          });
-          irConfigDataBaseDataBase.ExecuteUpdate("DevModificationDate", new object[2]
-          {
-            (object) DateTime.Now,
-            (object) this.CurrentDeviceID
-          });
-          // The new row's id is looked up by device name, channel and function name (column 2),
-          // not returned by the insert. It therefore relies on that combination being unique
-          // within a channel.
-          num2 = irConfigDataBaseDataBase.ExecuteInquireID("DevChanGroup", new object[3]
-          {
-            (object) IRConfigFrom.CurrentDeviceName,
-            (object) this.CurrentChannelInt,
-            objArray[0]
-          });
-          // Storing the id and setting column 9 switches the row from "new" to "saved in
-          // database". Later saves of this row then take the update branch.
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[0].Value = (object) num2;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[9].Value = (object) true;
-          if (MainWindow.Language_flag)
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) "已保存";
-          else
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) "Saved";
-          // The device manager node for the new row takes the id just read back, so it can be
-          // updated or deleted later.
-          this.InsertDeviceManager(this.CurrentChannelStr, num2.ToString(), objArray[0].ToString(), IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[3].Value.ToString());
-          int count = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Count;
-          // Each channel holds at most 16 rows. After a successful insert, a blank row is appended
-          // only while there is room. For example, with 15 rows the new one gets number 16, and
-          // with 16 rows nothing is added.
-          if (count >= 16)
-            return;
-          if (MainWindow.Language_flag)
-          {
-            // The blank row's cells are id null, number count + 1, six empty values, the button
-            // text, not saved in the database (column 9) and not in edit mode (column 10).
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add((object) null, (object) (count + 1), (object) null, (object) null, (object) null, (object) null, (object) null, (object) null, (object) "保存", (object) false, (object) false);
-          }
-          else
-          {
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add((object) null, (object) (count + 1), (object) null, (object) null, (object) null, (object) null, (object) null, (object) null, (object) "Save", (object) false, (object) false);
-          }
-        }
-      }
-      catch (Exception ex)
-      {
-        // Every failure in this handler is only written to the log. The grid may be left with the
-        // flags set before the exception.
-        this.AddToKBusAbnormalDiaryTxt("SavetoolStripMenuItem_Click:" + ex.ToString());
-      }
-    }
-
-    private void DeleteToolStripMenuItem_Click(object sender, EventArgs e)
-    {
-      try
-      {
-        if (MessageBoxClass.Show(MainWindow.Language_flag, "你确定删除选中的功能吗？", "Are you sure to delete the selected function ?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-          return;
-        IRConfigDataBase irConfigDataBaseDataBase = new IRConfigDataBase("IRConfig");
-        long num1 = 0;
-        object objA1 = (object) null;
-        object objA2 = (object) null;
-        string DgvColumn2Value = string.Empty;
-        int count = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows.Count;
-        // The edit snapshot is cleared before the deletes, so the RowValidating triggered by the
-        // refresh does not compare against values from a deleted row.
-        for (int index1 = 0; index1 < 6; ++index1)
-          this.LastConfigValue[index1] = (object) null;
-        if (count == 0)
-          return;
-        for (int index1 = 0; index1 < count; ++index1)
-        {
-          objA1 = (object) IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows[index1].Cells[0].Value;
-          objA2 = (object) IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows[index1].Cells[9].Value;
-          // Leaving edit mode first keeps RowValidating from prompting to save a row that is being
-          // deleted.
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows[index1].Cells[10].Value = (object) false;
-          // An empty id cell keeps the previous row's num1, but such a row is never saved and so
-          // never reaches the delete.
-          if (objA1 != null)
-            num1 = Convert.ToInt64(objA1);
-          // Rows never saved to the database only disappear through the refresh below; only saved
-          // rows issue a delete.
-          if (Convert.ToBoolean(objA2))
-          {
-            DgvColumn2Value = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows[index1].Cells[2].Value.ToString();
-            if (irConfigDataBaseDataBase.ExecuteDelete("IDdeleteGroupConfig", new object[1]
-            {
-              (object) num1
-            }) >= 1)
-              this.DeleteDeviceManager(this.CurrentChannelStr, num1.ToString(), DgvColumn2Value);
-          }
-        }
-        // Reloading from the database rebuilds the grid, which drops deleted and unsaved rows and
-        // renumbers the rest.
-        this.RefreshFunctionConfigList(IRConfigFrom.CurrentDeviceName, this.CurrentChannelInt);
-      }
-      catch (Exception ex)
-      {
-        this.AddToKBusAbnormalDiaryTxt("DeleteToolStripMenuItem_Click:" + ex.ToString());
-      }
-    }
-
-    private void EditToolStripMenuItem_Click(object sender, EventArgs e)
-    {
-      try
-      {
-        string text = string.Empty;
-        if (IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows.Count != 1)
-          return;
-        int DgvCurrentCellRowIndex = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedCells[0].RowIndex;
-        // A negative index means the selected cell is not in a data row.
-        if (DgvCurrentCellRowIndex < 0)
-          return;
-        text = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value.ToString();
-        bool flag1 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[9].Value);
-        bool flag2 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value);
-        // A saved row that is not in edit mode enters edit mode. Its six values are copied into
-        // LastConfigValue, so later comparison or rollback has a baseline.
-        if (flag1 && !flag2)
-        {
-          if (MainWindow.Language_flag)
-            text = "保存";
-          else
-            text = "Save";
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = (object) true;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].ReadOnly = false;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) text;
-          this.LastConfigValue[0] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[2].Value;
-          this.LastConfigValue[1] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[3].Value;
-          this.LastConfigValue[2] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[4].Value;
-          this.LastConfigValue[3] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[5].Value;
-          this.LastConfigValue[4] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[6].Value;
-          this.LastConfigValue[5] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[7].Value;
-        }
-        else if (!flag1 && !flag2)
-        {
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = (object) true;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].ReadOnly = false;
-          for (int index = 0; index < 6; ++index)
-            this.LastConfigValue[index] = (object) null;
-        }
-        // This starts editing the current cell at once, with its text selected.
-        IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].BeginEdit(true);
-      }
-      catch (Exception ex)
-      {
-        this.AddToKBusAbnormalDiaryTxt("EditToolStripMenuItem_Click:" + ex.ToString());
-      }
-    }
-
-    private void ChanneldataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-    {
-      try
-      {
-        int rowIndex = e.RowIndex;
-        int columnIndex = e.ColumnIndex;
-        if (rowIndex < 0)
-          return;
-        // Changing the data type (column 4) rebuilds the scene choices for that row. A null value
-        // is skipped to avoid a call with no type.
-        if (columnIndex == 4 && IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[4].Value != null)
-          this.ChangeSceneComboBox(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[4].Value.ToString(), this.CurrentChannelInt, rowIndex);
-      }
-      catch (Exception ex)
-      {
-        this.AddToKBusAbnormalDiaryTxt("ChanneldataGridView_CellValueChanged:" + ex.ToString());
-      }
-    }
-
-    private void ChanneldataGridView_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
-    {
-      try
-      {
-        int rowIndex = e.RowIndex;
-        if (rowIndex < 0)
-          return;
-        string text = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value.ToString();
-        bool flag = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value);
-        this.DeleteToolStripMenuItem.Enabled = true;
-        IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
-        // The button text doubles as row state, so both language variants are checked. Text in any
-        // other form leaves the menu items as they were.
-        if (text == "已保存" || text == "Saved")
-        {
-          this.SavetoolStripMenuItem.Enabled = false;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
-        }
-        else
-        {
-          if (!(text == "保存") && !(text == "Save"))
-            return;
-          this.SavetoolStripMenuItem.Enabled = true;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = false;
-          // Delete stays enabled for rows in the database; an unsaved new row has nothing to
-          // delete.
-          if (flag)
-            return;
-          this.DeleteToolStripMenuItem.Enabled = false;
-        }
-      }
-      catch (Exception ex)
-      {
-        this.AddToKBusAbnormalDiaryTxt("ChanneldataGridView_CellMouseClick:" + ex.ToString());
-      }
-    }
-
-    private void ChanneldataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-    {
-      try
-      {
-        string text = string.Empty;
-        bool flag1 = false;
-        bool flag2 = false;
-        int rowIndex = e.RowIndex;
-        int columnIndex = e.ColumnIndex;
-        if (rowIndex < 0 || columnIndex < 2 || columnIndex > 7)
-          return;
-        text = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value.ToString();
-        flag1 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value);
-        flag2 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value);
-        // Double-click follows the same edit-mode rules as the Edit menu item, but only on the
-        // value columns 2 to 7.
-        if (flag1 && !flag2)
-        {
-          if (MainWindow.Language_flag)
-            text = "保存";
-          else
-            text = "Save";
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) true;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = false;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) text;
-          this.LastConfigValue[0] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[2].Value;
-          this.LastConfigValue[1] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value;
-          this.LastConfigValue[2] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[4].Value;
-          this.LastConfigValue[3] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[5].Value;
-          this.LastConfigValue[4] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[6].Value;
-          this.LastConfigValue[5] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[7].Value;
-        }
-        else if (!flag1 && !flag2)
-        {
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) true;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = false;
-          for (int index = 0; index < 6; ++index)
-            this.LastConfigValue[index] = (object) null;
-        }
-        IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].BeginEdit(true);
-      }
-      catch (Exception ex)
-      {
-        this.AddToKBusAbnormalDiaryTxt("ChanneldataGridView_CellDoubleClick:" + ex.ToString());
-      }
-    }
-
-    private void ChanneldataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
-    {
-      try
-      {
-        object[] objArray = (object[]) null;
-        int rowIndex = e.RowIndex;
-        int columnIndex = e.ColumnIndex;
-        bool flag1 = false;
-        bool flag2 = false;
-        long num1 = 0;
-        bool flag3 = false;
-        IRConfigDataBase irConfigDataBaseDataBase = new IRConfigDataBase("IRConfig");
-        if (rowIndex < 0 || columnIndex != 8)
-          return;
-        string text = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value.ToString();
-        flag1 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value);
-        flag2 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value);
-        // Only a row in edit mode (column 10 true) reaches the save logic; clicking the button
-        // cell of a row not being edited does nothing.
-        if (!flag2 && !flag1 || !flag2 && flag1)
-          return;
-        objArray = new object[6]
-        {
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[2].Value,
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value,
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[4].Value,
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[5].Value,
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[6].Value,
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[7].Value
-        };
-        if (flag1)
-        {
-          num1 = Convert.ToInt64(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value);
-          // ConfigValueValiding reports two things: its return value, and through flag3 whether
-          // the values differ from LastConfigValue. A false return with flag3 set means the
-          // changed values were rejected, so the row stays in edit mode. A false return with flag3
-          // clear means nothing changed, and the row is just marked saved without a database
-          // write.
-          if (!this.ConfigValueValiding(this.LastConfigValue, objArray, num1, ref flag3) && flag3)
-            return;
-          if (!flag3)
-          {
-            if (MainWindow.Language_flag)
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
-            else
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
-          }
-          else
-          {
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
-            irConfigDataBaseDataBase.ExecuteUpdate("GroupConfig", new object[7]
-            {
-              objArray[0],
-              (object) this.GroupAddressStrToInt(objArray[1].ToString()),
-              (object) this.DptStringToInt(objArray[2].ToString()),
-              (object) this.GetScene(objArray[3].ToString()),
-              (object) this.GetScene(objArray[4].ToString()),
-              objArray[5],
-              (object) num1
-            });
-            irConfigDataBaseDataBase.ExecuteUpdate("DevModificationDate", new object[2]
-            {
-              (object) DateTime.Now,
-              (object) this.CurrentDeviceID
-            });
-            this.UpdateDeviceManager(this.CurrentChannelStr, num1.ToString(), objArray[0].ToString(), objArray[1].ToString());
-            if (MainWindow.Language_flag)
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
-            else
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
-          }
-        }
-        else
-        {
-          if (!this.ConfigValueValiding(objArray))
-            return;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
-          // Insert parameters come in table order, not grid order: channel, group address, data
-          // type, two scenes, then name (column 2), device name, column 7 and device id.
-          irConfigDataBaseDataBase.ExecuteInsert("Grouptable", new object[9]
-          {
-            (object) this.CurrentChannelInt,
-            (object) this.GroupAddressStrToInt(objArray[1].ToString()),
-            (object) this.DptStringToInt(objArray[2].ToString()),
-            (object) this.GetScene(objArray[3].ToString()),
-            (object) this.GetScene(objArray[4].ToString()),
-            objArray[0],
-            (object) IRConfigFrom.CurrentDeviceName,
-            objArray[5],
-            (object) this.CurrentDeviceID
-          });
-          irConfigDataBaseDataBase.ExecuteUpdate("DevModificationDate", new object[2]
-          {
-            (object) DateTime.Now,
-            (object) this.CurrentDeviceID
-          });
-          // The new row's id is looked up by device name, channel and function name (column 2), so
-          // that combination has to be unique within a channel.
-          num1 = irConfigDataBaseDataBase.ExecuteInquireID("DevChanGroup", new object[3]
-          {
-            (object) IRConfigFrom.CurrentDeviceName,
-            (object) this.CurrentChannelInt,
-            objArray[0]
-          });
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value = (object) num1;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value = (object) true;
-          if (MainWindow.Language_flag)
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
-          else
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
-          this.InsertDeviceManager(this.CurrentChannelStr, num1.ToString(), objArray[0].ToString(), IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value.ToString());
-          int count = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Count;
-          // Same 16-row limit as in the menu save: a blank row is appended only while the channel
-          // has fewer than 16 rows.
-          if (count >= 16)
-            return;
-          if (MainWindow.Language_flag)
-          {
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add((object) null, (object) (count + 1), (object) null, (object) null, (object) null, (object) null, (object) null, (object) null, (object) "保存", (object) false, (object) false);
-          }
-          else
-          {
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add((object) null, (object) (count + 1), (object) null, (object) null, (object) null, (object) null, (object) null, (object) null, (object) "Save", (object) false, (object) false);
-          }
-        }
-      }
-      catch (Exception ex)
-      {
-        this.AddToKBusAbnormalDiaryTxt("ChanneldataGridView_CellContentClick:" + ex.ToString());
-      }
-    }
-
-    private void ChanneldataGridView_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
-    {
-      try
-      {
-        object[] objArray = (object[]) null;
-        int rowIndex = e.RowIndex;
-        string text = string.Empty;
-        bool flag1 = false;
-        bool flag2 = false;
-        bool flag3 = false;
-        long num1 = 0;
-        // Column 10 is the edit-mode flag, column 9 marks a row stored in the database, and column
-        // 8 holds the Save/Saved button text.
-        flag1 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value);
-        flag2 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value);
-        text = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value.ToString();
-        IRConfigDataBase irConfigDataBaseDataBase = new IRConfigDataBase("IRConfig");
-        // Leaving a row that is not in edit mode never blocks focus.
-        if (!flag1)
-        {
-          e.Cancel = false;
-        }
-        else
-        {
-          objArray = new object[6]
-          {
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[2].Value,
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value,
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[4].Value,
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[5].Value,
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[6].Value,
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[7].Value
-          };
-          int index2;
-          for (index2 = 0; index2 < 6; ++index2)
-          {
-            // Values are compared with Equals, so an equal value typed again counts as unchanged.
-            if (!Equals(this.LastConfigValue[index2], objArray[index2]))
-              break;
-          }
-          // No value changed, so the row leaves edit mode without asking. Only a row already in
-          // the database gets "Saved" back on its button, and a new row keeps "Save".
-          if (index2 == 6)
-          {
-            e.Cancel = false;
-            if (flag2)
-            {
-              if (MainWindow.Language_flag)
-                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
-              else
-                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
+                dgv.CellValueChanged += ChanneldataGridView_CellValueChanged;
+                dgv.CellMouseClick += ChanneldataGridView_CellMouseClick;
+                dgv.CellDoubleClick += ChanneldataGridView_CellDoubleClick;
+                dgv.RowValidating += ChanneldataGridView_RowValidating;
             }
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
-          }
-          else
-          {
-            // Answering No rolls the cells back to the snapshot and lets focus move. For a new row
-            // the snapshot is null, so its values are cleared.
-            if (MessageBoxClass.Show(MainWindow.Language_flag, "保存当前功能的更改吗？", "Save the current function changes?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            IRCommandLibrarydataGridView.CellDoubleClick += IRFunctiondataGridView_CellDoubleClick;
+            IRCommandLibrarydataGridView.CellClick += IRFunctiondataGridView_CellClick;
+            IRCommandLibrarydataGridView.SortCompare += IRFunctiondataGridView_SortCompare;
+            EEFunctionlistView.MouseDoubleClick += EEFunctionlistView_MouseDoubleClick;
+            EEFunctionlistView.MouseClick += EEFunctionlistView_MouseClick;
+            LMScene.MouseDown += LMScene_MouseDown;
+            LMChannel.MouseDown += LMChannel_MouseDown;
+            ElectricaltreeView.NodeMouseClick += ElectricaltreeView_NodeMouseClick;
+            ElectricaltreeView.BeforeLabelEdit += ElectricaltreeView_BeforeLabelEdit;
+            ElectricaltreeView.AfterLabelEdit += ElectricaltreeView_AfterLabelEdit;
+            IRGroupConfigtabcontrol.SelectedIndexChanged += IRGroupConfigtabcontrol_SelectedIndexChanged;
+        }
+
+        /// <summary>
+        /// 把异常写入程序目录下的 KBusAbnormalDiary.txt
+        /// </summary>
+        private void AddToKBusAbnormalDiaryTxt(string text)
+        {
+            try
             {
-              e.Cancel = false;
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[2].Value = this.LastConfigValue[0];
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value = this.LastConfigValue[1];
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[4].Value = this.LastConfigValue[2];
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[5].Value = this.LastConfigValue[3];
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[6].Value = this.LastConfigValue[4];
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[7].Value = this.LastConfigValue[5];
-              if (flag2)
-              {
-                if (MainWindow.Language_flag)
-                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
-                else
-                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
-              }
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
+                System.IO.File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + "\\KBusAbnormalDiary.txt", DateTime.Now.ToString() + "  " + text + "\r\n");
             }
-            else if (flag2)
+            catch { }
+        }
+
+        /// <summary>
+        /// 窗口在语言读出之前创建，所以显示时按当前语言重新设置文字（资源名与字段名相同）。
+        /// </summary>
+        private void IRConfigFrom_Load(object sender, EventArgs e)
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(IRConfigFrom));
+            foreach (FieldInfo field in typeof(IRConfigFrom).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
             {
-              num1 = Convert.ToInt64(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value);
-              // A false return with flag3 set means the changed values were rejected; cancelling
-              // keeps the focus on this row. A false return with flag3 clear means nothing
-              // changed, so the row is only marked saved.
-              if (!this.ConfigValueValiding(this.LastConfigValue, objArray, num1, ref flag3))
-              {
-                if (flag3)
+                // Controls keep their layout and take only their text; menu items and columns take all.
+                Control control = field.GetValue(this) as Control;
+                if (control != null && resources.GetString(field.Name + ".Text") != null)
                 {
-                  // Cancel keeps the focus on the row so invalid values can be corrected.
-                  e.Cancel = true;
+                    control.Text = resources.GetString(field.Name + ".Text");
                 }
-                else
+                else if (control == null && field.GetValue(this) is IComponent)
                 {
-                  e.Cancel = false;
-                  if (MainWindow.Language_flag)
-                    IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
-                  else
-                    IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
-                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
-                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
+                    resources.ApplyResources(field.GetValue(this), field.Name);
                 }
-              }
-              else
-              {
-                irConfigDataBaseDataBase.ExecuteUpdate("GroupConfig", new object[7]
-                {
-                  objArray[0],
-                  (object) this.GroupAddressStrToInt(objArray[1].ToString()),
-                  (object) this.DptStringToInt(objArray[2].ToString()),
-                  (object) this.GetScene(objArray[3].ToString()),
-                  (object) this.GetScene(objArray[4].ToString()),
-                  objArray[5],
-                  (object) num1
-                });
-                irConfigDataBaseDataBase.ExecuteUpdate("DevModificationDate", new object[2]
-                {
-                  (object) DateTime.Now,
-                  (object) this.CurrentDeviceID
-                });
-                this.UpdateDeviceManager(this.CurrentChannelStr, num1.ToString(), objArray[0].ToString(), objArray[1].ToString());
-                e.Cancel = false;
-                if (MainWindow.Language_flag)
-                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
-                else
-                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
-                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
-                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
-              }
             }
-            else if (!this.ConfigValueValiding(objArray))
+            for (int i = 0; i < DetectcomboBox.Items.Count; i++)
             {
-              // An invalid new row keeps focus until it is corrected or the user declines to save.
-              e.Cancel = true;
+                DetectcomboBox.Items[i] = resources.GetString("DetectcomboBox.Items" + (i == 0 ? "" : i.ToString()));
             }
-            else
-            {
-              irConfigDataBaseDataBase.ExecuteInsert("Grouptable", new object[9]
-              {
-                (object) this.CurrentChannelInt,
-                (object) this.GroupAddressStrToInt(objArray[1].ToString()),
-                (object) this.DptStringToInt(objArray[2].ToString()),
-                (object) this.GetScene(objArray[3].ToString()),
-                (object) this.GetScene(objArray[4].ToString()),
-                objArray[0],
-                (object) IRConfigFrom.CurrentDeviceName,
-                objArray[5],
-                (object) this.CurrentDeviceID
-              });
-              irConfigDataBaseDataBase.ExecuteUpdate("DevModificationDate", new object[2]
-              {
-                (object) DateTime.Now,
-                (object) this.CurrentDeviceID
-              });
-              // The new row's id is looked up by device name, channel and function name (column
-              // 2), so that combination has to be unique within a channel.
-              num1 = irConfigDataBaseDataBase.ExecuteInquireID("DevChanGroup", new object[3]
-              {
-                (object) IRConfigFrom.CurrentDeviceName,
-                (object) this.CurrentChannelInt,
-                objArray[0]
-              });
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value = (object) num1;
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value = (object) true;
-              if (MainWindow.Language_flag)
-                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
-              else
-                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
-              this.InsertDeviceManager(this.CurrentChannelStr, num1.ToString(), objArray[0].ToString(), IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value.ToString());
-              e.Cancel = false;
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
-            }
-          }
+            IRsplitContainer1.Enabled = IsOpenIRConfigSuccess;
+            CancelModifybutton.Visible = false;
+            AddCommandbutton.Enabled = false;
+            EnableConfig(false);
         }
-      }
-      catch (Exception ex)
-      {
-        this.AddToKBusAbnormalDiaryTxt("ChanneldataGridView_RowValidating:" + ex.ToString());
-      }
-    }
 
-    private void NewtoolStripMenuItem_Click(object sender, EventArgs e)
-    {
-      try
-      {
-        int count = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Count;
-        // A new blank row is allowed only when the last row is already in the database, so there
-        // is never more than one unsaved row at the end. With no rows at all, Rows[count - 1]
-        // throws and the catch just logs it.
-        if (!Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[count - 1].Cells[9].Value) || count >= 16)
-          return;
-        if (MainWindow.Language_flag)
+        /// <summary>
+        /// 通道表格的操作都作用于 ChanneldataGridView[CurrentChannelInt]，所以切换通道页时更新当前通道。
+        /// </summary>
+        private void IRGroupConfigtabcontrol_SelectedIndexChanged(object sender, EventArgs e)
         {
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add((object) null, (object) (count + 1), (object) null, (object) null, (object) null, (object) null, (object) null, (object) null, (object) "保存", (object) false, (object) false);
+            if (IRGroupConfigtabcontrol.SelectedIndex >= 0 && IRGroupConfigtabcontrol.SelectedIndex < 4)
+            {
+                CurrentChannelInt = IRGroupConfigtabcontrol.SelectedIndex;
+                CurrentChannelStr = ChannelIntToStr(CurrentChannelInt);
+            }
         }
-        else
+
+        #region(设备管理器)
+        /// <summary>
+        /// 选中设备节点时载入该设备；选中通道节点时显示该通道页；选中功能节点时再选中该功能所在的行。
+        /// 设备节点的文本为 "物理地址 设备名"。
+        /// </summary>
+        private void DevicetreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add((object) null, (object) (count + 1), (object) null, (object) null, (object) null, (object) null, (object) null, (object) null, (object) "Save", (object) false, (object) false);
+            try
+            {
+                TreeNode node = e.Node;
+                TreeNode deviceNode = node;
+                while (deviceNode != null && deviceNode.Level > 1)
+                {
+                    deviceNode = deviceNode.Parent;
+                }
+                IRCCurrentNode = node;
+                foreach (ToolStripMenuItem item in DevicecontextMenuStrip.Items)
+                {
+                    item.Visible = node.Level > 0;
+                }
+                NewDeviceToolStripMenuItem.Visible = node.Level == 0;
+                RefreshDeviceManagerToolStripMenuItem.Visible = true;
+                if (node.Level == 0)
+                {
+                    return;
+                }
+
+                IRCCurrentDeviceNode = deviceNode;
+                int space = deviceNode.Text.IndexOf(' ');
+                CurrentPhyAddress = deviceNode.Text.Substring(0, space);
+                CurrentDeviceName = deviceNode.Text.Substring(space + 1);
+                DevicetextBox.Text = CurrentDeviceName;
+                if (CurrentDeviceName != LastDeviceName)
+                {
+                    RefreshFunctionCommandList(CurrentDeviceName);
+                    RefreshSceneComboBox(CurrentDeviceName);
+                    for (int i = 0; i < 4; i++)
+                    {
+                        RefreshFunctionConfigList(CurrentDeviceName, i);
+                    }
+                    LastDeviceName = CurrentDeviceName;
+                }
+                RefrushPropertyData();
+                PropertyForm.RefrushForm();
+                EnableConfig(true);
+
+                if (node.Level >= 2)
+                {
+                    IRGroupConfigtabcontrol.SelectedIndex = ChannelStrToInt((node.Level == 2 ? node : node.Parent).Text);
+                }
+                IRGroupConfigtabcontrol_SelectedIndexChanged(sender, e);
+                if (node.Level == 3)
+                {
+                    foreach (DataGridViewRow row in ChanneldataGridView[CurrentChannelInt].Rows)
+                    {
+                        if (row.Cells[0].Value != null && row.Cells[0].Value.ToString() == node.Name)
+                        {
+                            ChanneldataGridView[CurrentChannelInt].CurrentCell = row.Cells[1];
+                            break;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                AddToKBusAbnormalDiaryTxt("DevicetreeView_AfterSelect: " + ex.ToString());
+            }
         }
-      }
-      catch (Exception ex)
-      {
-        this.AddToKBusAbnormalDiaryTxt("NewtoolStripMenuItem_Click: " + ex.ToString());
-      }
+
+        /// <summary>
+        /// 新建一个红外设备，名字和物理地址都不与已有设备重复，并加上它的四个通道节点。
+        /// </summary>
+        private void NewDeviceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                IRConfigDataBase database = new IRConfigDataBase("IRConfig");
+                string device, phyAddress;
+                int i = 1;
+                do
+                {
+                    device = MessageString._String(MainWindow.Language_flag, "红外设备", "IR Device") + i++;
+                } while (database.IsItemExist("Device", device));
+                i = 1;
+                do
+                {
+                    phyAddress = "1.1." + i++;
+                } while (database.IsItemExist("Phyaddress", phyAddress));
+
+                database.ExecuteInsert("IRDevicestable", new object[] { device, phyAddress, DateTime.Now, DateTime.Now });
+                long id = database.ExecuteInquireID("Device", new object[] { device });
+                TreeNode deviceNode = IRDeviceManagerNode.Nodes.Add(id.ToString(), phyAddress + " " + device, "IRDevice.png", "IRDeviceSelected.png");
+                for (i = 0; i < 4; i++)
+                {
+                    deviceNode.Nodes.Add(ChannelIntToStr(i), ChannelIntToStr(i), "IRCChannel.png", "IRCChannel.png");
+                }
+                IRDeviceManagerNode.Expand();
+                DevicetreeView.SelectedNode = deviceNode;
+            }
+            catch (Exception ex)
+            {
+                AddToKBusAbnormalDiaryTxt("NewDeviceToolStripMenuItem_Click: " + ex.ToString());
+            }
+        }
+
+        private void OpenCommandlibraryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            IRGroupConfigtabcontrol.SelectedIndex = 4;
+        }
+
+        /// <summary>
+        /// 删除设备及其组配置和设备命令。
+        /// </summary>
+        private void DDeleteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (MessageBoxClass.Show(MainWindow.Language_flag, "确定要删除设备[" + CurrentDeviceName + "]吗？", "Are you sure to delete the device [" + CurrentDeviceName + "]?",
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                {
+                    return;
+                }
+                IRConfigDataBase database = new IRConfigDataBase("IRConfig");
+                database.ExecuteDelete("DeviceFromIRDevicestable", new object[] { CurrentDeviceID });
+                database.ExecuteDelete("DeviceFromGrouptable", new object[] { CurrentDeviceID });
+                database.ExecuteDelete("DeviceFromDeviceCommandtable", new object[] { CurrentDeviceID });
+                RefreshDeviceManager();
+            }
+            catch (Exception ex)
+            {
+                AddToKBusAbnormalDiaryTxt("DDeleteToolStripMenuItem_Click: " + ex.ToString());
+            }
+        }
+
+        private void PhyAddrDownloadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MainWindow.DownloadPhyAddress(CurrentDeviceName, PropertyForm.PhyAddress);
+        }
+
+        private void ApplicationDownloadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            int[,] data = new int[2000, 15];
+            int length = BuildDownloadData(CurrentDeviceName, data);
+            if (length >= 0)
+            {
+                MainWindow.DownloadApplication(CurrentDeviceName, PropertyForm.PhyAddress, data, length);
+            }
+        }
+
+        private void AllDownloadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            int[,] data = new int[2000, 15];
+            int length = BuildDownloadData(CurrentDeviceName, data);
+            if (length >= 0)
+            {
+                MainWindow.DownloadAll(CurrentDeviceName, PropertyForm.PhyAddress, data, length);
+            }
+        }
+
+        /// <summary>
+        /// 生成设备的应用数据，返回行数；数据有误时提示并返回 -1。
+        /// 应用是一串字节，从设备存储地址 0 起连续存放：
+        ///   组表行数（2 字节，高字节在前），然后每个组表行（按 ID 排序）6 字节：
+        ///     channel(0-3)、groupaddress 高字节、groupaddress 低字节、mode(0=1Bit 1=1Byte 2=4Bit)、scene1、scene0
+        ///     （场景为主命令号，"Any Command" 即 -1 存为 255）；
+        ///   命令数（2 字节），然后每个命令（按 maincmd 排序）：
+        ///     maincmd(通道*64+场景)、compresscontrol 的 12 个控制字节、frequency、
+        ///     compressperiod 的字节数和各字节、compressdata 的字节数和各字节。
+        /// 每个值都须在 0-255 之内。这串字节每 12 个一行放入 data（即 MainWindow.ReadyDownBuf 的行）：
+        ///   [0]字节数(1-12) [1]存储地址高字节 [2]存储地址低字节 [3..14]数据字节。
+        /// </summary>
+        private static int BuildDownloadData(string device, int[,] data)
+        {
+            System.Collections.Generic.List<int> bytes = new System.Collections.Generic.List<int>();
+            string where = "DeviceGroup / DeviceSelectCommandT";
+            void Add(params int[] values)
+            {
+                foreach (int value in values)
+                {
+                    if (value < 0 || value > 255)
+                    {
+                        throw new OverflowException(value.ToString());
+                    }
+                    bytes.Add(value);
+                }
+            }
+            int[] Csv(object field)
+            {
+                return Array.ConvertAll(Convert.ToString(field).Split(','), item => int.Parse(item.Trim()));
+            }
+            try
+            {
+                IRConfigDataBase database = new IRConfigDataBase("IRConfig");
+                DataTable groups = database.ExecuteInquire("DeviceGroup", device);
+                DataTable commands = database.ExecuteInquire("DeviceSelectCommandT", device);
+                Add(groups.Rows.Count >> 8, groups.Rows.Count & 0xFF);
+                foreach (DataRow dr in groups.Rows)
+                {
+                    where = "Grouptable ID " + dr["ID"];
+                    int groupAddress = Convert.ToInt32(dr["groupaddress"]);
+                    int scene1 = Convert.ToInt32(dr["scene1"]), scene0 = Convert.ToInt32(dr["scene0"]);
+                    Add(Convert.ToInt32(dr["channel"]), groupAddress >> 8, groupAddress & 0xFF, Convert.ToInt32(dr["mode"]),
+                        scene1 == -1 ? 255 : scene1, scene0 == -1 ? 255 : scene0);
+                }
+                Add(commands.Rows.Count >> 8, commands.Rows.Count & 0xFF);
+                foreach (DataRow dr in commands.Rows)
+                {
+                    where = "DeviceCommandtable ID " + dr["ID"];
+                    int[] control = Csv(dr["compresscontrol"]), period = Csv(dr["compressperiod"]), code = Csv(dr["compressdata"]);
+                    if (control.Length != 12)
+                    {
+                        throw new FormatException("compresscontrol");
+                    }
+                    Add(Convert.ToInt32(dr["maincmd"]));
+                    Add(control);
+                    Add(Convert.ToInt32(dr["frequency"]), period.Length);
+                    Add(period);
+                    Add(code.Length);
+                    Add(code);
+                }
+                where = MessageString._String(MainWindow.Language_flag, "数据多于 ", "more than ") + data.GetLength(0)
+                    + MessageString._String(MainWindow.Language_flag, " 行", " rows");
+                int length = (bytes.Count + 11) / 12;
+                if (length > data.GetLength(0))
+                {
+                    throw new OverflowException(bytes.Count + " bytes");
+                }
+                for (int row = 0; row < length; row++)
+                {
+                    data[row, 0] = Math.Min(12, bytes.Count - row * 12);
+                    data[row, 1] = row * 12 >> 8;
+                    data[row, 2] = row * 12 & 0xFF;
+                    for (int i = 0; i < data[row, 0]; i++)
+                    {
+                        data[row, 3 + i] = bytes[row * 12 + i];
+                    }
+                }
+                return length;
+            }
+            catch (Exception ex)
+            {
+                MessageBoxClass.Show(MainWindow.Language_flag, "设备[" + device + "]的数据有误，不能下载：" + where + " (" + ex.Message + ")",
+                    "The data of device [" + device + "] is invalid and cannot be downloaded: " + where + " (" + ex.Message + ")", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return -1;
+            }
+        }
+
+        private void DebugtoolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MainWindow.Debug();
+        }
+
+        private void DPropertyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RefrushPropertyData();
+            PropertyForm.RefrushForm();
+            MainWindow.Property();
+        }
+
+        private void RefreshDeviceManagerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                RefreshDeviceManager();
+            }
+            catch (Exception ex)
+            {
+                AddToKBusAbnormalDiaryTxt("RefreshDeviceManagerToolStripMenuItem_Click: " + ex.ToString());
+            }
+        }
+        #endregion
     }
-  }
 }
