@@ -12,25 +12,25 @@ namespace test_program_for_Falcon
     {
       try
       {
-        object[] objArray = null;
+        object[] configValues = null;
         int DgvCurrentCellRowIndex;
         // Saving works on exactly one selected row; a multi-selection or no selection does
         // nothing.
         if (IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows.Count != 1)
           return;
         DgvCurrentCellRowIndex = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedCells[0].RowIndex;
-        bool flag1 = false;
-        bool flag2 = false;
-        long num2 = 0;
-        bool flag3 = false;
-        IRConfigDataBase irConfigDataBaseDataBase = new IRConfigDataBase("IRConfig");
+        bool isEditing = false;
+        bool isSaved = false;
+        long groupID = 0;
+        bool valuesChanged = false;
+        IRConfigDataBase database = new IRConfigDataBase("IRConfig");
         string str = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value.ToString();
-        flag2 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[9].Value);
-        flag1 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value);
+        isSaved = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[9].Value);
+        isEditing = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value);
         // Only a row in edit mode is saved; otherwise the menu item does nothing.
-        if (!flag1)
+        if (!isEditing)
           return;
-        objArray = new object[6]
+        configValues = new object[6]
         {
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[2].Value,
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[3].Value,
@@ -39,103 +39,103 @@ namespace test_program_for_Falcon
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[6].Value,
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[7].Value
         };
-        if (flag2)
+        if (isSaved)
         {
           // The id is read as the cell-click path reads it, with ToInt64.
-          num2 = Convert.ToInt64(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[0].Value);
-          // ConfigValueValiding reports two things: its return value, and through flag3 whether
-          // the values differ from LastConfigValue. A false return with flag3 set means the
-          // changed values were rejected, so the row stays in edit mode. A false return with flag3
+          groupID = Convert.ToInt64(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[0].Value);
+          // ConfigValueValiding reports two things: its return value, and through valuesChanged whether
+          // the values differ from LastConfigValue. A false return with valuesChanged set means the
+          // changed values were rejected, so the row stays in edit mode. A false return with valuesChanged
           // clear means nothing changed, and the row is just marked saved without a database
           // write.
-          if (!this.ConfigValueValiding(this.LastConfigValue, objArray, num2, ref flag3) && flag3)
+          if (!this.ConfigValueValiding(this.LastConfigValue, configValues, groupID, ref valuesChanged) && valuesChanged)
             return;
-          if (!flag3)
+          if (!valuesChanged)
           {
             if (MainWindow.Language_flag)
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) "已保存";
+              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = "已保存";
             else
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) "Saved";
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = (object) false;
+              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = "Saved";
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = false;
             IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].ReadOnly = true;
           }
           else
           {
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = (object) false;
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = false;
             IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].ReadOnly = true;
             // The row id goes last, after the six grid values, which follow grid order with the
             // address, data type and scenes converted.
-            irConfigDataBaseDataBase.ExecuteUpdate("GroupConfig", new object[7]
+            database.ExecuteUpdate("GroupConfig", new object[7]
             {
-              objArray[0],
-              (object) this.GroupAddressStrToInt(objArray[1].ToString()),
-              (object) this.DptStringToInt(objArray[2].ToString()),
-              (object) this.GetScene(objArray[3].ToString()),
-              (object) this.GetScene(objArray[4].ToString()),
-              objArray[5],
-              (object) num2
+              configValues[0],
+              this.GroupAddressStrToInt(configValues[1].ToString()),
+              this.DptStringToInt(configValues[2].ToString()),
+              this.GetScene(configValues[3].ToString()),
+              this.GetScene(configValues[4].ToString()),
+              configValues[5],
+              groupID
             });
             // The device modification date is updated after every successful write to the device's
             // rows.
-            irConfigDataBaseDataBase.ExecuteUpdate("DevModificationDate", new object[2]
+            database.ExecuteUpdate("DevModificationDate", new object[2]
             {
-              (object) DateTime.Now,
-              (object) this.CurrentDeviceID
+              DateTime.Now,
+              this.CurrentDeviceID
             });
             // The device manager view gets the name and group address so that its node matches the
             // stored row.
-            this.UpdateDeviceManager(this.CurrentChannelStr, num2.ToString(), objArray[0].ToString(), objArray[1].ToString());
+            this.UpdateDeviceManager(this.CurrentChannelStr, groupID.ToString(), configValues[0].ToString(), configValues[1].ToString());
             if (MainWindow.Language_flag)
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) "已保存";
+              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = "已保存";
             else
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) "Saved";
+              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = "Saved";
           }
         }
         else
         {
-          if (!this.ConfigValueValiding(objArray))
+          if (!this.ConfigValueValiding(configValues))
             return;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = (object) false;
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = false;
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].ReadOnly = true;
           // Insert parameters come in table order, not grid order: channel, group address, data
           // type, two scenes, then name (column 2), device name, column 7 and device id.
-          irConfigDataBaseDataBase.ExecuteInsert("Grouptable", new object[9]
+          database.ExecuteInsert("Grouptable", new object[9]
           {
-            (object) this.CurrentChannelInt,
-            (object) this.GroupAddressStrToInt(objArray[1].ToString()),
-            (object) this.DptStringToInt(objArray[2].ToString()),
-            (object) this.GetScene(objArray[3].ToString()),
-            (object) this.GetScene(objArray[4].ToString()),
-            objArray[0],
-            (object) IRConfigFrom.CurrentDeviceName,
-            objArray[5],
-            (object) this.CurrentDeviceID
+            this.CurrentChannelInt,
+            this.GroupAddressStrToInt(configValues[1].ToString()),
+            this.DptStringToInt(configValues[2].ToString()),
+            this.GetScene(configValues[3].ToString()),
+            this.GetScene(configValues[4].ToString()),
+            configValues[0],
+            IRConfigFrom.CurrentDeviceName,
+            configValues[5],
+            this.CurrentDeviceID
           });
-          irConfigDataBaseDataBase.ExecuteUpdate("DevModificationDate", new object[2]
+          database.ExecuteUpdate("DevModificationDate", new object[2]
           {
-            (object) DateTime.Now,
-            (object) this.CurrentDeviceID
+            DateTime.Now,
+            this.CurrentDeviceID
           });
           // The new row's id is looked up by device name, channel and function name (column 2),
           // not returned by the insert. It therefore relies on that combination being unique
           // within a channel.
-          num2 = irConfigDataBaseDataBase.ExecuteInquireID("DevChanGroup", new object[3]
+          groupID = database.ExecuteInquireID("DevChanGroup", new object[3]
           {
-            (object) IRConfigFrom.CurrentDeviceName,
-            (object) this.CurrentChannelInt,
-            objArray[0]
+            IRConfigFrom.CurrentDeviceName,
+            this.CurrentChannelInt,
+            configValues[0]
           });
           // Storing the id and setting column 9 switches the row from "new" to "saved in
           // database". Later saves of this row then take the update branch.
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[0].Value = (object) num2;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[9].Value = (object) true;
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[0].Value = groupID;
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[9].Value = true;
           if (MainWindow.Language_flag)
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) "已保存";
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = "已保存";
           else
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) "Saved";
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = "Saved";
           // The device manager node for the new row takes the id just read back, so it can be
           // updated or deleted later.
-          this.InsertDeviceManager(this.CurrentChannelStr, num2.ToString(), objArray[0].ToString(), IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[3].Value.ToString());
+          this.InsertDeviceManager(this.CurrentChannelStr, groupID.ToString(), configValues[0].ToString(), IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[3].Value.ToString());
           int count = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Count;
           // Each channel holds at most 16 rows. After a successful insert, a blank row is appended
           // only while there is room. For example, with 15 rows the new one gets number 16, and
@@ -146,11 +146,11 @@ namespace test_program_for_Falcon
           {
             // The blank row's cells are id null, number count + 1, six empty values, the button
             // text, not saved in the database (column 9) and not in edit mode (column 10).
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add((object) null, (object) (count + 1), (object) null, (object) null, (object) null, (object) null, (object) null, (object) null, (object) "保存", (object) false, (object) false);
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add(null, count + 1, null, null, null, null, null, null, "保存", false, false);
           }
           else
           {
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add((object) null, (object) (count + 1), (object) null, (object) null, (object) null, (object) null, (object) null, (object) null, (object) "Save", (object) false, (object) false);
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add(null, count + 1, null, null, null, null, null, null, "Save", false, false);
           }
         }
       }
@@ -168,39 +168,39 @@ namespace test_program_for_Falcon
       {
         if (MessageBoxClass.Show(MainWindow.Language_flag, "你确定删除选中的功能吗？", "Are you sure to delete the selected function ?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
           return;
-        IRConfigDataBase irConfigDataBaseDataBase = new IRConfigDataBase("IRConfig");
-        long num1 = 0;
-        object objA1 = (object) null;
-        object objA2 = (object) null;
+        IRConfigDataBase database = new IRConfigDataBase("IRConfig");
+        long groupID = 0;
+        object idValue = null;
+        object savedValue = null;
         string DgvColumn2Value = string.Empty;
         int count = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows.Count;
         // The edit snapshot is cleared before the deletes, so the RowValidating triggered by the
         // refresh does not compare against values from a deleted row.
-        for (int index1 = 0; index1 < 6; ++index1)
-          this.LastConfigValue[index1] = (object) null;
+        for (int i = 0; i < 6; ++i)
+          this.LastConfigValue[i] = null;
         if (count == 0)
           return;
-        for (int index1 = 0; index1 < count; ++index1)
+        for (int i = 0; i < count; ++i)
         {
-          objA1 = (object) IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows[index1].Cells[0].Value;
-          objA2 = (object) IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows[index1].Cells[9].Value;
+          idValue = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows[i].Cells[0].Value;
+          savedValue = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows[i].Cells[9].Value;
           // Leaving edit mode first keeps RowValidating from prompting to save a row that is being
           // deleted.
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows[index1].Cells[10].Value = (object) false;
-          // An empty id cell keeps the previous row's num1, but such a row is never saved and so
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows[i].Cells[10].Value = false;
+          // An empty id cell keeps the previous row's groupID, but such a row is never saved and so
           // never reaches the delete.
-          if (objA1 != null)
-            num1 = Convert.ToInt64(objA1);
+          if (idValue != null)
+            groupID = Convert.ToInt64(idValue);
           // Rows never saved to the database only disappear through the refresh below; only saved
           // rows issue a delete.
-          if (Convert.ToBoolean(objA2))
+          if (Convert.ToBoolean(savedValue))
           {
-            DgvColumn2Value = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows[index1].Cells[2].Value.ToString();
-            if (irConfigDataBaseDataBase.ExecuteDelete("IDdeleteGroupConfig", new object[1]
+            DgvColumn2Value = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].SelectedRows[i].Cells[2].Value.ToString();
+            if (database.ExecuteDelete("IDdeleteGroupConfig", new object[1]
             {
-              (object) num1
+              groupID
             }) >= 1)
-              this.DeleteDeviceManager(this.CurrentChannelStr, num1.ToString(), DgvColumn2Value);
+              this.DeleteDeviceManager(this.CurrentChannelStr, groupID.ToString(), DgvColumn2Value);
           }
         }
         // Reloading from the database rebuilds the grid, which drops deleted and unsaved rows and
@@ -225,19 +225,19 @@ namespace test_program_for_Falcon
         if (DgvCurrentCellRowIndex < 0)
           return;
         text = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value.ToString();
-        bool flag1 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[9].Value);
-        bool flag2 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value);
+        bool isSaved = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[9].Value);
+        bool isEditing = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value);
         // A saved row that is not in edit mode enters edit mode. Its six values are copied into
         // LastConfigValue, so later comparison or rollback has a baseline.
-        if (flag1 && !flag2)
+        if (isSaved && !isEditing)
         {
           if (MainWindow.Language_flag)
             text = "保存";
           else
             text = "Save";
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = (object) true;
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = true;
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].ReadOnly = false;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = (object) text;
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].Value = text;
           this.LastConfigValue[0] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[2].Value;
           this.LastConfigValue[1] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[3].Value;
           this.LastConfigValue[2] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[4].Value;
@@ -245,12 +245,12 @@ namespace test_program_for_Falcon
           this.LastConfigValue[4] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[6].Value;
           this.LastConfigValue[5] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[7].Value;
         }
-        else if (!flag1 && !flag2)
+        else if (!isSaved && !isEditing)
         {
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = (object) true;
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[10].Value = true;
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[DgvCurrentCellRowIndex].Cells[8].ReadOnly = false;
           for (int index = 0; index < 6; ++index)
-            this.LastConfigValue[index] = (object) null;
+            this.LastConfigValue[index] = null;
         }
         // This starts editing the current cell at once, with its text selected.
         IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].BeginEdit(true);
@@ -288,7 +288,7 @@ namespace test_program_for_Falcon
         if (rowIndex < 0)
           return;
         string text = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value.ToString();
-        bool flag = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value);
+        bool isSaved = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value);
         this.DeleteToolStripMenuItem.Enabled = true;
         IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
         // The button text doubles as row state, so both language variants are checked. Text in any
@@ -306,7 +306,7 @@ namespace test_program_for_Falcon
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = false;
           // Delete stays enabled for rows in the database; an unsaved new row has nothing to
           // delete.
-          if (flag)
+          if (isSaved)
             return;
           this.DeleteToolStripMenuItem.Enabled = false;
         }
@@ -322,26 +322,26 @@ namespace test_program_for_Falcon
       try
       {
         string text = string.Empty;
-        bool flag1 = false;
-        bool flag2 = false;
+        bool isSaved = false;
+        bool isEditing = false;
         int rowIndex = e.RowIndex;
         int columnIndex = e.ColumnIndex;
         if (rowIndex < 0 || columnIndex < 2 || columnIndex > 7)
           return;
         text = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value.ToString();
-        flag1 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value);
-        flag2 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value);
+        isSaved = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value);
+        isEditing = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value);
         // Double-click follows the same edit-mode rules as the Edit menu item, but only on the
         // value columns 2 to 7.
-        if (flag1 && !flag2)
+        if (isSaved && !isEditing)
         {
           if (MainWindow.Language_flag)
             text = "保存";
           else
             text = "Save";
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) true;
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = true;
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = false;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) text;
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = text;
           this.LastConfigValue[0] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[2].Value;
           this.LastConfigValue[1] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value;
           this.LastConfigValue[2] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[4].Value;
@@ -349,12 +349,12 @@ namespace test_program_for_Falcon
           this.LastConfigValue[4] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[6].Value;
           this.LastConfigValue[5] = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[7].Value;
         }
-        else if (!flag1 && !flag2)
+        else if (!isSaved && !isEditing)
         {
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) true;
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = true;
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = false;
           for (int index = 0; index < 6; ++index)
-            this.LastConfigValue[index] = (object) null;
+            this.LastConfigValue[index] = null;
         }
         IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].BeginEdit(true);
       }
@@ -368,24 +368,24 @@ namespace test_program_for_Falcon
     {
       try
       {
-        object[] objArray = (object[]) null;
+        object[] configValues = null;
         int rowIndex = e.RowIndex;
         int columnIndex = e.ColumnIndex;
-        bool flag1 = false;
-        bool flag2 = false;
-        long num1 = 0;
-        bool flag3 = false;
-        IRConfigDataBase irConfigDataBaseDataBase = new IRConfigDataBase("IRConfig");
+        bool isSaved = false;
+        bool isEditing = false;
+        long groupID = 0;
+        bool valuesChanged = false;
+        IRConfigDataBase database = new IRConfigDataBase("IRConfig");
         if (rowIndex < 0 || columnIndex != 8)
           return;
         string text = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value.ToString();
-        flag1 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value);
-        flag2 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value);
+        isSaved = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value);
+        isEditing = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value);
         // Only a row in edit mode (column 10 true) reaches the save logic; clicking the button
         // cell of a row not being edited does nothing.
-        if (!flag2 && !flag1 || !flag2 && flag1)
+        if (!isEditing && !isSaved || !isEditing && isSaved)
           return;
-        objArray = new object[6]
+        configValues = new object[6]
         {
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[2].Value,
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value,
@@ -394,91 +394,91 @@ namespace test_program_for_Falcon
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[6].Value,
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[7].Value
         };
-        if (flag1)
+        if (isSaved)
         {
-          num1 = Convert.ToInt64(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value);
-          // ConfigValueValiding reports two things: its return value, and through flag3 whether
-          // the values differ from LastConfigValue. A false return with flag3 set means the
-          // changed values were rejected, so the row stays in edit mode. A false return with flag3
+          groupID = Convert.ToInt64(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value);
+          // ConfigValueValiding reports two things: its return value, and through valuesChanged whether
+          // the values differ from LastConfigValue. A false return with valuesChanged set means the
+          // changed values were rejected, so the row stays in edit mode. A false return with valuesChanged
           // clear means nothing changed, and the row is just marked saved without a database
           // write.
-          if (!this.ConfigValueValiding(this.LastConfigValue, objArray, num1, ref flag3) && flag3)
+          if (!this.ConfigValueValiding(this.LastConfigValue, configValues, groupID, ref valuesChanged) && valuesChanged)
             return;
-          if (!flag3)
+          if (!valuesChanged)
           {
             if (MainWindow.Language_flag)
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
+              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "已保存";
             else
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
+              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "Saved";
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = false;
             IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
           }
           else
           {
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = false;
             IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
-            irConfigDataBaseDataBase.ExecuteUpdate("GroupConfig", new object[7]
+            database.ExecuteUpdate("GroupConfig", new object[7]
             {
-              objArray[0],
-              (object) this.GroupAddressStrToInt(objArray[1].ToString()),
-              (object) this.DptStringToInt(objArray[2].ToString()),
-              (object) this.GetScene(objArray[3].ToString()),
-              (object) this.GetScene(objArray[4].ToString()),
-              objArray[5],
-              (object) num1
+              configValues[0],
+              this.GroupAddressStrToInt(configValues[1].ToString()),
+              this.DptStringToInt(configValues[2].ToString()),
+              this.GetScene(configValues[3].ToString()),
+              this.GetScene(configValues[4].ToString()),
+              configValues[5],
+              groupID
             });
-            irConfigDataBaseDataBase.ExecuteUpdate("DevModificationDate", new object[2]
+            database.ExecuteUpdate("DevModificationDate", new object[2]
             {
-              (object) DateTime.Now,
-              (object) this.CurrentDeviceID
+              DateTime.Now,
+              this.CurrentDeviceID
             });
-            this.UpdateDeviceManager(this.CurrentChannelStr, num1.ToString(), objArray[0].ToString(), objArray[1].ToString());
+            this.UpdateDeviceManager(this.CurrentChannelStr, groupID.ToString(), configValues[0].ToString(), configValues[1].ToString());
             if (MainWindow.Language_flag)
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
+              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "已保存";
             else
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
+              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "Saved";
           }
         }
         else
         {
-          if (!this.ConfigValueValiding(objArray))
+          if (!this.ConfigValueValiding(configValues))
             return;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = false;
           IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
           // Insert parameters come in table order, not grid order: channel, group address, data
           // type, two scenes, then name (column 2), device name, column 7 and device id.
-          irConfigDataBaseDataBase.ExecuteInsert("Grouptable", new object[9]
+          database.ExecuteInsert("Grouptable", new object[9]
           {
-            (object) this.CurrentChannelInt,
-            (object) this.GroupAddressStrToInt(objArray[1].ToString()),
-            (object) this.DptStringToInt(objArray[2].ToString()),
-            (object) this.GetScene(objArray[3].ToString()),
-            (object) this.GetScene(objArray[4].ToString()),
-            objArray[0],
-            (object) IRConfigFrom.CurrentDeviceName,
-            objArray[5],
-            (object) this.CurrentDeviceID
+            this.CurrentChannelInt,
+            this.GroupAddressStrToInt(configValues[1].ToString()),
+            this.DptStringToInt(configValues[2].ToString()),
+            this.GetScene(configValues[3].ToString()),
+            this.GetScene(configValues[4].ToString()),
+            configValues[0],
+            IRConfigFrom.CurrentDeviceName,
+            configValues[5],
+            this.CurrentDeviceID
           });
-          irConfigDataBaseDataBase.ExecuteUpdate("DevModificationDate", new object[2]
+          database.ExecuteUpdate("DevModificationDate", new object[2]
           {
-            (object) DateTime.Now,
-            (object) this.CurrentDeviceID
+            DateTime.Now,
+            this.CurrentDeviceID
           });
           // The new row's id is looked up by device name, channel and function name (column 2), so
           // that combination has to be unique within a channel.
-          num1 = irConfigDataBaseDataBase.ExecuteInquireID("DevChanGroup", new object[3]
+          groupID = database.ExecuteInquireID("DevChanGroup", new object[3]
           {
-            (object) IRConfigFrom.CurrentDeviceName,
-            (object) this.CurrentChannelInt,
-            objArray[0]
+            IRConfigFrom.CurrentDeviceName,
+            this.CurrentChannelInt,
+            configValues[0]
           });
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value = (object) num1;
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value = (object) true;
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value = groupID;
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value = true;
           if (MainWindow.Language_flag)
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "已保存";
           else
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
-          this.InsertDeviceManager(this.CurrentChannelStr, num1.ToString(), objArray[0].ToString(), IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value.ToString());
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "Saved";
+          this.InsertDeviceManager(this.CurrentChannelStr, groupID.ToString(), configValues[0].ToString(), IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value.ToString());
           int count = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Count;
           // Same 16-row limit as in the menu save: a blank row is appended only while the channel
           // has fewer than 16 rows.
@@ -486,11 +486,11 @@ namespace test_program_for_Falcon
             return;
           if (MainWindow.Language_flag)
           {
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add((object) null, (object) (count + 1), (object) null, (object) null, (object) null, (object) null, (object) null, (object) null, (object) "保存", (object) false, (object) false);
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add(null, count + 1, null, null, null, null, null, null, "保存", false, false);
           }
           else
           {
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add((object) null, (object) (count + 1), (object) null, (object) null, (object) null, (object) null, (object) null, (object) null, (object) "Save", (object) false, (object) false);
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add(null, count + 1, null, null, null, null, null, null, "Save", false, false);
           }
         }
       }
@@ -504,27 +504,27 @@ namespace test_program_for_Falcon
     {
       try
       {
-        object[] objArray = (object[]) null;
+        object[] configValues = null;
         int rowIndex = e.RowIndex;
         string text = string.Empty;
-        bool flag1 = false;
-        bool flag2 = false;
-        bool flag3 = false;
-        long num1 = 0;
+        bool isEditing = false;
+        bool isSaved = false;
+        bool valuesChanged = false;
+        long groupID = 0;
         // Column 10 is the edit-mode flag, column 9 marks a row stored in the database, and column
         // 8 holds the Save/Saved button text.
-        flag1 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value);
-        flag2 = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value);
+        isEditing = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value);
+        isSaved = Convert.ToBoolean(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value);
         text = IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value.ToString();
-        IRConfigDataBase irConfigDataBaseDataBase = new IRConfigDataBase("IRConfig");
+        IRConfigDataBase database = new IRConfigDataBase("IRConfig");
         // Leaving a row that is not in edit mode never blocks focus.
-        if (!flag1)
+        if (!isEditing)
         {
           e.Cancel = false;
         }
         else
         {
-          objArray = new object[6]
+          configValues = new object[6]
           {
             IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[2].Value,
             IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value,
@@ -533,26 +533,26 @@ namespace test_program_for_Falcon
             IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[6].Value,
             IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[7].Value
           };
-          int index2;
-          for (index2 = 0; index2 < 6; ++index2)
+          int valueIndex;
+          for (valueIndex = 0; valueIndex < 6; ++valueIndex)
           {
             // Values are compared with Equals, so an equal value typed again counts as unchanged.
-            if (!Equals(this.LastConfigValue[index2], objArray[index2]))
+            if (!Equals(this.LastConfigValue[valueIndex], configValues[valueIndex]))
               break;
           }
           // No value changed, so the row leaves edit mode without asking. Only a row already in
           // the database gets "Saved" back on its button, and a new row keeps "Save".
-          if (index2 == 6)
+          if (valueIndex == 6)
           {
             e.Cancel = false;
-            if (flag2)
+            if (isSaved)
             {
               if (MainWindow.Language_flag)
-                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
+                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "已保存";
               else
-                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
+                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "Saved";
             }
-            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
+            IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = false;
             IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
           }
           else
@@ -568,25 +568,25 @@ namespace test_program_for_Falcon
               IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[5].Value = this.LastConfigValue[3];
               IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[6].Value = this.LastConfigValue[4];
               IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[7].Value = this.LastConfigValue[5];
-              if (flag2)
+              if (isSaved)
               {
                 if (MainWindow.Language_flag)
-                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
+                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "已保存";
                 else
-                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
+                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "Saved";
               }
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
+              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = false;
               IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
             }
-            else if (flag2)
+            else if (isSaved)
             {
-              num1 = Convert.ToInt64(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value);
-              // A false return with flag3 set means the changed values were rejected; cancelling
-              // keeps the focus on this row. A false return with flag3 clear means nothing
+              groupID = Convert.ToInt64(IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value);
+              // A false return with valuesChanged set means the changed values were rejected; cancelling
+              // keeps the focus on this row. A false return with valuesChanged clear means nothing
               // changed, so the row is only marked saved.
-              if (!this.ConfigValueValiding(this.LastConfigValue, objArray, num1, ref flag3))
+              if (!this.ConfigValueValiding(this.LastConfigValue, configValues, groupID, ref valuesChanged))
               {
-                if (flag3)
+                if (valuesChanged)
                 {
                   // Cancel keeps the focus on the row so invalid values can be corrected.
                   e.Cancel = true;
@@ -595,81 +595,81 @@ namespace test_program_for_Falcon
                 {
                   e.Cancel = false;
                   if (MainWindow.Language_flag)
-                    IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
+                    IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "已保存";
                   else
-                    IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
-                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
+                    IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "Saved";
+                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = false;
                   IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
                 }
               }
               else
               {
-                irConfigDataBaseDataBase.ExecuteUpdate("GroupConfig", new object[7]
+                database.ExecuteUpdate("GroupConfig", new object[7]
                 {
-                  objArray[0],
-                  (object) this.GroupAddressStrToInt(objArray[1].ToString()),
-                  (object) this.DptStringToInt(objArray[2].ToString()),
-                  (object) this.GetScene(objArray[3].ToString()),
-                  (object) this.GetScene(objArray[4].ToString()),
-                  objArray[5],
-                  (object) num1
+                  configValues[0],
+                  this.GroupAddressStrToInt(configValues[1].ToString()),
+                  this.DptStringToInt(configValues[2].ToString()),
+                  this.GetScene(configValues[3].ToString()),
+                  this.GetScene(configValues[4].ToString()),
+                  configValues[5],
+                  groupID
                 });
-                irConfigDataBaseDataBase.ExecuteUpdate("DevModificationDate", new object[2]
+                database.ExecuteUpdate("DevModificationDate", new object[2]
                 {
-                  (object) DateTime.Now,
-                  (object) this.CurrentDeviceID
+                  DateTime.Now,
+                  this.CurrentDeviceID
                 });
-                this.UpdateDeviceManager(this.CurrentChannelStr, num1.ToString(), objArray[0].ToString(), objArray[1].ToString());
+                this.UpdateDeviceManager(this.CurrentChannelStr, groupID.ToString(), configValues[0].ToString(), configValues[1].ToString());
                 e.Cancel = false;
                 if (MainWindow.Language_flag)
-                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
+                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "已保存";
                 else
-                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
-                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
+                  IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "Saved";
+                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = false;
                 IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
               }
             }
-            else if (!this.ConfigValueValiding(objArray))
+            else if (!this.ConfigValueValiding(configValues))
             {
               // An invalid new row keeps focus until it is corrected or the user declines to save.
               e.Cancel = true;
             }
             else
             {
-              irConfigDataBaseDataBase.ExecuteInsert("Grouptable", new object[9]
+              database.ExecuteInsert("Grouptable", new object[9]
               {
-                (object) this.CurrentChannelInt,
-                (object) this.GroupAddressStrToInt(objArray[1].ToString()),
-                (object) this.DptStringToInt(objArray[2].ToString()),
-                (object) this.GetScene(objArray[3].ToString()),
-                (object) this.GetScene(objArray[4].ToString()),
-                objArray[0],
-                (object) IRConfigFrom.CurrentDeviceName,
-                objArray[5],
-                (object) this.CurrentDeviceID
+                this.CurrentChannelInt,
+                this.GroupAddressStrToInt(configValues[1].ToString()),
+                this.DptStringToInt(configValues[2].ToString()),
+                this.GetScene(configValues[3].ToString()),
+                this.GetScene(configValues[4].ToString()),
+                configValues[0],
+                IRConfigFrom.CurrentDeviceName,
+                configValues[5],
+                this.CurrentDeviceID
               });
-              irConfigDataBaseDataBase.ExecuteUpdate("DevModificationDate", new object[2]
+              database.ExecuteUpdate("DevModificationDate", new object[2]
               {
-                (object) DateTime.Now,
-                (object) this.CurrentDeviceID
+                DateTime.Now,
+                this.CurrentDeviceID
               });
               // The new row's id is looked up by device name, channel and function name (column
               // 2), so that combination has to be unique within a channel.
-              num1 = irConfigDataBaseDataBase.ExecuteInquireID("DevChanGroup", new object[3]
+              groupID = database.ExecuteInquireID("DevChanGroup", new object[3]
               {
-                (object) IRConfigFrom.CurrentDeviceName,
-                (object) this.CurrentChannelInt,
-                objArray[0]
+                IRConfigFrom.CurrentDeviceName,
+                this.CurrentChannelInt,
+                configValues[0]
               });
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value = (object) num1;
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value = (object) true;
+              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[0].Value = groupID;
+              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[9].Value = true;
               if (MainWindow.Language_flag)
-                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "已保存";
+                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "已保存";
               else
-                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = (object) "Saved";
-              this.InsertDeviceManager(this.CurrentChannelStr, num1.ToString(), objArray[0].ToString(), IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value.ToString());
+                IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].Value = "Saved";
+              this.InsertDeviceManager(this.CurrentChannelStr, groupID.ToString(), configValues[0].ToString(), IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[3].Value.ToString());
               e.Cancel = false;
-              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = (object) false;
+              IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[10].Value = false;
               IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows[rowIndex].Cells[8].ReadOnly = true;
             }
           }
@@ -693,11 +693,11 @@ namespace test_program_for_Falcon
           return;
         if (MainWindow.Language_flag)
         {
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add((object) null, (object) (count + 1), (object) null, (object) null, (object) null, (object) null, (object) null, (object) null, (object) "保存", (object) false, (object) false);
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add(null, count + 1, null, null, null, null, null, null, "保存", false, false);
         }
         else
         {
-          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add((object) null, (object) (count + 1), (object) null, (object) null, (object) null, (object) null, (object) null, (object) null, (object) "Save", (object) false, (object) false);
+          IRConfigFrom.ChanneldataGridView[this.CurrentChannelInt].Rows.Add(null, count + 1, null, null, null, null, null, null, "Save", false, false);
         }
       }
       catch (Exception ex)
