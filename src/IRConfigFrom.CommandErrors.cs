@@ -218,7 +218,7 @@ namespace test_program_for_Falcon
                         k++;
                         errorCount++;
                     }
-                    ErrorListForm.ErrorListAddRange(eArray);//增加一个ErrorListAddRange函数
+                    ErrorListForm.ErrorListAddRange(eArray);
                 }
             }
             #endregion
@@ -252,7 +252,7 @@ namespace test_program_for_Falcon
                         k++;
                         errorCount++;
                     }
-                    ErrorListForm.ErrorListAddRange(eArray);//增加一个ErrorListAddRange函数
+                    ErrorListForm.ErrorListAddRange(eArray);
                 }
             }
             #endregion
@@ -351,7 +351,7 @@ namespace test_program_for_Falcon
                         k++;
                         errorCount++;
                     }
-                    ErrorListForm.ErrorListAddRange(eArray);//增加一个ErrorListAddRange函数
+                    ErrorListForm.ErrorListAddRange(eArray);
                 }
             }
 
@@ -383,7 +383,7 @@ namespace test_program_for_Falcon
                         k++;
                         errorCount++;
                     }
-                    ErrorListForm.ErrorListAddRange(eArray);//增加一个ErrorListAddRange函数
+                    ErrorListForm.ErrorListAddRange(eArray);
                 }
             }
 
@@ -474,7 +474,7 @@ namespace test_program_for_Falcon
                         k++;
                         errorCount++;
                     }
-                    ErrorListForm.ErrorListAddRange(eArray);//增加一个ErrorListAddRange函数
+                    ErrorListForm.ErrorListAddRange(eArray);
                 }
             }
 
@@ -506,7 +506,7 @@ namespace test_program_for_Falcon
                         k++;
                         errorCount++;
                     }
-                    ErrorListForm.ErrorListAddRange(eArray);//增加一个ErrorListAddRange函数
+                    ErrorListForm.ErrorListAddRange(eArray);
                 }
             }
 
@@ -600,7 +600,7 @@ namespace test_program_for_Falcon
                         k++;
                         errorCount++;
                     }
-                    ErrorListForm.ErrorListAddRange(eArray);//增加一个ErrorListAddRange函数
+                    ErrorListForm.ErrorListAddRange(eArray);
                     IsDelete = true;
                 }
             }
@@ -633,7 +633,7 @@ namespace test_program_for_Falcon
                         k++;
                         errorCount++;
                     }
-                    ErrorListForm.ErrorListAddRange(eArray);//增加一个ErrorListAddRange函数
+                    ErrorListForm.ErrorListAddRange(eArray);
                     IsDelete = true;
                 }
             }

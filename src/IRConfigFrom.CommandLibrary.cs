@@ -17,11 +17,9 @@ namespace test_program_for_Falcon {
 		/// </summary>
 		private void ModifyCommandtoolStripMenuItem_Click(object sender, EventArgs e) {
 			try {
-				//<@001>Start
 				if(IRCommandLibrarydataGridView.SelectedRows.Count < 1) {
 					return;
 				}
-				//<@001>End
 				if(IRCommandLibrarydataGridView.SelectedRows[0].Cells[0].Value != null) {
 					isNew = false;
 					AddCommandbutton.Enabled = true;
@@ -46,21 +44,16 @@ namespace test_program_for_Falcon {
 		/// about it. The second pass deletes the rows and records the resulting errors.
 		/// </summary>
 		private void DeleteCommandtoolStripMenuItem_Click(object sender, EventArgs e) {
-			//<@016>
 			try {
-				//<@018>Start
-				bool TemBool=false;
+				bool CommandInUse=false;
 				if(IRCommandLibrarydataGridView.SelectedRows.Count < 1) {
 					return;
 				}
 				// The error list is cleared before the check pass, so only errors from this
 				// selection are shown.
 				ErrorListForm.ErrorListClear();
-				//<@017>End
-				//<@019> Start
 				for(int i=0; i<IRCommandLibrarydataGridView.SelectedRows.Count; i++) {
 					IRConfigDataBase DataBase=new IRConfigDataBase("IRConfig");
-					//<@016>
 					if(IRCommandLibrarydataGridView.SelectedRows[i].Cells[0].Value != null) {
 						// Cell 3 is parsed as "C<channel> ... S<scene>". The channel is the digits
 						// after 'C' in the first space-separated token. The scene is the text
@@ -75,22 +68,17 @@ namespace test_program_for_Falcon {
 						// per channel. For example, "C2 S5" gives (2-1)*64+5-1 = 68. C1 S1 gives 0
 						// and C4 S64 gives 255.
 						int GroupAddress=(Convert.ToInt32(channelstr[1])-1)*64+Convert.ToInt32(groupstr[1])-1;
-						bool flag= BeforeDeleteCommandError(GroupAddress, CurrentDeviceName);
-						if(flag==true) {
-							TemBool=true;//add <@018>
+						if(BeforeDeleteCommandError(GroupAddress, CurrentDeviceName)) {
+							CommandInUse=true;
 						}
 					}
 				}
-				//<@019>End
-				//<@018>Start  
-				//<@018>Start
-				if(TemBool) {
+				if(CommandInUse) {
 					MainWindow.ErrorList();
 				}
 				// The flag is turned into text and compared with "False" to pick the plain or the
 				// warning wording of the prompt.
-				string str1=TemBool.ToString();
-				//<@018>End
+				string str1=CommandInUse.ToString();
 
 				if(MessageBoxClass.Show(MainWindow.Language_flag, str1=="False"?"你确定删除选中的命令吗？":"删除选中项可能会影响组配置或其他命令，你确定删除选中的命令吗？\r\n\r\n注意： 详细信息请查看错误列表", str1=="False"?"Are you sure to delete the selected command ?":"Delete the selected item may affect the group configuration or other command,are you sure to delete the selected command ?\r\n\r\nNote: Detailed information please check the error list", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) {
 					return;
@@ -99,16 +87,14 @@ namespace test_program_for_Falcon {
 				// The list is cleared again after confirmation. The check-pass errors are dropped,
 				// and NoCommandError2 below refills it with errors for the commands that were
 				// actually deleted.
-				ErrorListForm.ErrorListClear();//add<@017>
+				ErrorListForm.ErrorListClear();
 
 				for(int i=0; i<IRCommandLibrarydataGridView.SelectedRows.Count; i++) {
 					IRConfigDataBase DataBase=new IRConfigDataBase("IRConfig");
-					//<@016>
 					if(IRCommandLibrarydataGridView.SelectedRows[i].Cells[0].Value != null) {
 						// Each row is deleted by the command ID in cell 0. The group index is then
 						// parsed from cell 3 in the same way as in the check pass.
 						DataBase.ExecuteDelete("IDFromDeviceCommandtable", new object[]{ IRCommandLibrarydataGridView.SelectedRows[i].Cells[0].Value });
-						//<@003>Start
 
 						string[] channelstr, groupstr;
 						string tempstr=IRCommandLibrarydataGridView.SelectedRows[i].Cells[3].Value.ToString();
@@ -117,17 +103,15 @@ namespace test_program_for_Falcon {
 						groupstr=tempstr.Split('S');
 						int GroupAddress=(Convert.ToInt32(channelstr[1])-1)*64+Convert.ToInt32(groupstr[1])-1;
 
-						//<@003>End
-						NoCommandError2(GroupAddress, CurrentDeviceName);//add by <@003>
+						NoCommandError2(GroupAddress, CurrentDeviceName);
 					}
 				}
 				// The command list, scene choices and all four channel grids are reloaded. Their
 				// contents may refer to the commands just removed.
 				RefreshFunctionCommandList(CurrentDeviceName);
 				RefreshSceneComboBox(CurrentDeviceName);
-				if(TemBool) {
-					//<@018>
-					MainWindow.ErrorList();//add by <@003>
+				if(CommandInUse) {
+					MainWindow.ErrorList();
 				}
 				for(int i=0; i<4; i++) {
 					RefreshFunctionConfigList(CurrentDeviceName, i);
@@ -136,16 +120,13 @@ namespace test_program_for_Falcon {
 			catch(Exception E) {
 				AddToKBusAbnormalDiaryTxt("DeleteCommandtoolStripMenuItem_Click: " + E.ToString());
 			}
-			//<@019>End
 		}
 		
 		private void IRFunctiondataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {			
 			try {
-				//<@001>Start
 				if(IRCommandLibrarydataGridView.SelectedRows.Count < 1) {
 					return;
 				}
-				//<@001>End
 				if(IRCommandLibrarydataGridView.SelectedRows[0].Cells[0].Value != null) {
 					isNew = false;
 					AddCommandbutton.Enabled = true;
@@ -168,12 +149,10 @@ namespace test_program_for_Falcon {
 		/// </summary>
 		private void IRFunctiondataGridView_CellClick(object sender, DataGridViewCellEventArgs e) {			
 			try {
-				//<@001>Start
 				// Mono raises CellClick before the clicked row is selected, so the row is taken from e.
 				if(e.RowIndex < 0) {
 					return;
 				}
-				//<@001>End
 				if(IRCommandLibrarydataGridView.Rows[e.RowIndex].Cells[0].Value != null) {
 					isNew = true;
 					CancelModifybutton.Visible = false;
@@ -213,11 +192,9 @@ namespace test_program_for_Falcon {
 		/// </summary>
 		private void TestCommandCodetoolStripMenuItem_Click(object sender, EventArgs e) {
 			try {
-				//<@001>Start
 				if(IRCommandLibrarydataGridView.SelectedRows.Count < 1) {
 					return;
 				}
-				//<@001>End
 				if(IRCommandLibrarydataGridView.SelectedRows[0].Cells[0].Value == null) {
 					return;
 				}
@@ -434,13 +411,13 @@ namespace test_program_for_Falcon {
 		/// </summary>
 		private int GroupAddressStrToInt(string groupaddress) {
 			try {
-				char[] staraddress = {'.', '/', '.', '/'};
+				char[] separators = {'.', '/', '.', '/'};
 				int tempint = 0;
 				string[] tempstrArr = new string[3];
 				int numbercount = 0;
 				int[] arrayvalue = new int[3];
 				for(int i=0; i<4; i++) {
-					tempstrArr = groupaddress.Split(staraddress[i]);
+					tempstrArr = groupaddress.Split(separators[i]);
 					numbercount = tempstrArr.Length;
 					if(numbercount >= 2) {
 						//判断是否为数字
@@ -826,15 +803,13 @@ namespace test_program_for_Falcon {
 		/// </summary>
 		private void RefreshDeviceManager() {
 			string IRCGroupAddress = string.Empty;			
-			TreeNode IRDeviceNode = null;
-			TreeNode ChannelNode = null, functionNode = null;
+			TreeNode DeviceNode = null, ChannelNode = null;
 			IRConfigDataBase DataBase = new IRConfigDataBase("IRConfig");
-			DataTable IRdeviceTable = null, DevBaseCommandTable = null;
-			DataRow[] IRDevicerows = null, DevBaseCommandrows = null;
+			DataTable IRdeviceTable = null, GroupTable = null;
+			DataRow[] IRDevicerows = null, Grouprows = null;
 			//刷新IRC device manager
 			DevicetreeView.Nodes.Clear();
 			IRDeviceManagerNode = DevicetreeView.Nodes.Add("根节点", MessageString._String(MainWindow.Language_flag, "红外设备管理器", "IR Device Manager"), "Manager.png", "Manager.png");
-			IRDeviceNode = IRDeviceManagerNode;//add
 			IRdeviceTable = DataBase.ExecuteInquire("IRDevicestable", null);	
 			// With no device table only the root remains. The selection state below is then not
 			// reset.
@@ -843,22 +818,21 @@ namespace test_program_for_Falcon {
 			}
 			IRDevicerows = IRdeviceTable.Select();
 			foreach(DataRow IRDevicerow in IRDevicerows) {				
-				ChannelNode = IRDeviceNode.Nodes.Add(IRDevicerow["ID"].ToString(), IRDevicerow["Phyaddress"].ToString() + " " + IRDevicerow["Device"].ToString(), "IRDevice.png", "IRDeviceSelected.png");
+				DeviceNode = IRDeviceManagerNode.Nodes.Add(IRDevicerow["ID"].ToString(), IRDevicerow["Phyaddress"].ToString() + " " + IRDevicerow["Device"].ToString(), "IRDevice.png", "IRDeviceSelected.png");
 				//calculation channel name and function name with group address
 				for(int i=0; i<4; i++) {									
-					functionNode = ChannelNode.Nodes.Add(ChannelIntToStr(i), ChannelIntToStr(i), "IRCChannel.png", "IRCChannel.png");					
-					DevBaseCommandTable = DataBase.ExecuteInquire("DeviceAndChannel", new object[]{IRDevicerow["Device"], i});
-					if(DevBaseCommandTable != null) {
-						DevBaseCommandrows = DevBaseCommandTable.Select();
-						foreach(DataRow DevBaseCommandrow in DevBaseCommandrows) {
-							IRCGroupAddress = GroupAddressIntToStr(Convert.ToInt32(DevBaseCommandrow["groupaddress"]));
-							functionNode.Nodes.Add(DevBaseCommandrow["ID"].ToString(), DevBaseCommandrow["function"].ToString() + " " +IRCGroupAddress, "IRCFunction.png", "IRCFunction.png");
+					ChannelNode = DeviceNode.Nodes.Add(ChannelIntToStr(i), ChannelIntToStr(i), "IRCChannel.png", "IRCChannel.png");					
+					GroupTable = DataBase.ExecuteInquire("DeviceAndChannel", new object[]{IRDevicerow["Device"], i});
+					if(GroupTable != null) {
+						Grouprows = GroupTable.Select();
+						foreach(DataRow Grouprow in Grouprows) {
+							IRCGroupAddress = GroupAddressIntToStr(Convert.ToInt32(Grouprow["groupaddress"]));
+							ChannelNode.Nodes.Add(Grouprow["ID"].ToString(), Grouprow["function"].ToString() + " " +IRCGroupAddress, "IRCFunction.png", "IRCFunction.png");
 						}
 					}
 				}
 			}
-			IRDeviceNode.Expand();
-			//add<@002> Start 
+			IRDeviceManagerNode.Expand();
 			EnableConfig(false);			
 			LastDeviceName=string.Empty;
 			IRCCurrentDeviceNode=null;
@@ -875,7 +849,6 @@ namespace test_program_for_Falcon {
 				tmpMenuItem.Visible=false;
 			}
 			RefreshDeviceManagerToolStripMenuItem.Visible=true;			
-			//add<@002> End
 		}
 		#endregion
 	}

@@ -181,16 +181,16 @@ namespace test_program_for_Falcon
                 {
                     try
                     {
-                        string LModifyflag = string.Empty;
+                        string mainSlotText = string.Empty;
 
                         // This text must match the format used in AddSlavebutton_Click exactly, or
                         // FindString will never see a clash. Channel index 1 and scene index 4
                         // give "Channel: 2  ,  Scene NO: 05".
-                        LModifyflag = "Channel: " + (LMChannel.SelectedIndex + 1).ToString() + "  ,  Scene NO: " + (LMScene.SelectedIndex + 1).ToString("00");
+                        mainSlotText = "Channel: " + (LMChannel.SelectedIndex + 1).ToString() + "  ,  Scene NO: " + (LMScene.SelectedIndex + 1).ToString("00");
 
                         // FindString matches by prefix. The "00" padding keeps scene 1 from
                         // matching scenes 10 to 19.
-                        if (LSList.FindString(LModifyflag) != -1)
+                        if (LSList.FindString(mainSlotText) != -1)
                         {
                             // Setting SelectedIndex back raises this event again. The check then
                             // runs for the restored slot, which is already free.
@@ -214,13 +214,13 @@ namespace test_program_for_Falcon
                 {
                     try
                     {
-                        string LModifyflag = string.Empty;
+                        string mainSlotText = string.Empty;
 
                         // Same slot text as the channel handler. Both must stay in the format
                         // AddSlavebutton_Click uses.
-                        LModifyflag = "Channel: " + (LMChannel.SelectedIndex + 1).ToString() + "  ,  Scene NO: " + (LMScene.SelectedIndex + 1).ToString("00");
+                        mainSlotText = "Channel: " + (LMChannel.SelectedIndex + 1).ToString() + "  ,  Scene NO: " + (LMScene.SelectedIndex + 1).ToString("00");
 
-                        if (LSList.FindString(LModifyflag) != -1)
+                        if (LSList.FindString(mainSlotText) != -1)
                         {
                             // Rolls back to the index saved in LMScene_MouseDown, which raises
                             // this event once more.
@@ -781,20 +781,20 @@ namespace test_program_for_Falcon
         {
             try
             {
-                string LModifyflag = "";
-                string ControlModifyflag = "";
+                string attachSlotText = "";
+                string mainSlotText = "";
 
                 // Must match the slot text built in the LMChannel and LMScene handlers, which
                 // search this list for clashes.
-                LModifyflag = "Channel: " + (LSChannel.SelectedIndex + 1).ToString() + "  ,  Scene NO: " + (LSScene.SelectedIndex + 1).ToString("00");
-                ControlModifyflag = "Channel: " + (LMChannel.SelectedIndex + 1).ToString() + "  ,  Scene NO: " + (LMScene.SelectedIndex + 1).ToString("00");
+                attachSlotText = "Channel: " + (LSChannel.SelectedIndex + 1).ToString() + "  ,  Scene NO: " + (LSScene.SelectedIndex + 1).ToString("00");
+                mainSlotText = "Channel: " + (LMChannel.SelectedIndex + 1).ToString() + "  ,  Scene NO: " + (LMScene.SelectedIndex + 1).ToString("00");
 
-                if (ControlModifyflag == LModifyflag) { return; }
-                if (LSList.FindString(LModifyflag) != -1) { return; }
+                if (mainSlotText == attachSlotText) { return; }
+                if (LSList.FindString(attachSlotText) != -1) { return; }
 
                 if (LSList.Items.Count > 4) { return; }
 
-                LSList.Items.Add(LModifyflag);
+                LSList.Items.Add(attachSlotText);
                 LSList.SelectedIndex = 0;
             }
             catch (Exception ein)

@@ -19,7 +19,7 @@ namespace test_program_for_Falcon
             int i;
             int focus = 0;
 
-            string frequencyKHZ;
+            string attachCmdText;
             int focusindex = -1;
             string[] strtmp1 = new string[12];
             string[] strtmp2 = new string[10];
@@ -54,7 +54,7 @@ namespace test_program_for_Falcon
                 f *= 2.712673611111111e-07;
                 f = 1 / f;
                 f /= 1000;
-                frequencyKHZ = "";
+                attachCmdText = "";
                 // Empty pieces, as from an empty string or a trailing comma, are skipped. A
                 // skipped last piece can leave a trailing " , " on the text.
                 strtmp2 = dr["attachcmd"].ToString().Split(',');
@@ -64,11 +64,11 @@ namespace test_program_for_Falcon
                     i = int.Parse(strtmp2[j]);
                     // The extra commands use the same channel * 64 + scene packing. Masking with
                     // 0x3f already limits the value to 0..63, so the % 64 changes nothing.
-                    frequencyKHZ += "C" + (i / 64 + 1) + " / S" + ((i & 0x3f) % 64 + 1);
+                    attachCmdText += "C" + (i / 64 + 1) + " / S" + ((i & 0x3f) % 64 + 1);
                     if (j != strtmp2.Length - 1)
-                        frequencyKHZ += " , ";
+                        attachCmdText += " , ";
                 }
-                strtmp1[6] = frequencyKHZ;
+                strtmp1[6] = attachCmdText;
                 strtmp1[7] = f.ToString("#0.00") + "KHZ";
                 strtmp1[8] = dr["sendtime"].ToString();
                 strtmp1[9] = dr["senddelaytime"].ToString();
@@ -140,7 +140,6 @@ namespace test_program_for_Falcon
                 DataRow[] selectgpdr = null;
 
                 IRConfigDataBase database = new IRConfigDataBase("IRConfig");
-                ChannelIntToStr(chanelNum);
                 if (ChanneldataGridView[chanelNum].Rows.Count >= 1)
                     ChanneldataGridView[chanelNum].Rows.Clear();
                 dt = database.ExecuteInquire("DeviceAndChannel", divName, chanelNum);
@@ -385,7 +384,7 @@ namespace test_program_for_Falcon
         private void RefreshAppliancesManager()
         {
             TreeNode rootnode = null;
-            TreeNode functionnode = null;
+            TreeNode eenode = null;
 
             IRConfigDataBase database = new IRConfigDataBase("IRConfig");
             DataTable eetable = null;
@@ -400,13 +399,13 @@ namespace test_program_for_Falcon
             eedr = eetable.Select();
             foreach (DataRow dr in eedr)
             {
-                functionnode = rootnode.Nodes.Add(dr["ID"].ToString(), dr["ElectronicEquipment"].ToString(), "EE.png", "EE.png");
+                eenode = rootnode.Nodes.Add(dr["ID"].ToString(), dr["ElectronicEquipment"].ToString(), "EE.png", "EE.png");
                 functiontable = database.ExecuteInquire("EE", dr["ElectronicEquipment"]);
                 if (functiontable != null)
                 {
                     functiondr = functiontable.Select();
                     foreach (DataRow functiondr2 in functiondr)
-                        functionnode.Nodes.Add(functiondr2["ID"].ToString(), functiondr2["function"].ToString(), "EEFunction.png", "EEFunction.png");
+                        eenode.Nodes.Add(functiondr2["ID"].ToString(), functiondr2["function"].ToString(), "EEFunction.png", "EEFunction.png");
                 }
             }
             // Resets the selection state so that context menu actions do not act on a node from
