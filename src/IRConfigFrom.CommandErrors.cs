@@ -750,7 +750,7 @@ namespace test_program_for_Falcon
         private void EEFunctionlistView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // A double click goes through the menu handler.
-            toolStripMenuItem2_Click(sender,e);
+            TestIRCodetoolStripMenuItem_Click(sender,e);
         }
 
         private void EEFunctionlistView_MouseClick(object sender, MouseEventArgs e)

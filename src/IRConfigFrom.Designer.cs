@@ -67,7 +67,7 @@ namespace test_program_for_Falcon
             this.PulsecolumnHeader = new System.Windows.Forms.ColumnHeader();
             this.NewOldFlagcolumnHeader = new System.Windows.Forms.ColumnHeader();
             this.IRCodeListcontextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.TestIRCodetoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AutomaticNameCmdcheckBox = new System.Windows.Forms.CheckBox();
             this.CancelModifybutton = new System.Windows.Forms.Button();
             this.CmdSigngroupBox = new System.Windows.Forms.GroupBox();
@@ -97,7 +97,7 @@ namespace test_program_for_Falcon
             this.SendTimelabel = new System.Windows.Forms.Label();
             this.MainChanellabel = new System.Windows.Forms.Label();
             this.SendDelaylabel = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.Detectlabel = new System.Windows.Forms.Label();
             this.MainScenelabel = new System.Windows.Forms.Label();
             this.LMChannel = new System.Windows.Forms.ComboBox();
             this.DelayUnitlabel = new System.Windows.Forms.Label();
@@ -174,36 +174,36 @@ namespace test_program_for_Falcon
             this.State_A_Column = new System.Windows.Forms.DataGridViewButtonColumn();
             this.SaveState_A_Column = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.IsEdittingA = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewComboBoxColumn1 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.ID_B_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.number_B_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.function_B_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Groupadr_B_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.datastyle_B_Column = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.value1_B_Column = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.value0_B_Column = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.dataGridViewTextBoxColumn7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.functionDiscr_B_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.State_B_Column = new System.Windows.Forms.DataGridViewButtonColumn();
             this.SaveState_B_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.IsEdittingB = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn12 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn13 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewComboBoxColumn4 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.ID_C_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.number_C_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.function_C_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Groupadr_C_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.datastyle_C_Column = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.value1_C_Column = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.value0_C_Column = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.dataGridViewTextBoxColumn14 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.functionDiscr_C_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.State_C_Column = new System.Windows.Forms.DataGridViewButtonColumn();
             this.SaveState_C_Column = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.IsEdittingC = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.dataGridViewTextBoxColumn22 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn25 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn26 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn27 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewComboBoxColumn10 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.ID_D_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.number_D_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.function_D_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Groupadr_D_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.datastyle_D_Column = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.value1_D_Column = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.value0_D_Column = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.dataGridViewTextBoxColumn28 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.functionDiscr_D_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.State_D_Column = new System.Windows.Forms.DataGridViewButtonColumn();
             this.SaveState_D_Column = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.IsEdittingD = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -333,18 +333,18 @@ namespace test_program_for_Falcon
             this.IRCodeListcontextMenuStrip.BackgroundImage = null;
             this.IRCodeListcontextMenuStrip.Font = null;
             this.IRCodeListcontextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem2});
+            this.TestIRCodetoolStripMenuItem});
             this.IRCodeListcontextMenuStrip.Name = "ChanelConfigcontextMenuStrip";
             // 
-            // toolStripMenuItem2
+            // TestIRCodetoolStripMenuItem
             // 
-            this.toolStripMenuItem2.AccessibleDescription = null;
-            this.toolStripMenuItem2.AccessibleName = null;
-            resources.ApplyResources(this.toolStripMenuItem2, "toolStripMenuItem2");
-            this.toolStripMenuItem2.BackgroundImage = null;
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.ShortcutKeyDisplayString = null;
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.TestIRCodetoolStripMenuItem.AccessibleDescription = null;
+            this.TestIRCodetoolStripMenuItem.AccessibleName = null;
+            resources.ApplyResources(this.TestIRCodetoolStripMenuItem, "TestIRCodetoolStripMenuItem");
+            this.TestIRCodetoolStripMenuItem.BackgroundImage = null;
+            this.TestIRCodetoolStripMenuItem.Name = "TestIRCodetoolStripMenuItem";
+            this.TestIRCodetoolStripMenuItem.ShortcutKeyDisplayString = null;
+            this.TestIRCodetoolStripMenuItem.Click += new System.EventHandler(this.TestIRCodetoolStripMenuItem_Click);
             // 
             // AutomaticNameCmdcheckBox
             // 
@@ -616,7 +616,7 @@ namespace test_program_for_Falcon
             this.MainScenegroupBox.Controls.Add(this.SendTimelabel);
             this.MainScenegroupBox.Controls.Add(this.MainChanellabel);
             this.MainScenegroupBox.Controls.Add(this.SendDelaylabel);
-            this.MainScenegroupBox.Controls.Add(this.label1);
+            this.MainScenegroupBox.Controls.Add(this.Detectlabel);
             this.MainScenegroupBox.Controls.Add(this.MainScenelabel);
             this.MainScenegroupBox.Controls.Add(this.LMChannel);
             this.MainScenegroupBox.Controls.Add(this.DelayUnitlabel);
@@ -684,14 +684,14 @@ namespace test_program_for_Falcon
             this.SendDelaylabel.Font = null;
             this.SendDelaylabel.Name = "SendDelaylabel";
             // 
-            // label1
+            // Detectlabel
             // 
-            this.label1.AccessibleDescription = null;
-            this.label1.AccessibleName = null;
-            resources.ApplyResources(this.label1, "label1");
-            this.label1.BackColor = System.Drawing.Color.Transparent;
-            this.label1.Font = null;
-            this.label1.Name = "label1";
+            this.Detectlabel.AccessibleDescription = null;
+            this.Detectlabel.AccessibleName = null;
+            resources.ApplyResources(this.Detectlabel, "Detectlabel");
+            this.Detectlabel.BackColor = System.Drawing.Color.Transparent;
+            this.Detectlabel.Font = null;
+            this.Detectlabel.Name = "Detectlabel";
             // 
             // MainScenelabel
             // 
@@ -1086,14 +1086,14 @@ namespace test_program_for_Falcon
             this.Channel_B_dataGridView.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.Channel_B_dataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.Channel_B_dataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.dataGridViewTextBoxColumn1,
-            this.dataGridViewTextBoxColumn4,
-            this.dataGridViewTextBoxColumn5,
-            this.dataGridViewTextBoxColumn6,
-            this.dataGridViewComboBoxColumn1,
+            this.ID_B_Column,
+            this.number_B_Column,
+            this.function_B_Column,
+            this.Groupadr_B_Column,
+            this.datastyle_B_Column,
             this.value1_B_Column,
             this.value0_B_Column,
-            this.dataGridViewTextBoxColumn7,
+            this.functionDiscr_B_Column,
             this.State_B_Column,
             this.SaveState_B_Column,
             this.IsEdittingB});
@@ -1127,14 +1127,14 @@ namespace test_program_for_Falcon
             this.Channel_C_dataGridView.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.Channel_C_dataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.Channel_C_dataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.dataGridViewTextBoxColumn8,
-            this.dataGridViewTextBoxColumn11,
-            this.dataGridViewTextBoxColumn12,
-            this.dataGridViewTextBoxColumn13,
-            this.dataGridViewComboBoxColumn4,
+            this.ID_C_Column,
+            this.number_C_Column,
+            this.function_C_Column,
+            this.Groupadr_C_Column,
+            this.datastyle_C_Column,
             this.value1_C_Column,
             this.value0_C_Column,
-            this.dataGridViewTextBoxColumn14,
+            this.functionDiscr_C_Column,
             this.State_C_Column,
             this.SaveState_C_Column,
             this.IsEdittingC});
@@ -1176,14 +1176,14 @@ namespace test_program_for_Falcon
             this.Channel_D_dataGridView.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle7;
             this.Channel_D_dataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.Channel_D_dataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.dataGridViewTextBoxColumn22,
-            this.dataGridViewTextBoxColumn25,
-            this.dataGridViewTextBoxColumn26,
-            this.dataGridViewTextBoxColumn27,
-            this.dataGridViewComboBoxColumn10,
+            this.ID_D_Column,
+            this.number_D_Column,
+            this.function_D_Column,
+            this.Groupadr_D_Column,
+            this.datastyle_D_Column,
             this.value1_D_Column,
             this.value0_D_Column,
-            this.dataGridViewTextBoxColumn28,
+            this.functionDiscr_D_Column,
             this.State_D_Column,
             this.SaveState_D_Column,
             this.IsEdittingD});
@@ -1697,60 +1697,60 @@ namespace test_program_for_Falcon
             this.IsEdittingA.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.IsEdittingA.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn1
+            // ID_B_Column
             // 
-            this.dataGridViewTextBoxColumn1.FillWeight = 50F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn1, "dataGridViewTextBoxColumn1");
-            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
-            this.dataGridViewTextBoxColumn1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewTextBoxColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.ID_B_Column.FillWeight = 50F;
+            resources.ApplyResources(this.ID_B_Column, "ID_B_Column");
+            this.ID_B_Column.Name = "ID_B_Column";
+            this.ID_B_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ID_B_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn4
+            // number_B_Column
             // 
             dataGridViewCellStyle34.Font = new System.Drawing.Font("宋体", 9F);
-            this.dataGridViewTextBoxColumn4.DefaultCellStyle = dataGridViewCellStyle34;
-            this.dataGridViewTextBoxColumn4.FillWeight = 60F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn4, "dataGridViewTextBoxColumn4");
-            this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
-            this.dataGridViewTextBoxColumn4.ReadOnly = true;
-            this.dataGridViewTextBoxColumn4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.number_B_Column.DefaultCellStyle = dataGridViewCellStyle34;
+            this.number_B_Column.FillWeight = 60F;
+            resources.ApplyResources(this.number_B_Column, "number_B_Column");
+            this.number_B_Column.Name = "number_B_Column";
+            this.number_B_Column.ReadOnly = true;
+            this.number_B_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn5
+            // function_B_Column
             // 
-            this.dataGridViewTextBoxColumn5.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.function_B_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle15.Font = new System.Drawing.Font("宋体", 9F);
-            this.dataGridViewTextBoxColumn5.DefaultCellStyle = dataGridViewCellStyle15;
-            this.dataGridViewTextBoxColumn5.FillWeight = 81.25002F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn5, "dataGridViewTextBoxColumn5");
-            this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
-            this.dataGridViewTextBoxColumn5.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewTextBoxColumn5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.function_B_Column.DefaultCellStyle = dataGridViewCellStyle15;
+            this.function_B_Column.FillWeight = 81.25002F;
+            resources.ApplyResources(this.function_B_Column, "function_B_Column");
+            this.function_B_Column.Name = "function_B_Column";
+            this.function_B_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.function_B_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn6
+            // Groupadr_B_Column
             // 
-            this.dataGridViewTextBoxColumn6.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.Groupadr_B_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle35.Font = new System.Drawing.Font("宋体", 9F);
-            this.dataGridViewTextBoxColumn6.DefaultCellStyle = dataGridViewCellStyle35;
-            this.dataGridViewTextBoxColumn6.FillWeight = 80.98637F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn6, "dataGridViewTextBoxColumn6");
-            this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
-            this.dataGridViewTextBoxColumn6.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewTextBoxColumn6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.Groupadr_B_Column.DefaultCellStyle = dataGridViewCellStyle35;
+            this.Groupadr_B_Column.FillWeight = 80.98637F;
+            resources.ApplyResources(this.Groupadr_B_Column, "Groupadr_B_Column");
+            this.Groupadr_B_Column.Name = "Groupadr_B_Column";
+            this.Groupadr_B_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Groupadr_B_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewComboBoxColumn1
+            // datastyle_B_Column
             // 
-            this.dataGridViewComboBoxColumn1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.datastyle_B_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle36.Font = new System.Drawing.Font("宋体", 9F);
-            this.dataGridViewComboBoxColumn1.DefaultCellStyle = dataGridViewCellStyle36;
-            this.dataGridViewComboBoxColumn1.FillWeight = 99.94932F;
-            resources.ApplyResources(this.dataGridViewComboBoxColumn1, "dataGridViewComboBoxColumn1");
-            this.dataGridViewComboBoxColumn1.Items.AddRange(new object[] {
+            this.datastyle_B_Column.DefaultCellStyle = dataGridViewCellStyle36;
+            this.datastyle_B_Column.FillWeight = 99.94932F;
+            resources.ApplyResources(this.datastyle_B_Column, "datastyle_B_Column");
+            this.datastyle_B_Column.Items.AddRange(new object[] {
             "1Bit",
             "1Byte",
             "4Bit"});
-            this.dataGridViewComboBoxColumn1.Name = "dataGridViewComboBoxColumn1";
-            this.dataGridViewComboBoxColumn1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewComboBoxColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.datastyle_B_Column.Name = "datastyle_B_Column";
+            this.datastyle_B_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.datastyle_B_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // value1_B_Column
             // 
@@ -1777,15 +1777,15 @@ namespace test_program_for_Falcon
             this.value0_B_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.value0_B_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn7
+            // functionDiscr_B_Column
             // 
-            this.dataGridViewTextBoxColumn7.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.functionDiscr_B_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle39.Font = new System.Drawing.Font("宋体", 9F);
-            this.dataGridViewTextBoxColumn7.DefaultCellStyle = dataGridViewCellStyle39;
-            this.dataGridViewTextBoxColumn7.FillWeight = 101.5816F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn7, "dataGridViewTextBoxColumn7");
-            this.dataGridViewTextBoxColumn7.Name = "dataGridViewTextBoxColumn7";
-            this.dataGridViewTextBoxColumn7.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.functionDiscr_B_Column.DefaultCellStyle = dataGridViewCellStyle39;
+            this.functionDiscr_B_Column.FillWeight = 101.5816F;
+            resources.ApplyResources(this.functionDiscr_B_Column, "functionDiscr_B_Column");
+            this.functionDiscr_B_Column.Name = "functionDiscr_B_Column";
+            this.functionDiscr_B_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // State_B_Column
             // 
@@ -1810,59 +1810,59 @@ namespace test_program_for_Falcon
             this.IsEdittingB.Name = "IsEdittingB";
             this.IsEdittingB.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn8
+            // ID_C_Column
             // 
-            this.dataGridViewTextBoxColumn8.FillWeight = 50F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn8, "dataGridViewTextBoxColumn8");
-            this.dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
-            this.dataGridViewTextBoxColumn8.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.ID_C_Column.FillWeight = 50F;
+            resources.ApplyResources(this.ID_C_Column, "ID_C_Column");
+            this.ID_C_Column.Name = "ID_C_Column";
+            this.ID_C_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn11
+            // number_C_Column
             // 
             dataGridViewCellStyle41.Font = new System.Drawing.Font("宋体", 9F);
-            this.dataGridViewTextBoxColumn11.DefaultCellStyle = dataGridViewCellStyle41;
-            this.dataGridViewTextBoxColumn11.FillWeight = 60F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn11, "dataGridViewTextBoxColumn11");
-            this.dataGridViewTextBoxColumn11.Name = "dataGridViewTextBoxColumn11";
-            this.dataGridViewTextBoxColumn11.ReadOnly = true;
-            this.dataGridViewTextBoxColumn11.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.number_C_Column.DefaultCellStyle = dataGridViewCellStyle41;
+            this.number_C_Column.FillWeight = 60F;
+            resources.ApplyResources(this.number_C_Column, "number_C_Column");
+            this.number_C_Column.Name = "number_C_Column";
+            this.number_C_Column.ReadOnly = true;
+            this.number_C_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn12
+            // function_C_Column
             // 
-            this.dataGridViewTextBoxColumn12.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.function_C_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle42.Font = new System.Drawing.Font("宋体", 9F);
-            this.dataGridViewTextBoxColumn12.DefaultCellStyle = dataGridViewCellStyle42;
-            this.dataGridViewTextBoxColumn12.FillWeight = 81.25002F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn12, "dataGridViewTextBoxColumn12");
-            this.dataGridViewTextBoxColumn12.Name = "dataGridViewTextBoxColumn12";
-            this.dataGridViewTextBoxColumn12.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewTextBoxColumn12.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.function_C_Column.DefaultCellStyle = dataGridViewCellStyle42;
+            this.function_C_Column.FillWeight = 81.25002F;
+            resources.ApplyResources(this.function_C_Column, "function_C_Column");
+            this.function_C_Column.Name = "function_C_Column";
+            this.function_C_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.function_C_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn13
+            // Groupadr_C_Column
             // 
-            this.dataGridViewTextBoxColumn13.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.Groupadr_C_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle43.Font = new System.Drawing.Font("宋体", 9F);
-            this.dataGridViewTextBoxColumn13.DefaultCellStyle = dataGridViewCellStyle43;
-            this.dataGridViewTextBoxColumn13.FillWeight = 80.98637F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn13, "dataGridViewTextBoxColumn13");
-            this.dataGridViewTextBoxColumn13.Name = "dataGridViewTextBoxColumn13";
-            this.dataGridViewTextBoxColumn13.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewTextBoxColumn13.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.Groupadr_C_Column.DefaultCellStyle = dataGridViewCellStyle43;
+            this.Groupadr_C_Column.FillWeight = 80.98637F;
+            resources.ApplyResources(this.Groupadr_C_Column, "Groupadr_C_Column");
+            this.Groupadr_C_Column.Name = "Groupadr_C_Column";
+            this.Groupadr_C_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Groupadr_C_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewComboBoxColumn4
+            // datastyle_C_Column
             // 
-            this.dataGridViewComboBoxColumn4.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.datastyle_C_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle44.Font = new System.Drawing.Font("宋体", 9F);
-            this.dataGridViewComboBoxColumn4.DefaultCellStyle = dataGridViewCellStyle44;
-            this.dataGridViewComboBoxColumn4.FillWeight = 99.94932F;
-            resources.ApplyResources(this.dataGridViewComboBoxColumn4, "dataGridViewComboBoxColumn4");
-            this.dataGridViewComboBoxColumn4.Items.AddRange(new object[] {
+            this.datastyle_C_Column.DefaultCellStyle = dataGridViewCellStyle44;
+            this.datastyle_C_Column.FillWeight = 99.94932F;
+            resources.ApplyResources(this.datastyle_C_Column, "datastyle_C_Column");
+            this.datastyle_C_Column.Items.AddRange(new object[] {
             "1Bit",
             "1Byte",
             "4Bit"});
-            this.dataGridViewComboBoxColumn4.Name = "dataGridViewComboBoxColumn4";
-            this.dataGridViewComboBoxColumn4.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewComboBoxColumn4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.datastyle_C_Column.Name = "datastyle_C_Column";
+            this.datastyle_C_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.datastyle_C_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // value1_C_Column
             // 
@@ -1886,15 +1886,15 @@ namespace test_program_for_Falcon
             this.value0_C_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.value0_C_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn14
+            // functionDiscr_C_Column
             // 
-            this.dataGridViewTextBoxColumn14.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.functionDiscr_C_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle47.Font = new System.Drawing.Font("宋体", 9F);
-            this.dataGridViewTextBoxColumn14.DefaultCellStyle = dataGridViewCellStyle47;
-            this.dataGridViewTextBoxColumn14.FillWeight = 101.5816F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn14, "dataGridViewTextBoxColumn14");
-            this.dataGridViewTextBoxColumn14.Name = "dataGridViewTextBoxColumn14";
-            this.dataGridViewTextBoxColumn14.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.functionDiscr_C_Column.DefaultCellStyle = dataGridViewCellStyle47;
+            this.functionDiscr_C_Column.FillWeight = 101.5816F;
+            resources.ApplyResources(this.functionDiscr_C_Column, "functionDiscr_C_Column");
+            this.functionDiscr_C_Column.Name = "functionDiscr_C_Column";
+            this.functionDiscr_C_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // State_C_Column
             // 
@@ -1920,53 +1920,53 @@ namespace test_program_for_Falcon
             this.IsEdittingC.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.IsEdittingC.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn22
+            // ID_D_Column
             // 
-            this.dataGridViewTextBoxColumn22.FillWeight = 50F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn22, "dataGridViewTextBoxColumn22");
-            this.dataGridViewTextBoxColumn22.Name = "dataGridViewTextBoxColumn22";
-            this.dataGridViewTextBoxColumn22.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.ID_D_Column.FillWeight = 50F;
+            resources.ApplyResources(this.ID_D_Column, "ID_D_Column");
+            this.ID_D_Column.Name = "ID_D_Column";
+            this.ID_D_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn25
+            // number_D_Column
             // 
-            this.dataGridViewTextBoxColumn25.FillWeight = 60F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn25, "dataGridViewTextBoxColumn25");
-            this.dataGridViewTextBoxColumn25.Name = "dataGridViewTextBoxColumn25";
-            this.dataGridViewTextBoxColumn25.ReadOnly = true;
-            this.dataGridViewTextBoxColumn25.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.number_D_Column.FillWeight = 60F;
+            resources.ApplyResources(this.number_D_Column, "number_D_Column");
+            this.number_D_Column.Name = "number_D_Column";
+            this.number_D_Column.ReadOnly = true;
+            this.number_D_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn26
+            // function_D_Column
             // 
-            this.dataGridViewTextBoxColumn26.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.function_D_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle30.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.dataGridViewTextBoxColumn26.DefaultCellStyle = dataGridViewCellStyle30;
-            this.dataGridViewTextBoxColumn26.FillWeight = 81.25002F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn26, "dataGridViewTextBoxColumn26");
-            this.dataGridViewTextBoxColumn26.Name = "dataGridViewTextBoxColumn26";
-            this.dataGridViewTextBoxColumn26.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewTextBoxColumn26.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.function_D_Column.DefaultCellStyle = dataGridViewCellStyle30;
+            this.function_D_Column.FillWeight = 81.25002F;
+            resources.ApplyResources(this.function_D_Column, "function_D_Column");
+            this.function_D_Column.Name = "function_D_Column";
+            this.function_D_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.function_D_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn27
+            // Groupadr_D_Column
             // 
-            this.dataGridViewTextBoxColumn27.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.dataGridViewTextBoxColumn27.FillWeight = 80.98637F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn27, "dataGridViewTextBoxColumn27");
-            this.dataGridViewTextBoxColumn27.Name = "dataGridViewTextBoxColumn27";
-            this.dataGridViewTextBoxColumn27.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewTextBoxColumn27.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.Groupadr_D_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.Groupadr_D_Column.FillWeight = 80.98637F;
+            resources.ApplyResources(this.Groupadr_D_Column, "Groupadr_D_Column");
+            this.Groupadr_D_Column.Name = "Groupadr_D_Column";
+            this.Groupadr_D_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Groupadr_D_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewComboBoxColumn10
+            // datastyle_D_Column
             // 
-            this.dataGridViewComboBoxColumn10.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.dataGridViewComboBoxColumn10.FillWeight = 99.94932F;
-            resources.ApplyResources(this.dataGridViewComboBoxColumn10, "dataGridViewComboBoxColumn10");
-            this.dataGridViewComboBoxColumn10.Items.AddRange(new object[] {
+            this.datastyle_D_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.datastyle_D_Column.FillWeight = 99.94932F;
+            resources.ApplyResources(this.datastyle_D_Column, "datastyle_D_Column");
+            this.datastyle_D_Column.Items.AddRange(new object[] {
             "1Bit",
             "1Byte",
             "4Bit"});
-            this.dataGridViewComboBoxColumn10.Name = "dataGridViewComboBoxColumn10";
-            this.dataGridViewComboBoxColumn10.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewComboBoxColumn10.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.datastyle_D_Column.Name = "datastyle_D_Column";
+            this.datastyle_D_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.datastyle_D_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // value1_D_Column
             // 
@@ -1986,13 +1986,13 @@ namespace test_program_for_Falcon
             this.value0_D_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.value0_D_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // dataGridViewTextBoxColumn28
+            // functionDiscr_D_Column
             // 
-            this.dataGridViewTextBoxColumn28.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.dataGridViewTextBoxColumn28.FillWeight = 101.5816F;
-            resources.ApplyResources(this.dataGridViewTextBoxColumn28, "dataGridViewTextBoxColumn28");
-            this.dataGridViewTextBoxColumn28.Name = "dataGridViewTextBoxColumn28";
-            this.dataGridViewTextBoxColumn28.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.functionDiscr_D_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.functionDiscr_D_Column.FillWeight = 101.5816F;
+            resources.ApplyResources(this.functionDiscr_D_Column, "functionDiscr_D_Column");
+            this.functionDiscr_D_Column.Name = "functionDiscr_D_Column";
+            this.functionDiscr_D_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // State_D_Column
             // 
@@ -2084,7 +2084,7 @@ namespace test_program_for_Falcon
         private System.Windows.Forms.ColumnHeader PulsecolumnHeader;
         private System.Windows.Forms.ColumnHeader NewOldFlagcolumnHeader;
         private System.Windows.Forms.ContextMenuStrip IRCodeListcontextMenuStrip;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem TestIRCodetoolStripMenuItem;
         private System.Windows.Forms.CheckBox AutomaticNameCmdcheckBox;
         private System.Windows.Forms.Button CancelModifybutton;
         private System.Windows.Forms.GroupBox CmdSigngroupBox;
@@ -2114,7 +2114,7 @@ namespace test_program_for_Falcon
         private System.Windows.Forms.Label SendTimelabel;
         private System.Windows.Forms.Label MainChanellabel;
         private System.Windows.Forms.Label SendDelaylabel;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label Detectlabel;
         private System.Windows.Forms.Label MainScenelabel;
         private System.Windows.Forms.ComboBox LMChannel;
         private System.Windows.Forms.Label DelayUnitlabel;
@@ -2191,36 +2191,36 @@ namespace test_program_for_Falcon
         private System.Windows.Forms.DataGridViewButtonColumn State_A_Column;
         private System.Windows.Forms.DataGridViewCheckBoxColumn SaveState_A_Column;
         private System.Windows.Forms.DataGridViewCheckBoxColumn IsEdittingA;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
-        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewComboBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_B_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn number_B_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn function_B_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Groupadr_B_Column;
+        private System.Windows.Forms.DataGridViewComboBoxColumn datastyle_B_Column;
         private System.Windows.Forms.DataGridViewComboBoxColumn value1_B_Column;
         private System.Windows.Forms.DataGridViewComboBoxColumn value0_B_Column;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
+        private System.Windows.Forms.DataGridViewTextBoxColumn functionDiscr_B_Column;
         private System.Windows.Forms.DataGridViewButtonColumn State_B_Column;
         private System.Windows.Forms.DataGridViewTextBoxColumn SaveState_B_Column;
         private System.Windows.Forms.DataGridViewTextBoxColumn IsEdittingB;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn11;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn12;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn13;
-        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewComboBoxColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_C_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn number_C_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn function_C_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Groupadr_C_Column;
+        private System.Windows.Forms.DataGridViewComboBoxColumn datastyle_C_Column;
         private System.Windows.Forms.DataGridViewComboBoxColumn value1_C_Column;
         private System.Windows.Forms.DataGridViewComboBoxColumn value0_C_Column;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn14;
+        private System.Windows.Forms.DataGridViewTextBoxColumn functionDiscr_C_Column;
         private System.Windows.Forms.DataGridViewButtonColumn State_C_Column;
         private System.Windows.Forms.DataGridViewCheckBoxColumn SaveState_C_Column;
         private System.Windows.Forms.DataGridViewCheckBoxColumn IsEdittingC;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn22;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn25;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn26;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn27;
-        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewComboBoxColumn10;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_D_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn number_D_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn function_D_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Groupadr_D_Column;
+        private System.Windows.Forms.DataGridViewComboBoxColumn datastyle_D_Column;
         private System.Windows.Forms.DataGridViewComboBoxColumn value1_D_Column;
         private System.Windows.Forms.DataGridViewComboBoxColumn value0_D_Column;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn28;
+        private System.Windows.Forms.DataGridViewTextBoxColumn functionDiscr_D_Column;
         private System.Windows.Forms.DataGridViewButtonColumn State_D_Column;
         private System.Windows.Forms.DataGridViewCheckBoxColumn SaveState_D_Column;
         private System.Windows.Forms.DataGridViewCheckBoxColumn IsEdittingD;

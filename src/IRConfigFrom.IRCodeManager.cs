@@ -45,7 +45,7 @@ namespace test_program_for_Falcon
                 /// Plays the selected function's stored code through LearnIR in test mode. The row
                 /// is looked up by the ID in the hidden first column.
                 /// </summary>
-                private void toolStripMenuItem2_Click(object sender, EventArgs e)
+                private void TestIRCodetoolStripMenuItem_Click(object sender, EventArgs e)
                 {
                     try
                     {
@@ -87,7 +87,7 @@ namespace test_program_for_Falcon
                         _LearnIR.ShowDialog();
                     }
                     catch (Exception ein)
-                    { AddToKBusAbnormalDiaryTxt("toolStripMenuItem2_Click:" + ein.ToString()); }
+                    { AddToKBusAbnormalDiaryTxt("TestIRCodetoolStripMenuItem_Click:" + ein.ToString()); }
                 }
 
                 private void AddCommandbutton_Click(object sender, EventArgs e)

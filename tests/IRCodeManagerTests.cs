@@ -82,7 +82,7 @@ namespace test_program_for_Falcon.Tests
             string sent = Path.Combine(Path.GetTempPath(), "sent-" + Guid.NewGuid() + ".txt");
             Environment.SetEnvironmentVariable("IR_LEARNER_SENT", sent);
             ListView list = Pane.Get<ListView>("EEFunctionlistView");
-            ToolStripItem item = Pane.Get<ToolStripItem>("toolStripMenuItem2");
+            ToolStripItem item = Pane.Get<ToolStripItem>("TestIRCodetoolStripMenuItem");
             Ui.Run(() => list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == function).Selected = true);
             LearnIR learn = Pane.Opening<LearnIR>(() =>
             {
