@@ -55,18 +55,18 @@ namespace test_program_for_Falcon
             this.Delaylabel = new System.Windows.Forms.Label();
             this.DelaynumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.Eyesee_dataGridView = new System.Windows.Forms.DataGridView();
-            this.Column7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.Number_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Time_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Direction_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Priority_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.GroupAddress_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PhysicalAddress_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Value_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RoutingCount_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Eyesee_contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.LoopWrite_timer = new System.Windows.Forms.Timer(this.components);
+            this.SendDelay_timer = new System.Windows.Forms.Timer(this.components);
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
@@ -75,7 +75,7 @@ namespace test_program_for_Falcon
             ((System.ComponentModel.ISupportInitialize)(this.Cycle_numericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.DelaynumericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Eyesee_dataGridView)).BeginInit();
-            this.contextMenuStrip1.SuspendLayout();
+            this.Eyesee_contextMenuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
             // splitContainer1
@@ -405,15 +405,15 @@ namespace test_program_for_Falcon
             this.Eyesee_dataGridView.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.Eyesee_dataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.Eyesee_dataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.Column7,
-            this.Column1,
-            this.Column2,
-            this.Column3,
-            this.Column4,
-            this.Column8,
-            this.Column5,
-            this.Column6});
-            this.Eyesee_dataGridView.ContextMenuStrip = this.contextMenuStrip1;
+            this.Number_Column,
+            this.Time_Column,
+            this.Direction_Column,
+            this.Priority_Column,
+            this.GroupAddress_Column,
+            this.PhysicalAddress_Column,
+            this.Value_Column,
+            this.RoutingCount_Column});
+            this.Eyesee_dataGridView.ContextMenuStrip = this.Eyesee_contextMenuStrip;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -440,90 +440,90 @@ namespace test_program_for_Falcon
             this.Eyesee_dataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.Eyesee_dataGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Eyesee_dataGridView_CellContentClick);
             // 
-            // Column7
+            // Number_Column
             // 
             dataGridViewCellStyle5.BackColor = System.Drawing.Color.DarkGray;
-            this.Column7.DefaultCellStyle = dataGridViewCellStyle5;
-            this.Column7.FillWeight = 65F;
-            resources.ApplyResources(this.Column7, "Column7");
-            this.Column7.Name = "Column7";
-            this.Column7.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.Number_Column.DefaultCellStyle = dataGridViewCellStyle5;
+            this.Number_Column.FillWeight = 65F;
+            resources.ApplyResources(this.Number_Column, "Number_Column");
+            this.Number_Column.Name = "Number_Column";
+            this.Number_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // Column1
+            // Time_Column
             // 
-            this.Column1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
+            this.Time_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
             dataGridViewCellStyle6.BackColor = System.Drawing.Color.DarkGray;
-            this.Column1.DefaultCellStyle = dataGridViewCellStyle6;
-            resources.ApplyResources(this.Column1, "Column1");
-            this.Column1.Name = "Column1";
-            this.Column1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.Column1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.Time_Column.DefaultCellStyle = dataGridViewCellStyle6;
+            resources.ApplyResources(this.Time_Column, "Time_Column");
+            this.Time_Column.Name = "Time_Column";
+            this.Time_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Time_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // Column2
+            // Direction_Column
             // 
-            this.Column2.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.Direction_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle7.BackColor = System.Drawing.Color.Gainsboro;
-            this.Column2.DefaultCellStyle = dataGridViewCellStyle7;
-            resources.ApplyResources(this.Column2, "Column2");
-            this.Column2.Name = "Column2";
-            this.Column2.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.Column2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.Direction_Column.DefaultCellStyle = dataGridViewCellStyle7;
+            resources.ApplyResources(this.Direction_Column, "Direction_Column");
+            this.Direction_Column.Name = "Direction_Column";
+            this.Direction_Column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Direction_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // Column3
+            // Priority_Column
             // 
-            this.Column3.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.Priority_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle8.BackColor = System.Drawing.Color.DarkGray;
-            this.Column3.DefaultCellStyle = dataGridViewCellStyle8;
-            resources.ApplyResources(this.Column3, "Column3");
-            this.Column3.Name = "Column3";
-            this.Column3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.Priority_Column.DefaultCellStyle = dataGridViewCellStyle8;
+            resources.ApplyResources(this.Priority_Column, "Priority_Column");
+            this.Priority_Column.Name = "Priority_Column";
+            this.Priority_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // Column4
+            // GroupAddress_Column
             // 
-            this.Column4.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.GroupAddress_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle9.BackColor = System.Drawing.Color.Gray;
-            this.Column4.DefaultCellStyle = dataGridViewCellStyle9;
-            resources.ApplyResources(this.Column4, "Column4");
-            this.Column4.Name = "Column4";
-            this.Column4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.GroupAddress_Column.DefaultCellStyle = dataGridViewCellStyle9;
+            resources.ApplyResources(this.GroupAddress_Column, "GroupAddress_Column");
+            this.GroupAddress_Column.Name = "GroupAddress_Column";
+            this.GroupAddress_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // Column8
+            // PhysicalAddress_Column
             // 
-            this.Column8.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.PhysicalAddress_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle10.BackColor = System.Drawing.Color.Gray;
-            this.Column8.DefaultCellStyle = dataGridViewCellStyle10;
-            resources.ApplyResources(this.Column8, "Column8");
-            this.Column8.Name = "Column8";
-            this.Column8.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.PhysicalAddress_Column.DefaultCellStyle = dataGridViewCellStyle10;
+            resources.ApplyResources(this.PhysicalAddress_Column, "PhysicalAddress_Column");
+            this.PhysicalAddress_Column.Name = "PhysicalAddress_Column";
+            this.PhysicalAddress_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // Column5
+            // Value_Column
             // 
-            this.Column5.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.Value_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle11.BackColor = System.Drawing.Color.Gray;
-            this.Column5.DefaultCellStyle = dataGridViewCellStyle11;
-            resources.ApplyResources(this.Column5, "Column5");
-            this.Column5.Name = "Column5";
-            this.Column5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.Value_Column.DefaultCellStyle = dataGridViewCellStyle11;
+            resources.ApplyResources(this.Value_Column, "Value_Column");
+            this.Value_Column.Name = "Value_Column";
+            this.Value_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // Column6
+            // RoutingCount_Column
             // 
-            this.Column6.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.RoutingCount_Column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle12.BackColor = System.Drawing.Color.Gray;
-            this.Column6.DefaultCellStyle = dataGridViewCellStyle12;
-            resources.ApplyResources(this.Column6, "Column6");
-            this.Column6.Name = "Column6";
-            this.Column6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.RoutingCount_Column.DefaultCellStyle = dataGridViewCellStyle12;
+            resources.ApplyResources(this.RoutingCount_Column, "RoutingCount_Column");
+            this.RoutingCount_Column.Name = "RoutingCount_Column";
+            this.RoutingCount_Column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // contextMenuStrip1
+            // Eyesee_contextMenuStrip
             // 
-            this.contextMenuStrip1.AccessibleDescription = null;
-            this.contextMenuStrip1.AccessibleName = null;
-            resources.ApplyResources(this.contextMenuStrip1, "contextMenuStrip1");
-            this.contextMenuStrip1.BackgroundImage = null;
-            this.contextMenuStrip1.Font = null;
-            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.Eyesee_contextMenuStrip.AccessibleDescription = null;
+            this.Eyesee_contextMenuStrip.AccessibleName = null;
+            resources.ApplyResources(this.Eyesee_contextMenuStrip, "Eyesee_contextMenuStrip");
+            this.Eyesee_contextMenuStrip.BackgroundImage = null;
+            this.Eyesee_contextMenuStrip.Font = null;
+            this.Eyesee_contextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.deleteToolStripMenuItem});
-            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            this.Eyesee_contextMenuStrip.Name = "Eyesee_contextMenuStrip";
             // 
             // deleteToolStripMenuItem
             // 
@@ -535,15 +535,15 @@ namespace test_program_for_Falcon
             this.deleteToolStripMenuItem.ShortcutKeyDisplayString = null;
             this.deleteToolStripMenuItem.Click += new System.EventHandler(this.deleteToolStripMenuItem_Click);
             // 
-            // timer1
+            // LoopWrite_timer
             // 
-            this.timer1.Interval = 500;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.LoopWrite_timer.Interval = 500;
+            this.LoopWrite_timer.Tick += new System.EventHandler(this.LoopWrite_timer_Tick);
             // 
-            // timer2
+            // SendDelay_timer
             // 
-            this.timer2.Interval = 1000;
-            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            this.SendDelay_timer.Interval = 1000;
+            this.SendDelay_timer.Tick += new System.EventHandler(this.SendDelay_timer_Tick);
             // 
             // DebugForm
             // 
@@ -572,7 +572,7 @@ namespace test_program_for_Falcon
             ((System.ComponentModel.ISupportInitialize)(this.Cycle_numericUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DelaynumericUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Eyesee_dataGridView)).EndInit();
-            this.contextMenuStrip1.ResumeLayout(false);
+            this.Eyesee_contextMenuStrip.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -600,20 +600,20 @@ namespace test_program_for_Falcon
         private System.Windows.Forms.ComboBox Prio_comboBox;
         private System.Windows.Forms.DataGridView Eyesee_dataGridView;
         private System.Windows.Forms.ComboBox GroupAddresscomboBox;
-        private System.Windows.Forms.Timer timer1;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.Timer LoopWrite_timer;
+        private System.Windows.Forms.ContextMenuStrip Eyesee_contextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.Label Delaylabel;
         private System.Windows.Forms.NumericUpDown DelaynumericUpDown;
-        private System.Windows.Forms.Timer timer2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column7;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column8;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column5;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column6;
+        private System.Windows.Forms.Timer SendDelay_timer;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Number_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Time_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Direction_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Priority_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn GroupAddress_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PhysicalAddress_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Value_Column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RoutingCount_Column;
     }
 }

@@ -47,7 +47,7 @@ namespace test_program_for_Falcon
         public ulong Number;
         private int GroupTelegramRListIndex, GroupTelegramWListIndex;//组地址序列在数据库中的位置索引
         /// <summary>
-        /// Both counts are in 500 ms ticks of timer1.
+        /// Both counts are in 500 ms ticks of LoopWrite_timer.
         /// </summary>
         private int TimeCount = 0;//延时计数
         private int TimeCountMax = 1;//延时计数最大值
@@ -179,10 +179,10 @@ namespace test_program_for_Falcon
                 return;
             }
            // Seconds are turned into milliseconds. The maximum of 10000 s is 10,000,000 ms, which
-           // fits an int. The request is kept in fields because timer2_Tick sends later with
+           // fits an int. The request is kept in fields because SendDelay_timer_Tick sends later with
            // whatever the last click stored.
-           timer2.Interval = (int)DelaynumericUpDown.Value * 1000;//设置延时时间
-           timer2.Start();
+           SendDelay_timer.Interval = (int)DelaynumericUpDown.Value * 1000;//设置延时时间
+           SendDelay_timer.Start();
         }
         /// <summary>
         /// 读取组地址数据按钮事件
@@ -218,13 +218,13 @@ namespace test_program_for_Falcon
                 ReadGroupData(GroupAddress, Priority, RoutingCount);
                 return;
             }
-            timer2.Interval = (int)DelaynumericUpDown.Value * 1000;//设置延时时间
-            timer2.Start();
+            SendDelay_timer.Interval = (int)DelaynumericUpDown.Value * 1000;//设置延时时间
+            SendDelay_timer.Start();
         }
-        private void timer2_Tick(object sender, EventArgs e)
+        private void SendDelay_timer_Tick(object sender, EventArgs e)
         {
             // One-shot: stopped before sending, so each click sends once.
-            timer2.Stop();
+            SendDelay_timer.Stop();
             if (IsWrite)
                 SendGroupData(GroupAddress, Priority, RoutingCount, IsLessthan7bits, GroupDataValue);
             else
@@ -439,7 +439,7 @@ namespace test_program_for_Falcon
         private void SendGroupData(string groupAddress, int priority, int routingCount, 
             bool isLessthan7bits, int groupDataValue)
         {
-            string str0 = MessageString._String(MainWindow.Language_flag, "请检查总线电源是否打开",
+            string busPowerText = MessageString._String(MainWindow.Language_flag, "请检查总线电源是否打开",
                 "Please check bus power whether is turned");
             try
             {
@@ -453,14 +453,14 @@ namespace test_program_for_Falcon
                     if (errorCode != 0)
                     {
                         ++Number;
-                        Eyesee_dataGridView_Show(groupAddress, "-", Number, "-", "-", "-", str0, false);
+                        Eyesee_dataGridView_Show(groupAddress, "-", Number, "-", "-", "-", busPowerText, false);
                     }
                 }
             }
             catch
             {
                 ++Number;
-                Eyesee_dataGridView_Show(groupAddress, "-", Number, "-", "-", "-", str0, false);
+                Eyesee_dataGridView_Show(groupAddress, "-", Number, "-", "-", "-", busPowerText, false);
             }
         }
         /// <summary>
@@ -469,8 +469,8 @@ namespace test_program_for_Falcon
         private void ReadGroupData(string groupAddress, int priority, int routingCount)
         {
             ++Number;
-            string str2 = MessageString._String(MainWindow.Language_flag, "来自总线", "From bus");
-            string str3 = MessageString._String(MainWindow.Language_flag, "不可读", "unreadable");
+            string fromBusText = MessageString._String(MainWindow.Language_flag, "来自总线", "From bus");
+            string unreadableText = MessageString._String(MainWindow.Language_flag, "不可读", "unreadable");
             try
             {
                 if (MainWindow._ptrGroupDataTransfer != null)
@@ -481,7 +481,7 @@ namespace test_program_for_Falcon
                     object item = MainWindow._ptrGroupDataTransfer.ReadSync(groupAddress, (Priority)priority, routingCount);//发送
                     if (item.Equals(null))
                     {
-                        Eyesee_dataGridView.Rows.Add(Number.ToString(), DateTime.Now.ToString(), str3, "-",
+                        Eyesee_dataGridView.Rows.Add(Number.ToString(), DateTime.Now.ToString(), unreadableText, "-",
                             groupAddress, "-", "-","-");
                         return;
                     }
@@ -491,13 +491,13 @@ namespace test_program_for_Falcon
                     int val = Convert.ToInt16(arr.GetValue(0));
                     //赋值
                     string Priority_String = GetBusPriorityText((Priority)priority);
-                    Eyesee_dataGridView.Rows.Add(Number.ToString(), DateTime.Now.ToString(), str2,
+                    Eyesee_dataGridView.Rows.Add(Number.ToString(), DateTime.Now.ToString(), fromBusText,
                         Priority_String, groupAddress, "-", val.ToString(),routingCount.ToString());
                 }
             }
             catch
             {
-                Eyesee_dataGridView.Rows.Add(Number.ToString(), DateTime.Now.ToString(), str3, "-",
+                Eyesee_dataGridView.Rows.Add(Number.ToString(), DateTime.Now.ToString(), unreadableText, "-",
                     groupAddress, "-", "-", "-");
             }
         }
@@ -676,7 +676,7 @@ namespace test_program_for_Falcon
                     }
 
                     // Built rows hold [0] and [1] a running index that counts Delay rows too, [2]
-                    // address, [3] priority text, [4] data format, [5] value. timer1_Tick reads
+                    // address, [3] priority text, [4] data format, [5] value. LoopWrite_timer_Tick reads
                     // these positions.
                     System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(WIndex.ToString());
                     item.SubItems.Add(WIndex.ToString());
@@ -698,12 +698,12 @@ namespace test_program_for_Falcon
         /// <summary>
         /// 循环次数计时器
         /// </summary>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void LoopWrite_timer_Tick(object sender, EventArgs e)
         {           
            // A count already at zero stops the loop here without adding an End row.
            if (Cycle_numericUpDown.Value == 0)//如果循环次数为0，停止计时
             {
-                timer1.Stop();
+                LoopWrite_timer.Stop();
                 isLoopOperating = false;
                 EnableCycleInfo(!isLoopOperating);        
                 return;
@@ -743,7 +743,7 @@ namespace test_program_for_Falcon
                     // With no Delay row after this one, the next row is processed two ticks later,
                     // which is 1 s.
                     TimeCountMax = 2;
-                    // timer1 ticks every 500 ms, so a Delay row of d seconds becomes 2d−1 ticks.
+                    // LoopWrite_timer ticks every 500 ms, so a Delay row of d seconds becomes 2d−1 ticks.
                     // The tick that steps over the Delay row adds the last half-second. Example: d
                     // = 3 gives 5 ticks plus 1 for the Delay row, which is 6 ticks or 3 s between
                     // writes.
@@ -780,11 +780,10 @@ namespace test_program_for_Falcon
             // The End row is written only when the count runs out here.
             if (Cycle_numericUpDown.Value == 0)//如果循环次数为0，停止计时
             {
-                timer1.Stop();
+                LoopWrite_timer.Stop();
                 isLoopOperating = false;
                 EnableCycleInfo(!isLoopOperating);
-                string s3 = MessageString._String(MainWindow.Language_flag, "结束", "End");
-                Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", s3, false);
+                Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", MessageString._String(MainWindow.Language_flag, "结束", "End"), false);
             }
         }
         /// <summary>
@@ -830,8 +829,7 @@ namespace test_program_for_Falcon
                     if (isLoopOperating)
                     {
                         // The Start row is written before the thread starts, so its number comes first.
-                        string s0 = MessageString._String(MainWindow.Language_flag, "开始", "Start");
-                        Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", s0, false);
+                        Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", MessageString._String(MainWindow.Language_flag, "开始", "Start"), false);
                         //读组数据
                         ReadGroupListThread = new Thread(ReadGroupDataList);
                         ReadGroupListThread.Start();
@@ -861,17 +859,15 @@ namespace test_program_for_Falcon
                         else
                             TimeCountMax = 2;
                         TimeCount = 0;
-                        string s1 = MessageString._String(MainWindow.Language_flag, "开始", "Start");
-                        Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", s1, false);
-                        timer1.Start();
+                        Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", MessageString._String(MainWindow.Language_flag, "开始", "Start"), false);
+                        LoopWrite_timer.Start();
                     }
                     else
                     {
-                        timer1.Stop();
+                        LoopWrite_timer.Stop();
                         isLoopOperating = false;
                         EnableCycleInfo(!isLoopOperating);
-                        string s4 = MessageString._String(MainWindow.Language_flag, "结束", "End");
-                        Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", s4, false);
+                        Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", MessageString._String(MainWindow.Language_flag, "结束", "End"), false);
                     }
                 }
             }
@@ -912,8 +908,8 @@ namespace test_program_for_Falcon
             int RoutingCount = 6;
             int Priority = 0;
             string Prio_String = "";
-            string str2 = MessageString._String(MainWindow.Language_flag, "来自总线", "From bus");
-            string str3 = MessageString._String(MainWindow.Language_flag, "不可读", "Unreadable");
+            string fromBusText = MessageString._String(MainWindow.Language_flag, "来自总线", "From bus");
+            string unreadableText = MessageString._String(MainWindow.Language_flag, "不可读", "Unreadable");
             do
             {
                 // A count of zero at the start skips every read and goes straight to the End row.
@@ -943,26 +939,25 @@ namespace test_program_for_Falcon
                             object item = MainWindow._ptrGroupDataTransfer.ReadSync(GrpAddress, (EIBA.Interop.Falcon.Priority)Priority, RoutingCount);//带返回的读操作
                             if (item.Equals(null))
                             {
-                                Eyesee_dataGridView_Show(GrpAddress, str3, Number, Prio_String, RoutingCount.ToString(),
-                                    "-", str2, false);
+                                Eyesee_dataGridView_Show(GrpAddress, unreadableText, Number, Prio_String, RoutingCount.ToString(),
+                                    "-", fromBusText, false);
                                 continue;
                             }
                             Array arr = (Array)item;
                             int val = Convert.ToInt16(arr.GetValue(0));
                             //赋值
                             Eyesee_dataGridView_Show(GrpAddress, val.ToString(), Number, Prio_String, RoutingCount.ToString(),
-                                "-", str2, false);
+                                "-", fromBusText, false);
                         }
                     }
                     catch
                     {
-                        Eyesee_dataGridView_Show(GrpAddress, str3, Number, Prio_String, RoutingCount.ToString(),
-                                    "-", str2, false);
+                        Eyesee_dataGridView_Show(GrpAddress, unreadableText, Number, Prio_String, RoutingCount.ToString(),
+                                    "-", fromBusText, false);
                     }
                 }
             } while (SetCycleValue(Cycle_numericUpDown.Value - 1) > 0);//执行循环次数
-            string s1 = MessageString._String(MainWindow.Language_flag, "结束", "End");
-            Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", s1, false);
+            Eyesee_dataGridView_Show("-", "-", ++Number, "-", "-", "-", MessageString._String(MainWindow.Language_flag, "结束", "End"), false);
             isLoopOperating = false;
             EnableCycleInfo(!isLoopOperating);//改变开始停止按钮可用性
         }
@@ -1072,9 +1067,9 @@ namespace test_program_for_Falcon
 
             // ApplyResources does not recurse into child controls, so the nested controls are
             // listed one by one below.
-            foreach (System.Windows.Forms.Control but in Controls)
+            foreach (System.Windows.Forms.Control control in Controls)
             {
-                resource.ApplyResources(but, but.Name);
+                resource.ApplyResources(control, control.Name);
             }
 
             resource.ApplyResources(this.splitContainer1, this.splitContainer1.Name);
@@ -1097,9 +1092,9 @@ namespace test_program_for_Falcon
             resource.ApplyResources(this.Delaylabel, this.Delaylabel.Name);
             resource.ApplyResources(this.DelaynumericUpDown, this.DelaynumericUpDown.Name);
 
-            this.SendMode_comboBox.Items[0] = (object)MessageString._String(MainWindow.Language_flag, "手动发送", "Manual To Send");
-            this.SendMode_comboBox.Items[1] = (object)MessageString._String(MainWindow.Language_flag, "循环读", "LOOP To Read");
-            this.SendMode_comboBox.Items[2] = (object)MessageString._String(MainWindow.Language_flag, "循环写", "LOOP To Write");
+            this.SendMode_comboBox.Items[0] = MessageString._String(MainWindow.Language_flag, "手动发送", "Manual To Send");
+            this.SendMode_comboBox.Items[1] = MessageString._String(MainWindow.Language_flag, "循环读", "LOOP To Read");
+            this.SendMode_comboBox.Items[2] = MessageString._String(MainWindow.Language_flag, "循环写", "LOOP To Write");
             // Reselecting by index makes the box show the relabelled text. This needs a valid
             // SelectedIndex, which InitializeEventFunction sets before Load.
             this.SendMode_comboBox.SelectedItem = SendMode_comboBox.Items[SendMode_comboBox.SelectedIndex];
@@ -1116,7 +1111,7 @@ namespace test_program_for_Falcon
             resource.ApplyResources(this.Eyesee_dataGridView, this.Eyesee_dataGridView.Name);
 
             //ContextMenuStrip
-            foreach (ToolStripMenuItem menu1 in contextMenuStrip1.Items)
+            foreach (ToolStripMenuItem menu1 in Eyesee_contextMenuStrip.Items)
             {
                 // Every item at each menu level must be a ToolStripMenuItem, because the foreach
                 // casts to it.
