@@ -46,7 +46,7 @@ namespace test_program_for_Falcon
             this.file9ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.QuitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ViewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.IRConfigFormToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.IRConfigFormToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DownLoadFormToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ErrorListtoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DebugFormToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -376,7 +376,7 @@ namespace test_program_for_Falcon
             // ViewToolStripMenuItem
             // 
             this.ViewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.IRConfigFormToolStripMenuItem1,
+            this.IRConfigFormToolStripMenuItem,
             this.DownLoadFormToolStripMenuItem,
             this.ErrorListtoolStripMenuItem,
             this.DebugFormToolStripMenuItem,
@@ -386,12 +386,12 @@ namespace test_program_for_Falcon
             this.ViewToolStripMenuItem.Image = global::test_program_for_Falcon.Properties.Resources.View;
             this.ViewToolStripMenuItem.Name = "ViewToolStripMenuItem";
             // 
-            // IRConfigFormToolStripMenuItem1
+            // IRConfigFormToolStripMenuItem
             // 
-            this.IRConfigFormToolStripMenuItem1.Image = global::test_program_for_Falcon.Properties.Resources.IRC;
-            this.IRConfigFormToolStripMenuItem1.Name = "IRConfigFormToolStripMenuItem1";
-            resources.ApplyResources(this.IRConfigFormToolStripMenuItem1, "IRConfigFormToolStripMenuItem1");
-            this.IRConfigFormToolStripMenuItem1.Click += new System.EventHandler(this.红外配置ToolStripMenuItem1_Click);
+            this.IRConfigFormToolStripMenuItem.Image = global::test_program_for_Falcon.Properties.Resources.IRC;
+            this.IRConfigFormToolStripMenuItem.Name = "IRConfigFormToolStripMenuItem";
+            resources.ApplyResources(this.IRConfigFormToolStripMenuItem, "IRConfigFormToolStripMenuItem");
+            this.IRConfigFormToolStripMenuItem.Click += new System.EventHandler(this.红外配置ToolStripMenuItem1_Click);
             // 
             // DownLoadFormToolStripMenuItem
             // 
@@ -707,7 +707,7 @@ namespace test_program_for_Falcon
         private System.Windows.Forms.ToolStripDropDownButton NewFiletoolStripDropDownButton;
         private System.Windows.Forms.ToolStripMenuItem NewIRConfigToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ViewToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem IRConfigFormToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem IRConfigFormToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem DownLoadFormToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem DebugFormToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;

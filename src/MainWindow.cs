@@ -189,11 +189,11 @@ namespace test_program_for_Falcon
             DataTable dtRecentFilestable = IRConfig.ExecuteInquire("RecentFilestable", null);
 
 
-            DataRow[] ret = dtRecentFilestable.Select();
-            DataRow[] ret1 = dtLastConfigtable.Select();
+            DataRow[] recentFileRows = dtRecentFilestable.Select();
+            DataRow[] lastConfigRows = dtLastConfigtable.Select();
             // Each row's ID is used directly as the slot index and must lie in 0..9, or the
             // assignment throws.
-            foreach (System.Data.DataRow r in ret)
+            foreach (System.Data.DataRow r in recentFileRows)
             {
                 i = Convert.ToInt32(r["ID"].ToString());
                 RecentFils[i] = r["Files"].ToString();
@@ -201,8 +201,8 @@ namespace test_program_for_Falcon
             }
             // The code reads only the first row of the last-config table and expects at least one
             // row to be present.
-            LastConfigImformation[0] = ret1[0]["Files"].ToString();
-            LastConfigImformation[1] = ret1[0]["Language"].ToString();
+            LastConfigImformation[0] = lastConfigRows[0]["Files"].ToString();
+            LastConfigImformation[1] = lastConfigRows[0]["Language"].ToString();
 
 
 
@@ -502,9 +502,7 @@ namespace test_program_for_Falcon
             string outputString = "Status: ";
             try
             {
-                InternalMessageType msgType = (InternalMessageType)MsgType;
-
-                switch (msgType)
+                switch (MsgType)
                 {
                     
                     case InternalMessageType.BcuResetReceived: outputString += "BcuResetReceived"; 
@@ -632,8 +630,6 @@ namespace test_program_for_Falcon
         public void LoadDataBase(string path)
         {
             bool encrypt = true;
-
-            string _msgString = MessageString._String(Language_flag, "文件已经加密，请输入密码！", "The file is encrypted,please enter the password!");
 
             if (IRConfigDataBase.LoadFileIRConfig(path, "<config-file-password>", ref encrypt) == true)
             {
@@ -791,15 +787,15 @@ namespace test_program_for_Falcon
         }
 
         //转成集中字符串
-        string[] IntToGroup(int abc)
+        string[] IntToGroup(int groupAddress)
         {
             string[] Groupstring;
             try
             {
                 Groupstring = new string[3];
-                Groupstring[0] = (abc / 2048).ToString();
-                Groupstring[1] = ((abc & 2047) / 256).ToString();
-                Groupstring[2] = ((abc & 255)).ToString();
+                Groupstring[0] = (groupAddress / 2048).ToString();
+                Groupstring[1] = ((groupAddress & 2047) / 256).ToString();
+                Groupstring[2] = ((groupAddress & 255)).ToString();
                 return Groupstring;
             }
             catch { return null; }
@@ -1085,7 +1081,7 @@ namespace test_program_for_Falcon
            
             
         }
-        #region Step4 - Event handler
+        #region Event handler
         protected virtual void OnReceive(int MessageIndex, object Data)
         {
 
@@ -1305,8 +1301,8 @@ namespace test_program_for_Falcon
         }
 
         /// <summary>
-        /// The local Language_flag shadows the static one, so only the stored setting changes and
-        /// the running UI stays as it is. The new language applies after restart, when LoadLastFile
+        /// Only the stored setting changes; the static Language_flag and the running UI stay as
+        /// they are. The new language applies after restart, when LoadLastFile
         /// reads "CH" or "EN".
         /// </summary>
         private void SimplifiedChineseToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1316,9 +1312,7 @@ namespace test_program_for_Falcon
                 SimplifiedChineseToolStripMenuItem.Checked = true;
                 EnglishToolStripMenuItem.Checked = false;
                 IRConfigDataBase IRConfig = new IRConfigDataBase("SoftwareConfig");
-                bool Language_flag = true;
-
-                LastConfigImformation[1] = MessageString._String(Language_flag, "CH", "EN");
+                LastConfigImformation[1] = "CH";
 
                 IRConfig.ExecuteUpdate("UpdateLanguageCongig", LastConfigImformation[1], 1);
                 System.Windows.Forms.MessageBox.Show("Switch the language need to restart the software to take effect!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1337,9 +1331,7 @@ namespace test_program_for_Falcon
                 SimplifiedChineseToolStripMenuItem.Checked = false;
                 EnglishToolStripMenuItem.Checked = true;
                 IRConfigDataBase IRConfig = new IRConfigDataBase("SoftwareConfig");
-                bool Language_flag = false;
-
-                LastConfigImformation[1] = MessageString._String(Language_flag, "CH", "EN");
+                LastConfigImformation[1] = "EN";
 
                 IRConfig.ExecuteUpdate("UpdateLanguageCongig", LastConfigImformation[1], 1);
                 System.Windows.Forms.MessageBox.Show("Switch the language need to restart the software to take effect!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);

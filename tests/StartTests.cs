@@ -53,7 +53,7 @@ namespace test_program_for_Falcon.Tests
         {
             using (App app = App.Start())
             {
-                app.Click("IRConfigFormToolStripMenuItem1");
+                app.Click("IRConfigFormToolStripMenuItem");
                 Assert.Equal(DockState.Document, Ui.Run(() => MainWindow._IRConfigFrom.DockState));
                 app.Click("DebugViewtoolStripButton");
                 Assert.Equal(DockState.Document, Ui.Run(() => MainWindow._DebugForm.DockState));
@@ -87,7 +87,7 @@ namespace test_program_for_Falcon.Tests
                 Assert.True(MainWindow.Language_flag);
                 Assert.Equal("文件", Ui.Run(() => Ui.Field<ToolStripItem>(app.Window, "FileToolStripMenuItem").Text));
                 // The panes made before the language was read take it when shown.
-                app.Click("IRConfigFormToolStripMenuItem1");
+                app.Click("IRConfigFormToolStripMenuItem");
                 Assert.True(Ui.WaitFor(() => Pane.Get<TabPage>("ChannelAtabpage").Text == "通道 A"));
                 app.Click("ErrorListtoolStripMenuItem");
                 Assert.Equal("错误列表", Ui.Run(() => Ui.Field<DockContent>(typeof(MainWindow), "_ErrorListForm").TabText));
