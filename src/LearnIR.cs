@@ -88,7 +88,6 @@ namespace test_program_for_Falcon
             // This must come before ApplyResource, which reads resources for the current UI
             // culture. It changes the culture of the whole calling thread, not just this form.
             Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(Lang_test); //设置程序语言
-            System.Globalization.CultureInfo temp = new System.Globalization.CultureInfo(Lang_test);
             this.ApplyResource();
 
         }
@@ -383,12 +382,7 @@ namespace test_program_for_Falcon
                         {
                             if (MyHid.Capabilities.InputReportByteLength > 0)
                             {
-                                Byte[] InputReportBuffer = null;
-                                // Set the size of the Input report buffer.
-                                InputReportBuffer = new Byte[(MyHid.Capabilities.InputReportByteLength)];  // +1 for numbered reports.
-
-                                // The buffer size is the input report length, so each read on this
-                                // stream covers one report.
+                                // Each read on this stream covers one report.
                                 fileStreamDeviceData = new HidReportStream(hidHandle);
 
 
@@ -726,7 +720,7 @@ namespace test_program_for_Falcon
                         // example, packet 2 with length 50 fills AvailableData[50..74], and bytes
                         // 0x23,0x28 give 9000.
                         RecDataNum += (inputReportBuffer[6] / 2);
-                        TotalPulseCount = ((int)inputReportBuffer[3] << 8) + inputReportBuffer[4];
+                        TotalPulseCount = (inputReportBuffer[3] << 8) + inputReportBuffer[4];
 
                         for (int i = 0; i < (inputReportBuffer[6] / 2); i++)
                         {
@@ -767,10 +761,10 @@ namespace test_program_for_Falcon
                 {
                     if (inputReportBuffer[2] == CMD_READ_DATA)
                     {
-                        TotalPulseCount = ((int)inputReportBuffer[3] << 8) + inputReportBuffer[4];
+                        TotalPulseCount = (inputReportBuffer[3] << 8) + inputReportBuffer[4];
                         for (int i = 0; i < inputReportBuffer[6] / 2; i++)
                         {
-                            AvailableData[(int)inputReportBuffer[5] * 25 + i] = (((inputReportBuffer[15 + i * 2]) << 8) + inputReportBuffer[15 + (i * 2 + 1)]);
+                            AvailableData[inputReportBuffer[5] * 25 + i] = (((inputReportBuffer[15 + i * 2]) << 8) + inputReportBuffer[15 + (i * 2 + 1)]);
                         }
                         if (MainWindow.Language_flag)
                             ModifyString("学习");
@@ -859,10 +853,8 @@ namespace test_program_for_Falcon
             args[0] = action;
             args[1] = textToDisplay;
 
-            MarshalToForm _MarshalToForm = null;
-            _MarshalToForm = new MarshalToForm(AccessForm);
             // Invoke blocks until AccessForm has run on the form's thread.
-            this.Invoke(_MarshalToForm, args);		//Marshal the data to the control's creator.
+            this.Invoke(new MarshalToForm(AccessForm), args);		//Marshal the data to the control's creator.
 
         }
 
@@ -930,18 +922,18 @@ namespace test_program_for_Falcon
         {
         }
 
-        private void SetInputReportBufferSize(int dabc)
+        private void SetInputReportBufferSize(int numberOfInputBuffers)
         {
             try
             {
                 // Requests above 512 are ignored, and the current buffer count is kept.
-                if (dabc > 512)
+                if (numberOfInputBuffers > 512)
                 {
                     return;
                 }
 
                 // Sets the Input report buffer size.
-                MyHid.SetNumberOfInputBuffers(hidHandle, dabc);
+                MyHid.SetNumberOfInputBuffers(hidHandle, numberOfInputBuffers);
 
                 GetInputReportBufferSize();
             }
@@ -1034,11 +1026,7 @@ namespace test_program_for_Falcon
         }
         internal static void DisplayException(string moduleName, Exception e)
         {
-            string message = null;
-            string caption = null;
-            message = moduleName + ": " + e.Message;
-            caption = "Unexpected Exception";
-            MessageBox.Show(message, caption, MessageBoxButtons.OK);
+            MessageBox.Show(moduleName + ": " + e.Message, "Unexpected Exception", MessageBoxButtons.OK);
         }
 
         protected override void WndProc(ref Message m)
@@ -1559,7 +1547,7 @@ namespace test_program_for_Falcon
         /// <returns></returns>
         private int ReadyData()
         {
-            int TempData = 0;
+            int RemainingCount = 0;
             byte TestPackageCurrent = 0;
             byte tempLen = 0;
 
@@ -1593,11 +1581,11 @@ namespace test_program_for_Falcon
             }
             if (DownloadType == 2)
             {
-                TempData = SendCount - SendPos;
+                RemainingCount = SendCount - SendPos;
                 // Data packets carry 25 values (50 bytes) each, written big-endian from [14]. For
                 // example, 67 values go out as packets 0 and 1 with 25 each and packet 2 with 17
                 // (34 bytes). Index 14 + 2 * 24 + 1 = 63 is the last byte of the 64-byte buffer.
-                if (TempData > 25)
+                if (RemainingCount > 25)
                 {
                     for (int i = 0; i < 25; i++)
                     {
@@ -1614,16 +1602,16 @@ namespace test_program_for_Falcon
                 }
                 else
                 {
-                    if (TempData != 0)
+                    if (RemainingCount != 0)
                     {
-                        for (int i = 0; i < TempData; i++)
+                        for (int i = 0; i < RemainingCount; i++)
                         {
                             TestDownLoadBuf[(i * 2 + 14)] = (byte)(TestData[SendPos] / 256);
                             TestDownLoadBuf[(i * 2 + 15)] = (byte)(TestData[SendPos] % 256);
                             SendPos++;
                         }
-                        tempLen = (byte)(TempData * 2);
-                        TempData = 0;
+                        tempLen = (byte)(RemainingCount * 2);
+                        RemainingCount = 0;
                         TestPackageCurrent = CurrentPackage;
                         CurrentPackage++;
                     }
@@ -1814,8 +1802,6 @@ namespace test_program_for_Falcon
             int[] PeriodTemp = new int[200];
             int[] HighVaildTemp = new int[200];
 
-            int[] PeriodTemp1 = new int[200];
-
             int[] PeriodOffsetWord = new int[250];
             int PeriodCount = 0;
 
@@ -1902,7 +1888,6 @@ namespace test_program_for_Falcon
                 // saved. For example, 2250 * 100 / 217 = 1036 after integer truncation. PeriodByte
                 // keeps the unscaled averages, which Unpack uses.
                 PeriodTempH /= 217;
-                PeriodTemp1[m1] = PeriodTempH;
                 PeriodTemp2[m1] = PeriodTempH;
             }
 
@@ -2019,8 +2004,8 @@ namespace test_program_for_Falcon
 
             for (int i = 0; i < PeriodCount; i++)
             {
-                PeriodTemp[i] = (int)PeriodByte[i * 4] * 0x100 + (int)PeriodByte[i * 4 + 1];
-                HighVaildTemp[i] = (int)PeriodByte[i * 4 + 2] * 0x100 + (int)PeriodByte[i * 4 + 3];
+                PeriodTemp[i] = PeriodByte[i * 4] * 0x100 + PeriodByte[i * 4 + 1];
+                HighVaildTemp[i] = PeriodByte[i * 4 + 2] * 0x100 + PeriodByte[i * 4 + 3];
                 // Untagged shares are in units of 1/5000, and tagged ones in 1/10000 after masking
                 // off 0x8000. For example, 2250 * 1248 / 5000 gives 561 high, leaving 1689 low.
                 if ((HighVaildTemp[i] & 0x8000) == 0x0000)
