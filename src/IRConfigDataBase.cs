@@ -351,23 +351,21 @@ namespace test_program_for_Falcon
                 {
                     // LoadDate starts as the creation time for every slot.
                     sql_createTable = "INSERT INTO RecentFilestable(ID,Files,LoadDate)values(@ID,@Files,@LoadDate)";
-                    SQLiteParameter[] SQLParameter = new SQLiteParameter[]{
+                    parameters = new SQLiteParameter[]{
                     new SQLiteParameter("@ID",i),
                     new SQLiteParameter("@Files", string.Empty),
                     new SQLiteParameter("@LoadDate",DateTime.Now)
                 };
-                    parameters = SQLParameter;
                     dbh.ExecuteNonQuery(sql_createTable, parameters);
                 }
                 // The single settings row starts with no file and language "CH". UpdateCongig and
                 // UpdateLanguageCongig address it by ID 1.
                 sql_createTable = "INSERT INTO LastConfigtable(ID,Files,Language)values(@ID,@Files,@Language)";
-                SQLiteParameter[] SQLParameter2 = new SQLiteParameter[]{
+                parameters = new SQLiteParameter[]{
                     new SQLiteParameter("@ID",1),
                     new SQLiteParameter("@Files", string.Empty),
                     new SQLiteParameter("@Language","CH")
                 };
-                parameters = SQLParameter2;
                 dbh.ExecuteNonQuery(sql_createTable, parameters);
             }
             catch (Exception)

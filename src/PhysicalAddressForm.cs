@@ -38,7 +38,6 @@ namespace test_program_for_Falcon
         private ListView.ListViewItemCollection ListViewItemCC;
         public PhysicalAddressForm(ListView.ListViewItemCollection ListViewItemC, bool CH_EN)
         {
-            CultureInfo cul = new CultureInfo("");
             //
             // Required for Windows Form Designer support
             //
@@ -56,7 +55,6 @@ namespace test_program_for_Falcon
             // The UI culture must be set before ApplyResource so the resource manager picks the
             // Chinese or English texts. It stays set on the thread after this form closes.
             Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(Lang_test);
-            CultureInfo ci = new CultureInfo(Lang_test);
             ApplyResource();
         }
 

@@ -346,7 +346,7 @@ namespace test_program_for_Falcon
         /// <returns> 转换后的地址值，出错时为-1 </returns>
         private int AddressStrToInt(string adrStr, ref string erorMessage)
         {
-            int phyAddress_Int = 0, point_count=0, i=0, end_num=0;
+            int phyAddress_Int = 0, point_count=0, i=0;
             string[] temp_address=new string[3];
             int[] phyAddress = new int[3];
             try
@@ -371,8 +371,7 @@ namespace test_program_for_Falcon
                         {
                             erorMessage = "The physical address containing non-numeric characters";
                         }
-                        end_num = -1;
-                        return end_num;
+                        return -1;
                     }
                 }
 
@@ -394,8 +393,7 @@ namespace test_program_for_Falcon
                         {
                             erorMessage = "physical address out of the range of values";
                         }
-                        end_num = -1;
-                        return end_num;
+                        return -1;
                     }
                 }
                 else
@@ -408,8 +406,7 @@ namespace test_program_for_Falcon
                     {
                         erorMessage = "The physical address format is incorrect";
                     }
-                    end_num = -1;
-                    return end_num;
+                    return -1;
                 }
 
                 // "0.0.0" passes the range check, but zero is rejected as an address.
@@ -423,13 +420,11 @@ namespace test_program_for_Falcon
                     {
                         erorMessage = "physical address value is zero";
                     }
-                    end_num = -1;
-                    return end_num;
+                    return -1;
                 }
                 else
                 {
-                    end_num = phyAddress_Int;
-                    return end_num;
+                    return phyAddress_Int;
                 }
             }
             catch
@@ -442,8 +437,7 @@ namespace test_program_for_Falcon
                 {
                     erorMessage = "The physical address format is incorrect";
                 }
-                end_num = -1;
-                return end_num;
+                return -1;
             }
         }
         /// <summary>
