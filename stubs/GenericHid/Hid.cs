@@ -55,7 +55,7 @@ namespace GenericHid
         /// </summary>
         internal static SafeFileHandle CreateFile(string fileName, uint desiredAccess, int shareMode, IntPtr securityAttributes, int creationDisposition, int flagsAndAttributes, int templateFile)
         {
-            return fileName == IrLearner.Path ? new SafeFileHandle(IrLearner.Handle, false) : new SafeFileHandle((IntPtr)(-1), true);
+            return fileName == IrLearner.Path ? new SafeFileHandle(IrLearner.Handle, false) : new SafeFileHandle((IntPtr)FileIO.INVALID_HANDLE_VALUE, true);
         }
 
         internal static void HidD_GetHidGuid(ref Guid hidGuid) { }
