@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using System.Threading;
-using System.Globalization;
 
 namespace test_program_for_Falcon
 {
